@@ -1,0 +1,73 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ImageBurnTool.Classes {
+
+    public class ProgressOutput {
+        public enum FontsColor {
+            Black,
+            Red,
+            Green
+        };
+
+        public RichTextBox ProgressOutputRichTextBox { get; set; }
+        public Color DefaultFontColor { get; set; } = Color.White;
+        public Color SpecialFontColor { get; set; } = Color.White;
+
+        public ProgressOutput(RichTextBox ProgressOutputRTB) {
+            ProgressOutputRichTextBox = ProgressOutputRTB;
+        }
+
+        public void UpdateProgressStatus(string message, Color color) {
+            if(Program.BatchMode) {
+                CLIManager.WriteToConsole(message);
+                return;
+            }
+
+            if(DefaultFontColor.Equals(SpecialFontColor)) {
+                ProgressOutputRichTextBox.SelectionColor = color;
+            } else if(DefaultFontColor.Equals(color)) {
+                ProgressOutputRichTextBox.SelectionColor = SpecialFontColor;
+            } else {
+                ProgressOutputRichTextBox.SelectionColor = color;
+            }
+
+            if(message.Contains("\\\\")) {
+                message = message.Replace("\\\\", " ");
+            }
+
+            ProgressOutputRichTextBox.AppendText(message);
+            ProgressOutputRichTextBox.SelectionStart = ProgressOutputRichTextBox.Text.Length;
+            ProgressOutputRichTextBox.ScrollToCaret();
+            ProgressOutputRichTextBox.Refresh();
+            ProgressOutputRichTextBox.Update();
+        }
+
+        public void UpdateKermitProgressStatus(string message, Color color) {
+            if(Program.BatchMode) {
+                CLIManager.WriteToConsole(message);
+                return;
+            }
+
+            ProgressOutputRichTextBox.SelectionColor = color;
+
+            if(message.Contains("\\\\")) {
+                message = message.Replace("\\\\", " ");
+            }
+
+            int index = ProgressOutputRichTextBox.Text.LastIndexOf("%");
+
+            if(index != -1) {
+                ProgressOutputRichTextBox.Text = ProgressOutputRichTextBox.Text.Substring(0, index);
+            }
+
+            message += "% Completed";
+
+            ProgressOutputRichTextBox.AppendText(message);
+            ProgressOutputRichTextBox.SelectionStart = ProgressOutputRichTextBox.Text.Length;
+            ProgressOutputRichTextBox.ScrollToCaret();
+            ProgressOutputRichTextBox.Refresh();
+            ProgressOutputRichTextBox.Update();
+        }
+    }
+}

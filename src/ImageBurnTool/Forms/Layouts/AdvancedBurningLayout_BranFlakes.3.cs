@@ -1,0 +1,180 @@
+namespace ImageBurnTool.Forms.Layouts
+{
+    using System.Collections.Generic;
+    using System.Drawing;
+    using BoardInfoCreatorTool.Managers;
+    using ImageBurnTool.Helpers;
+    using ImageBurnTool.Helpers.Queries;
+    using ImageBurnTool.Managers.Providers;
+    using Instruments;
+
+    /// <summary>
+    /// This layout is used to Burn devices that have the ALT1350 NB board.
+    /// </summary>
+    public partial class AdvancedBurningLayout_BranFlakes : BaseLayout
+    {
+        #region Image Names
+
+        #region System Header IUICC
+
+        public static string SystemHeaderNeutralImageName { get; set; } =
+            "system_header_alt1350_SB_Neutral.bin";
+
+        public static string SystemHeaderNeutralBackupImageName { get; set; } =
+            "system_header_backup_alt1350_SB_Neutral.bin";
+
+        public static string SystemHeaderNeutralD0ImageName { get; set; } =
+            "system_header_dh0_alt1350_SB_Neutral.bin";
+
+        public static string SystemHeaderEnabledImageName { get; set; } =
+            "system_header_alt1350_SB_IUICC_Enabled.bin";
+
+        public static string SystemHeaderEnabledBackupImageName { get; set; } =
+            "system_header_backup_alt1350_SB_IUICC_Enabled.bin";
+
+        public static string SystemHeaderEnabledD0ImageName { get; set; } =
+            "system_header_dh0_alt1350_SB_IUICC_Enabled.bin";
+
+        public static string SystemHeaderDisabledImageName { get; set; } =
+            "system_header_alt1350_SB_IUICC_Disabled.bin";
+
+        public static string SystemHeaderDisabledBackupImageName { get; set; } =
+            "system_header_backup_alt1350_SB_IUICC_Disabled.bin";
+
+        public static string SystemHeaderDisabledD0ImageName { get; set; } =
+            "system_header_dh0_alt1350_SB_IUICC_Disabled.bin";
+
+        #endregion
+
+        #region Default
+
+        public static string OneSKUConfigImageName { get; set; } =
+            "oneSKU_config_ALT1350_SB.bin";
+
+        public static string OneSKUConfigPartitionName { get; set; } =
+            "oneSKU_config";
+
+        public static string SystemHeaderImageName { get; set; } =
+            "system_header_alt1350_SB.bin";
+
+        public static string SystemHeaderBackupImageName { get; set; } =
+            "system_header_backup_alt1350_SB.bin";
+
+        public static string SystemHeaderD0ImageName { get; set; } =
+            "system_header_dh0_alt1350_SB.bin";
+
+        #endregion
+
+        #region Config Record
+
+        public static string ConfigurationRecordsImageName { get; set; } =
+            "config_record_ALT1350_SB.bin";
+
+        public static string ConfigurationRecordsNeutralImageName { get; set; } =
+            "config_record_ALT1350_SB_NEUTRAL.bin";
+
+        public static string ConfigurationRecordsEnabledImageName { get; set; } =
+            "config_record_ALT1350_SB_IUICC_ENABLED.bin";
+
+        public static string ConfigurationRecordsDisabledImageName { get; set; } =
+            "config_record_ALT1350_SB_IUICC_DISABLED.bin";
+
+        #endregion
+
+        #region Recovery
+
+        public static string SystemHeaderRecoveryALT1350 { get; set; } =
+            "system_header_recovery_alt1350.bin";
+
+        public static string SystemHeaderRecoveryALT1350Neutral { get; set; } =
+            "system_header_recovery_alt1350_Neutral.bin";
+
+        public static string SystemHeaderRecoveryALT1350Enabled { get; set; } =
+            "system_header_recovery_alt1350_IUICC_Enabled.bin";
+
+        public static string SystemHeaderRecoveryALT1350Disabled { get; set; } =
+            "system_header_recovery_alt1350_IUICC_Disabled.bin";
+
+        #endregion
+
+        public static string DefaultPartitionMapImageName { get; set; } =
+            "partmap.bin";
+
+        public static string PartitionMapNbImageName { get; set; } =
+            "partmap.bin";
+
+        public static string PartitionMapNb2gImageName { get; set; } =
+            "partmap_2g.bin";
+
+        public static string DefaultFWImageName { get; set; } =
+            "ue_lte.fw";
+
+        public static string FwNbImageName { get; set; } =
+            "ue_lte.fw";
+
+        public static string FwNb2gImageName { get; set; } =
+            "ue_lte_2g.fw";
+
+        public static string DefaultModemSystemHeader { get; set; } =
+            "system_header_modem_alt1350.bin";
+
+        public static string ModemSystemHeaderNb { get; set; } =
+            "system_header_modem_alt1350.bin";
+
+        public static string ModemSystemHeaderNb2g { get; set; } =
+            "system_header_modem_2g_alt1350.bin";
+
+        public static string GenericPartitionString = "Generic Partition";
+
+        #endregion
+
+        #region Delegates
+
+        /// <summary>
+        /// Gets the images for first phase.
+        /// </summary>
+        /// <param name="images">The images.</param>
+        private delegate void GetImagesForFirstPhaseDelegate(ref List<string> images);
+
+        /// <summary>
+        /// Gets the images for second phase.
+        /// </summary>
+        /// <param name="images">The images.</param>
+        private delegate void GetImagesForSecondPhaseDelegate(ref List<string> images);
+
+        /// <summary>
+        /// Sets the color of the font.
+        /// </summary>
+        /// <param name="color">The color.</param>
+        private delegate void SetFontColorsDelegate(Color color);
+
+        /// <summary>
+        /// Sets the necessary fields for recovery mode.
+        /// </summary>
+        private delegate void SetNecessaryFieldsForRecoveryModeDelegate(bool RecoveryMode);
+
+        /// <summary>
+        /// Verifies that any selection was made.
+        /// </summary>
+        /// <returns></returns>
+        private delegate bool VerifyAnySelectionDelegate();
+
+        /// <summary>
+        /// Verify Burning Uart fields before connecting to phone.
+        /// </summary>
+        public delegate bool VerifyBurningUartFieldsDelegate();
+
+        /// <summary>
+        /// Verify Burning Usb fields
+        /// </summary>
+        public delegate bool VerifyBurningUsbFieldsDelegate();
+
+        /// <summary>
+        /// Verifies the images.
+        /// </summary>
+        /// <returns>Result of the validation</returns>
+        private delegate bool VerifyImagesDelegate();
+
+        #endregion
+    }
+}
