@@ -9,26 +9,6 @@ namespace ImageBurnTool.Classes
 {
     public partial class CLIManager
     {
-        public string BatchGoldenImagePath;
-        private Forms.MainForm mainForm;
-        public List<string> HoneynutBatchImagesForFirstPhase;
-        public List<string> HoneynutBatchImagesForSecondPhase;
-        public List<string> CiniminiBatchImagesForFirstPhase;
-        public List<string> CiniminiBatchImagesForSecondPhase;
-        public List<string> FruitloopBatchImagesForFirstPhase;
-        public List<string> FruitloopBatchImagesForSecondPhase;
-        public List<string> RicekrispiesBatchImagesForFirstPhase;
-        public List<string> RicekrispiesBatchImagesForSecondPhase;
-        public List<string> RicekrispiesCBatchImagesForFirstPhase;
-        public List<string> RicekrispiesCBatchImagesForSecondPhase;
-        public List<string> RicekrispiesC03BatchImagesForFirstPhase;
-        public List<string> RicekrispiesC03BatchImagesForSecondPhase;
-        public List<string> HubbaBubbaBatchImagesForFirstPhase;
-        public List<string> HubbaBubbaBatchImagesForSecondPhase;
-        public List<string> CocoPopsBatchImagesForFirstPhase;
-        public List<string> CocoPopsBatchImagesForSecondPhase;
-        public List<string> BranFlakesBatchImagesForFirstPhase;
-        public List<string> BranFlakesBatchImagesForSecondPhase;
 
         private String GetBatchSystemHeaderImageFilePathForCP(String imageFileName)
         {

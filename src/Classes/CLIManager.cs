@@ -9,7 +9,6 @@ using ImageBurnTool.Forms;
 using ImageBurnTool.Forms.Layouts;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using WinSCP;
 using System.Management;
 
 /// <summary>

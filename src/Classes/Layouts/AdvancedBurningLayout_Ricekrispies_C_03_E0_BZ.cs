@@ -7,11 +7,8 @@ using System.Drawing;
 using System.Threading;
 using ImageBurnTool.Forms;
 using ImageBurnTool.Classes;
-using WinSCP;
 using System.Reflection;
-using BoardInfoCreatorTool;
 using static ImageBurnTool.Classes.CommunicationManager;
-using static ImageBurnTool.Classes.Messager;
 using static ImageBurnTool.Forms.MainForm;
 using static ImageBurnTool.Forms.Layouts.BaseLayout;
 using static ImageBurnTool.Classes.ImageBurnToolController;
@@ -483,7 +480,7 @@ namespace ImageBurnTool.Forms.Layouts
 
         internal override string GetSystemheaderFileName()
         {
-            return this.SystemHeaderImageName;
+            return SystemHeaderImageName;
         }
 
         internal override bool IsSystemHeaderSelected()

@@ -8,14 +8,11 @@ namespace ImageBurnTool.Forms.Layouts
     using System.Drawing;
     using System.Threading;
     using ImageBurnTool.Classes;
-    using ImageBurnTool.Adapters;
-    using WinSCP;
     using static ImageBurnTool.Classes.RecoveryManager;
     using static ImageBurnTool.Classes.ApplicationSettings;
     using BoardInfoCreatorTool.Classes;
     using System.Xml.Serialization;
     using static ImageBurnTool.Classes.CommunicationManager;
-    using static ImageBurnTool.Classes.UsbCommunicationManager;
 
     public partial class AdvancedBurningLayout_Cinimini : BaseLayout
     {

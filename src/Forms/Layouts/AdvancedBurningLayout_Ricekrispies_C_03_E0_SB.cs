@@ -1,18 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using BoardInfoCreatorTool;
-using ImageBurnTool.Code.ReadWriteLogic.LowLevelCommands;
-using ImageBurnTool.Code.ReadWriteLogic.LowLevelCommands.UartCommands;
-using ImageBurnTool.Code.ReadWriteLogic.LowLevelCommands.UsbCommands;
-using ImageBurnTool.Code.ReadWriteLogic.Settings;
-using ImageBurnTool.Forms.Components;
-using ImageBurnTool.Forms.Logic;
-using ImageBurnTool.Utility;
-using ImageBurnTool.Utility.CommunicationUtility.UartHelpers;
 using Image = System.Drawing.Image;
-using static ImageBurnTool.ENGLISH_TECHNICAL_VALUE;
-using WinSCP;
 #pragma warning disable 1591
 
 namespace ImageBurnTool.Forms.Layouts

@@ -6,9 +6,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using ImageBurnTool.Classes;
-using ImageBurnTool.Properties;
 
-using BoardInfoCreatorTool.Forms;
 
 namespace ImageBurnTool.Forms.Layouts
 {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Net.Sockets;
 using ImageBurnTool.Forms;
 using ImageBurnTool.Forms.Layouts;
-using WinSCP;
 using BoardInfoCreatorTool.Classes;
 using System.Management;
 
@@ -16,7 +15,6 @@ namespace ImageBurnTool.Classes
     {
         public static bool firstDTB = true;
         
-        public static bool ErrorWhileBurning = false;
 
         public static ApplicationSettings.FlashBanks SelectedBank = ApplicationSettings.FlashBanks.Bank12;
         public static ApplicationSettings.FlashBanks ActiveBank = ApplicationSettings.FlashBanks.Bank1;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Text;
-using ImageBurnTool.Classes.SerialCommands;
 using ImageBurnTool.Forms;
 
 namespace ImageBurnTool.Classes

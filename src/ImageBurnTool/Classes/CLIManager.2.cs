@@ -1,8 +1,3 @@
-using Duet;
-using ImageBurnTool.Entities;
-using ImageBurnTool.Managers;
-using ImageBurnTool.PopupForms;
-using ImageBurnTool.PopupForms.RkTypes;
 using System;
 using System.IO;
 using System.IO.Ports;

@@ -8,7 +8,6 @@ using System.Management;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using WinSCP;
 namespace ImageBurnTool.Classes
 {
     public partial class ImageBurnToolController

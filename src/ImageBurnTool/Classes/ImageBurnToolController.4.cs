@@ -1,4 +1,3 @@
-using CommandLineOptions;
 using ImageBurnTool.Forms;
 using System;
 using System.Linq;
@@ -6,9 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.IO.Ports;
 using System.Threading;
-using ControlJob_Helper;
 using BoardInfoCreatorTool.Classes;
-using BoardInfoCreatorTool.Forms;
 using System.Management;
 using System.Drawing;
 

@@ -11,8 +11,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ImageBurnTool.Classes;
-using ImageBurnTool.Forms.BaseForms;
-using ImageBurnTool.Properties;
 
 namespace ImageBurnTool.Forms.Layouts
 {

@@ -2,11 +2,6 @@ namespace ImageBurnTool.Forms.Layouts
 {
     using System.Collections.Generic;
     using System.Drawing;
-    using BoardInfoCreatorTool.Managers;
-    using ImageBurnTool.Helpers;
-    using ImageBurnTool.Helpers.Queries;
-    using ImageBurnTool.Managers.Providers;
-    using Instruments;
 
     /// <summary>
     /// This layout is used to Burn devices that have the ALT1350 NB board.

@@ -4,7 +4,6 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 
-using ImageBurnTool.Forms.Controls;
 using ImageBurnTool.Classes;
 
 namespace ImageBurnTool.Forms.Layouts

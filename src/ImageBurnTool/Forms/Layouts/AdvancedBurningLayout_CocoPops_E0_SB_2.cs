@@ -1,7 +1,3 @@
-using BoardInfoCreatorTool.Data_Structures;
-using BoardInfoCreatorTool.Functionality.String_Operations;
-using ImageBurnTool.Forms.ModemMatrix;
-using ImageBurnTool.Functionality.Files_operations;
 using System.Collections.Generic;
 using System.Drawing;
 

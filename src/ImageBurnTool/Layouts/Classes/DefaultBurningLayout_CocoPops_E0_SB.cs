@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using ImageBurnTool.Classes;
 using ImageBurnTool.Forms;
 using ImageBurnTool.Forms.Layouts;
-using ImageBurnTool.Properties;
 
 namespace ImageBurnTool.Forms.Layouts
 {

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ImageBurnTool.Classes;
-using ImageBurnTool.Classes.Log;
 using System.IO;
 using System.Management;
 

@@ -6,7 +6,6 @@ using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Management;
 using ImageBurnTool;
-using CNSHPCommon;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.IO.Compression;

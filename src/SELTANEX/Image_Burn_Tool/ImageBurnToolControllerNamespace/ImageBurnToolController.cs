@@ -1,4 +1,3 @@
-using BoardInfoCreatorTool;
 using ImageBurnTool.Classes;
 using System;
 using System.IO;

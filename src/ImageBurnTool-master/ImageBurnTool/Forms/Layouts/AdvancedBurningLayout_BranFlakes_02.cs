@@ -1,16 +1,3 @@
-using BoardInfoCreatorTool.Extensions;
-using BoardInfoCreatorTool.Utils;
-using ImageBurnTool.Constants;
-using ImageBurnTool.EnumsAndStructs;
-using ImageBurnTool.Files;
-using ImageBurnTool.Forms.SupportForms;
-using ImageBurnTool.HID;
-using ImageBurnTool.HID.Components.Exceptions;
-using ImageBurnTool.UART;
-using ImageBurnTool.UART.Exceptions;
-using ImageBurnTool.USB_SERIAL_DEVICE;
-using ImageBurnTool.USB_SERIAL_DEVICE.DeviceHandling;
-using ImageBurnTool.Utils;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO.Ports;

@@ -6,17 +6,11 @@ using System.Collections.Concurrent;
 using System.IO;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using BoardInfoCreatorTool;
 
 namespace ImageBurnTool.Classes
 {
-    public class ImageBurnToolController
+    public partial class ImageBurnToolController
     {
-        /// <summary>
-        /// A member containing the Application Settings.
-        /// </summary>
-        public ApplicationSettings AppSettings { get; set; }
-
         /// <summary>
         /// Examines the partition name and partition size to determine if the image is too big to fit into the partition (RiceKrispies version).
         /// </summary>

@@ -1,14 +1,7 @@
-using ImageBurnTool.Utils;
 using System.Collections.Generic;
 using System.Drawing;
-using WinSCP;
 using System.Windows.Forms;
-using GenericNOEMToolset;
-using ImageBurnTool.Dialogs;
-using SharedConstants;
 using System.Management;
-using ImageBurnTool.Verifiers;
-using ImageBurnTool.UI.WPF;
 
 namespace ImageBurnTool.Forms.Layouts
 {
@@ -38,9 +31,7 @@ namespace ImageBurnTool.Forms.Layouts
         private delegate void GetImagesForSecondPhaseDelegate(ref List<string> images);
         private delegate void SetFontColorsDelegate(Color color);
         private delegate void SetNecessaryFieldsForRecoveryModeDelegate(bool RecoveryMode);
-        private delegate bool VerifyAnySelectionDelegate();
         public delegate bool VerifyBurningUartFieldsDelegate();
         public delegate bool VerifyBurningUsbFieldsDelegate();
-        private delegate bool VerifyImagesDelegate();
     }
 }
