@@ -570,7 +570,14 @@ namespace ImageBurnTool.Classes
             //Send "Enter" key to the console to clear the extra trace printed on the console window by Lauterbach's initialization
             mainForm.SendEnterKey();
 
-            FreeConsole();
+            try
+            {
+                FreeConsole();
+            }
+            catch (Exception excp)
+            {
+                mainForm.controller.AppSettings.Logger.Error("Could not free the console", excp);
+            }
             Program.ExitApplicationWithExitCode();
         }
 

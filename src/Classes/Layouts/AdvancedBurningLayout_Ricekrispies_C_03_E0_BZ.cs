@@ -420,7 +420,7 @@ namespace ImageBurnTool.Forms.Layouts
             this.Update();
         }
 
-        private void UpdateLayout()
+        protected virtual void UpdateLayout()
         {
             if (this.TG_radioButton.Checked)
             {
@@ -641,7 +641,7 @@ namespace ImageBurnTool.Forms.Layouts
             MCUPublicKey_textBox.Text = selectedProfile.LayoutUserSettings.MCUPublicKeyImage;
         }
 
-        private void ChipType_radioButton_CheckedChanged(object sender, EventArgs e)
+        protected virtual void ChipType_radioButton_CheckedChanged(object sender, EventArgs e)
         {
             if (this.D0_radioButton.Checked)
             {

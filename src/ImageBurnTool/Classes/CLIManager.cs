@@ -893,6 +893,7 @@ namespace ImageBurnTool.Classes
 
           case "/5":
           {
+            if (ApplicationSettings.SelectedFilter == "CP") goto case "/10";
             switch (ApplicationSettings.SelectedFilter)
             {
               case "HN":
@@ -1206,6 +1207,7 @@ namespace ImageBurnTool.Classes
                 {
                   BatchModeFileSystemBank1Path = args[i + 1];
                   BatchIse2ImagePath = args[i + 1];
+                  if (ApplicationSettings.SelectedFilter == "BF") BatchModePUK1Path = args[i + 1];
                   break;
                 }
                 case 2:
@@ -1999,6 +2001,7 @@ namespace ImageBurnTool.Classes
 
           case "/21":
           {
+            if (ApplicationSettings.SelectedFilter == "HB") goto case "/22";
             switch (ApplicationSettings.SelectedFilter)
             {
               case "BF":
@@ -2801,7 +2804,7 @@ namespace ImageBurnTool.Classes
 
           case "-p":
           {
-            if (i + 1 < args.Length && Path.IsPathRooted(args[i + 1]))
+            if (i + 1 < args.Length)
             {
               ApplicationSettings.UbootStopCharacter = args[i + 1];
             }

@@ -923,6 +923,93 @@ namespace ImageBurnTool.Classes
             this.mainForm.UpdatePrecentageProgressBar(19000);
 			return true;
 		}
+		/// <summary>
+		/// This method will verify that the IUICC platform id selected for a CocoPops IUICC layout
+		/// matches the platform id the device holds
+		/// </summary>
+		private bool VerifyPlatformId()
+		{
+			if (!IsCocoPopsWithIUICCModeLayout() || IsRecoveryMode())
+				return true;
+
+			string selection = AppRecoveryManager.GetPlatformIdSelection();
+			string devicePlatformId = ReadDeviceVariable("platform_id");
+			if (string.IsNullOrEmpty(selection) || selection.Equals(ApplicationSettings.PlatformID.None.ToString()) ||
+				devicePlatformId.Length == 0 || devicePlatformId.Equals(selection, StringComparison.OrdinalIgnoreCase))
+				return true;
+
+			string errorMsg = "The device's platform id (" + devicePlatformId + ") doesn't match the IUICC selection (" + selection + ")" + Environment.NewLine + Environment.NewLine;
+			return ProceedUponFailedVerification(errorMsg, "Incorrect Platform ID");
+		}
+
+		/// <summary>
+		/// This method will verify that the version's rollback vector (in its U-Boot's environment) isn't lower
+		/// than the device's: a secured device refuses an older system header
+		/// </summary>
+		private bool VerifyRollback()
+		{
+			string ubootPath = Path.Combine(ApplicationSettings.ImagesDirectory, "u-boot.bin");
+			if (!IsRollbackVectorLayoutSupported() || !IsSystemHeaderSelected() || !File.Exists(ubootPath) ||
+				!int.TryParse(ReadDeviceVariable("rollback_vector"), out int deviceRollback) ||
+				!int.TryParse(GetVariableValue(File.ReadAllText(ubootPath), "rollback_vector="), out int versionRollback) ||
+				versionRollback >= deviceRollback)
+				return true;
+
+			string errorMsg = "The version's rollback vector (" + versionRollback + ") is lower than the device's (" + deviceRollback + "): the device will refuse it" + Environment.NewLine + Environment.NewLine;
+			return ProceedUponFailedVerification(errorMsg, "Rollback Vector");
+		}
+
+		/// <summary>
+		/// This method will warn when the device's flash type differs from the flash type of the version's MTD parts
+		/// </summary>
+		private void VerifyFlashType()
+		{
+			if (string.IsNullOrEmpty(AppSettings.VersionMtdParts))
+				return;
+
+			string versionFlashType = AppSettings.VersionMtdParts.Substring("mtdparts=".Length).Split(':')[0];
+			string deviceMtdParts = ReadDeviceVariable("mtdparts");
+			if (deviceMtdParts.Length != 0 && deviceMtdParts.IndexOf(versionFlashType + ":") == -1)
+			{
+				string msg = "Warning: the device's flash type differs from the version's (" + versionFlashType + ")" + Environment.NewLine + Environment.NewLine;
+				mainForm.DisplayProgressData(msg, Color.Red);
+				AppSettings.Logger.Warning(msg);
+			}
+		}
+
+		/// <summary>
+		/// Returns the value of a U-Boot environment variable of the device, empty when it isn't defined
+		/// </summary>
+		private string ReadDeviceVariable(string variable)
+		{
+			string response = string.Empty;
+			ComManger.WriteToDevice("printenv " + variable + "\r", 0);
+			ComManger.ReadDevice(ref response, 1500);
+			AppSettings.Logger.Informaiton(response);
+			return GetVariableValue(response, variable + "=");
+		}
+
+		private static string GetVariableValue(string text, string variable)
+		{
+			int index = text.IndexOf(variable);
+			return index == -1 ? string.Empty : text.Substring(index + variable.Length).Split('\r', '\n', '\0')[0].Trim();
+		}
+
+		/// <summary>
+		/// Reports a failed verification: aborts in batch mode, asks the user how to proceed otherwise
+		/// </summary>
+		private bool ProceedUponFailedVerification(string errorMsg, string caption)
+		{
+			mainForm.DisplayProgressData(errorMsg, Color.Red);
+			AppSettings.Logger.Warning(errorMsg);
+			if (Program.BatchMode || MessageBox.Show(errorMsg + "Cancel - Abort burning process!" + Environment.NewLine + "OK       - Continue the burning process.", caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
+			{
+				ErrorWhileBurning = true;
+				return false;
+			}
+			return true;
+		}
+
 		private bool IsSystemHeaderSelected()
 		{
 			if (!Program.BatchMode)

@@ -160,10 +160,17 @@ namespace ImageBurnTool.Classes
 
         private void GrantAccess(string fullPath)
         {
-            DirectoryInfo dInfo = new DirectoryInfo(fullPath);
-            DirectorySecurity dSecurity = dInfo.GetAccessControl();
-            dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
-            dInfo.SetAccessControl(dSecurity);
+            try
+            {
+                DirectoryInfo dInfo = new DirectoryInfo(fullPath);
+                DirectorySecurity dSecurity = dInfo.GetAccessControl();
+                dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
+                dInfo.SetAccessControl(dSecurity);
+            }
+            catch (Exception ex)
+            {
+                controller.AppSettings.Logger.Warning("Could not grant access to " + fullPath + ": " + ex.Message);
+            }
         }
 
         public void ReadUserSettingsXmlFile(ref UserSettingsXmlFile userSettings)
@@ -419,7 +426,7 @@ namespace ImageBurnTool.Classes
 
     public class UserSettingsXmlFile
     {
-        public List<UserSettings> UserSettingsProfiles { get; set; }
+        public List<UserSettings> UserSettingsProfiles { get; set; } = new List<UserSettings>();
     }
 
     public class UserSettings

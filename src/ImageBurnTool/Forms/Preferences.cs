@@ -2,7 +2,9 @@ namespace ImageBurnTool.Forms
 {
 	using System;
 	using System.Collections.Generic;
+	using System.Diagnostics;
 	using System.Drawing;
+	using System.IO;
 	using System.Linq;
 	using System.Management;
 	using System.Threading.Tasks;
@@ -411,6 +413,7 @@ namespace ImageBurnTool.Forms
 		
 		private void SetSupportedVersionsList()
 		{	
+			SupportedVersioins_listView.Clear();
 			SupportedVersioins_listView.Size = new Size(200, 68);
 			SupportedVersioins_listView.Font = new Font("Segoe UI", 8, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
 			SupportedVersioins_listView.Scrollable = true;
@@ -473,6 +476,8 @@ namespace ImageBurnTool.Forms
 				InitialDeviceBaudrate_comboBox.SelectedItem = Int32.Parse(ApplicationSettings.InitialDeviceBaudrate);	
 				InitialDeviceBaudrate = InitialDeviceBaudrate_comboBox.Text;		
 			}	
+
+			Checksum_checkbox.Checked = "true".Equals(ApplicationSettings.VerifyImageChecksum);
 
 			if (KermitDllInUse == null)
 			{
@@ -632,7 +637,7 @@ namespace ImageBurnTool.Forms
 		/// </summary>
 		private void ApplyDeviceSettingsTab()
 		{
-			if (!NewVidPid_textBox.Text.Equals(CurrentVidPid_textBox.Text))
+			if (!String.IsNullOrEmpty(NewVidPid_textBox.Text) && !NewVidPid_textBox.Text.Equals(CurrentVidPid_textBox.Text))
 			{
 				NewVidPid = NewVidPid_textBox.Text;
 				CurrentVidPid_textBox.Text = NewVidPid_textBox.Text;
@@ -662,6 +667,290 @@ namespace ImageBurnTool.Forms
 				ApplicationSettings.VerifyImageChecksum = "false";
 			}
 
+		}
+
+		/// <summary>
+		/// Apply the changes in the Burning Settings tab in Preferences
+		/// </summary>
+		private void ApplyBurningSettingsTab()
+		{
+			PhysicalUSBAddress 			= PhysicalUSBDetection_radioButton.Checked && !PhysicalUSBString_textBox.Text.StartsWith("Example:") ? PhysicalUSBString_textBox.Text : String.Empty;
+			SavePhysicalAddressToXml 	= PhysicalUSBDetection_radioButton.Checked && SavePhysicalAddress_checkBox.Checked;
+			SkipEraseAll 				= SkipEraseAll_checkBox.Checked ? "true" : "false";
+			ResetDeviceUponCompletion 	= ResetUponCompletion_checkBox.Checked ? "true" : "false";
+			AllowPortAutoDetection 		= AllowPortAutoDetection_checkBox.Checked ? "true" : "false";
+			FastBurningMode 			= FastBurning_checkBox.Checked ? "true" : "false";
+			BurningTimeoutInSeconds 	= BurningTimeout_checkBox.Checked ? BurningTimeout_numericUpDown.Value.ToString() : String.Empty;
+			KermitDllInUse 				= KermitDll_radioButton.Checked ? "KermitModule" : "KermitModule_SPL";
+
+			if (UbootStopCharacter_checkBox.Checked && !(String.IsNullOrEmpty(UbootStopCharacter_textBox.Text)))
+			{
+				ApplicationSettings.UbootStopCharacter = UbootStopCharacter_textBox.Text;
+			}
+			else
+			{
+				ApplicationSettings.UbootStopCharacter = " \r\r\r";
+			}
+		}
+
+		private void ApplyTheme()
+		{
+			RadioButton theme = Theme_groupBox.Controls.OfType<RadioButton>().FirstOrDefault(r => r.Checked);
+			if (theme != null)
+			{
+				ThemeName = theme.Text;
+			}
+		}
+
+		private void ApplyVersionSortingMethod()
+		{
+			RadioButton sortMethod = SortVersions_groupBox.Controls.OfType<RadioButton>().FirstOrDefault(r => r.Checked);
+			if (sortMethod != null)
+			{
+				SortVersionMethod = sortMethod.Text;
+			}
+		}
+
+		/// <summary>
+		/// Enable the physical address fields only when physical USB detection is selected
+		/// </summary>
+		private void ToggleUSBDetectionMode()
+		{
+			PhysicalUSBString_textBox.Enabled 		= PhysicalUSBDetection_radioButton.Checked;
+			SavePhysicalAddress_checkBox.Enabled 	= PhysicalUSBDetection_radioButton.Checked;
+		}
+
+		/// <summary>
+		/// Fill the installed versions (install directory's family folders) with their scripts and images counts
+		/// </summary>
+		private void PopulateVersionsDataGridView()
+		{
+			if (!Directory.Exists(ApplicationSettings.PelroliaInstallDirectory))
+			{
+				return;
+			}
+
+			Func<DirectoryInfo, string, int> filesCount = (version, folder) =>
+				Directory.Exists(Path.Combine(version.FullName, folder)) ? Directory.GetFiles(Path.Combine(version.FullName, folder)).Length : 0;
+
+			IEnumerable<DirectoryInfo> versions = Directory.GetDirectories(ApplicationSettings.PelroliaInstallDirectory)
+														   .SelectMany(Directory.GetDirectories).Select(d => new DirectoryInfo(d));
+			versions = "Alphabetically".Equals(SortVersionMethod) ? versions.OrderBy(v => v.Name) : versions.OrderByDescending(v => v.CreationTime);
+			object[][] rows = versions.Select(v => new object[] { v.Name, v.CreationTime.ToString(), filesCount(v, "Scripts"), filesCount(v, "Images") }).ToArray();
+
+			// The grid is reached on the UI thread
+			controller.mainForm.BeginInvoke((MethodInvoker)delegate
+			{
+				Versions_dataGridView.Rows.Clear();
+				foreach (object[] row in rows)
+				{
+					Versions_dataGridView.Rows.Add(row);
+				}
+				Versions_dataGridView.Visible = true;
+			});
+		}
+
+		private void SetTextBoxTooltip(object sender)
+		{
+			TextBox tb = (TextBox)sender;
+			Preferences_toolTip.Show(tb.Text, tb, 0, tb.Height, 2000);
+		}
+
+		private void SelectFolder(TextBox tb)
+		{
+			GeneralTab_folderBrowserDialog.SelectedPath = tb.Text;
+			if (GeneralTab_folderBrowserDialog.ShowDialog() == DialogResult.OK)
+			{
+				tb.Text = GeneralTab_folderBrowserDialog.SelectedPath;
+			}
+		}
+
+		/// <summary>
+		/// Launch a tool from the PC tools' directory if it is installed there
+		/// </summary>
+		private void LaunchTool(string executableName)
+		{
+			try
+			{
+				Process.Start(Path.Combine(ApplicationSettings.ToolsInstallDirectory, executableName));
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show("Cannot launch " + executableName + Environment.NewLine + ex.Message, "ImageBurnTool", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
+		}
+
+		private void UpdateNewVidPid()
+		{
+			NewVidPid_textBox.Text = String.IsNullOrEmpty(ChangeVid_textBox.Text + ChangePid_textBox.Text) ? String.Empty : "VID_" + ChangeVid_textBox.Text + "&PID_" + ChangePid_textBox.Text;
+		}
+
+		private void Preferences_tabControl_DrawItem(object sender, DrawItemEventArgs e)
+		{
+			TabPage tabPage = Preferences_tabControl.TabPages[e.Index];
+			TextRenderer.DrawText(e.Graphics, tabPage.Text, e.Font, e.Bounds, e.ForeColor);
+		}
+
+		private void Preferences_tabControl_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Preferences_tabControl.SelectedTab == DeviceInformation_tabPage)
+			{
+				Refresh_button_Click(sender, e);
+			}
+		}
+
+		private void RestoreFactorySettings_button_Click(object sender, EventArgs e)
+		{
+			SetDefualtValues();
+			SetConnectionTab();
+		}
+
+		private void PcToolsIntalledDirectory_textBox_MouseHover(object sender, EventArgs e)
+		{
+			SetTextBoxTooltip(sender);
+		}
+
+		private void PelroliaIntalledDirectory_textBox_MouseHover(object sender, EventArgs e)
+		{
+			SetTextBoxTooltip(sender);
+		}
+
+		private void Backups_button_Click(object sender, EventArgs e)
+		{
+			SelectFolder(Backups_textBox);
+		}
+
+		private void Backups_textBox_MouseHover(object sender, EventArgs e)
+		{
+			SetTextBoxTooltip(sender);
+		}
+
+		private void LogsPath_button_Click(object sender, EventArgs e)
+		{
+			SelectFolder(LogsPath_textBox);
+		}
+
+		private void LogsPath_textBox_MouseHover(object sender, EventArgs e)
+		{
+			SetTextBoxTooltip(sender);
+		}
+
+		private void Restore_button_Click(object sender, EventArgs e)
+		{
+			Task.Run(() => MainForm.BackupBSPFiles(true));
+		}
+
+		private void Backup_button_Click(object sender, EventArgs e)
+		{
+			Task.Run(() => MainForm.BackupBSPFiles(false));
+		}
+
+		private void LaunchVersionManager_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			LaunchTool("VersionManager.exe");
+		}
+
+		private void Versions_dataGridView_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+		{
+			// The installed versions are for display only
+			((TextBox)e.Control).ReadOnly = true;
+		}
+
+		/// <summary>
+		/// Show the device's VID/PID and the ports it is found on
+		/// </summary>
+		private void Refresh_button_Click(object sender, EventArgs e)
+		{
+			List<string> portsNames = new List<string>();
+			controller.RetrievePortsNames(ref portsNames, ApplicationSettings.DeviceName.ToString());
+
+			if (portsNames.Count == 0)
+			{
+				DeviceInformation_richTextBox.Text = cannotAccessDeviceInformationMessage;
+			}
+			else
+			{
+				DeviceInformation_richTextBox.Text = "Device: " + ApplicationSettings.DeviceName + "\n\nPorts: " + String.Join(", ", portsNames);
+			}
+		}
+
+		private void ChangePid_textBox_TextChanged(object sender, EventArgs e)
+		{
+			UpdateNewVidPid();
+		}
+
+		private void ChangeVid_textBox_TextChanged(object sender, EventArgs e)
+		{
+			UpdateNewVidPid();
+		}
+
+		private void PhysicalUSBString_textBox_TextChanged(object sender, EventArgs e)
+		{
+			if (!PhysicalUSBString_textBox.Text.StartsWith("Example:"))
+			{
+				PhysicalUSBString_textBox.Font = this.Font;
+			}
+		}
+
+		private void PhysicalUSBString_textBox_Enter(object sender, EventArgs e)
+		{
+			if (PhysicalUSBString_textBox.Text.StartsWith("Example:"))
+			{
+				PhysicalUSBString_textBox.Text = String.Empty;
+			}
+		}
+
+		private void PhysicalUSBString_textBox_Leave(object sender, EventArgs e)
+		{
+			if (String.IsNullOrEmpty(PhysicalUSBString_textBox.Text))
+			{
+				PhysicalUSBString_textBox.Text = "Example:  PCIROOT(0)#PCI(1A00)#USBROOT(0)#USB(1)#USB(6)#USB(4)#USB(2)";
+				PhysicalUSBString_textBox.Font = new Font("Segoe UI Semibold", 7 , FontStyle.Italic, GraphicsUnit.Point, (byte)0);
+			}
+		}
+
+		private void PhysicalUSBDetection_radioButton_CheckedChanged(object sender, EventArgs e)
+		{
+			ToggleUSBDetectionMode();
+		}
+
+		private void DefaultUSBDetection_radioButton_CheckedChanged(object sender, EventArgs e)
+		{
+			ToggleUSBDetectionMode();
+		}
+
+		private void LaunchBaudrateUtility_button_Click(object sender, EventArgs e)
+		{
+			LaunchTool("DetectBaudrateUtility.exe");
+		}
+
+		private void Apply_button_Click(object sender, EventArgs e)
+		{
+			ApplyTabsChanges();
+		}
+
+		private void Help_button_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show(CLIManager.Usage, "ImageBurnTool", MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		private void OK_button_Click(object sender, EventArgs e)
+		{
+			ApplyTabsChanges();
+			Close();
+		}
+
+		/// <summary>
+		/// Discard the changes: the fields are set again from the settings when the window is opened
+		/// </summary>
+		private void Cancel_button_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		private void Preferences_Paint(object sender, PaintEventArgs e)
+		{
+			ToggleUSBDetectionMode();
 		}
 	}
 }

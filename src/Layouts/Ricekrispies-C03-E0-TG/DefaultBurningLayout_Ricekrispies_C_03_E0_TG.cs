@@ -42,7 +42,7 @@ namespace ImageBurnTool.Forms.Layouts
         // Section: Private members
         //----------------------------------------
         private bool burningProcessInProgress;
-        private ImageBurnTool.Classes.LayoutManager layoutManager;
+        protected ImageBurnTool.Classes.LayoutManager layoutManager;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox Settings_groupBox;
@@ -87,10 +87,10 @@ namespace ImageBurnTool.Forms.Layouts
         private System.Windows.Forms.RadioButton E0_radioButton;
         private System.Windows.Forms.RadioButton D0_radioButton;
         private System.Windows.Forms.GroupBox ProductType_groupBox;
-        private System.Windows.Forms.RadioButton ST_radioButton;
-        private System.Windows.Forms.RadioButton SB_radioButton;
-        private System.Windows.Forms.RadioButton BZ_radioButton;
-        private System.Windows.Forms.RadioButton TG_radioButton;
+        protected System.Windows.Forms.RadioButton ST_radioButton;
+        protected System.Windows.Forms.RadioButton SB_radioButton;
+        protected System.Windows.Forms.RadioButton BZ_radioButton;
+        protected System.Windows.Forms.RadioButton TG_radioButton;
         public System.Windows.Forms.TextBox ConfigurationRecords_TextBox;
         public System.Windows.Forms.TextBox PMP_textBox;
         private System.Windows.Forms.Panel PhaseTwo_panel;
@@ -1896,7 +1896,7 @@ namespace ImageBurnTool.Forms.Layouts
             selectedProfile.LayoutUserSettings.UartFlowControl  = UartFlowControl_comboBox.Text.ToString();
         }
 
-        private void UpdateLayout(bool userSelection = true)
+        protected virtual void UpdateLayout(bool userSelection = true)
         {
             if (BZ_radioButton.Checked)
             {

@@ -1056,10 +1056,10 @@ namespace ImageBurnTool.Forms.Layouts
         public System.Windows.Forms.CheckBox PMP_checkBox;
         public System.Windows.Forms.CheckBox ConfigurationRecords_checkBox;
         private System.Windows.Forms.GroupBox ProductType_groupBox;
-        private System.Windows.Forms.RadioButton ST_radioButton;
-        private System.Windows.Forms.RadioButton SB_radioButton;
-        private System.Windows.Forms.RadioButton BZ_radioButton;
-        private System.Windows.Forms.RadioButton TG_radioButton;
+        protected System.Windows.Forms.RadioButton ST_radioButton;
+        protected System.Windows.Forms.RadioButton SB_radioButton;
+        protected System.Windows.Forms.RadioButton BZ_radioButton;
+        protected System.Windows.Forms.RadioButton TG_radioButton;
         public System.Windows.Forms.TextBox ConfigurationRecords_TextBox;
         public System.Windows.Forms.TextBox PMP_textBox;
         private System.Windows.Forms.Panel PhaseTwo_panel;

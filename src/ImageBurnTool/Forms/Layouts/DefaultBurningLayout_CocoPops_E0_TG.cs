@@ -34,7 +34,7 @@ namespace ImageBurnTool.Forms.Layouts
 		#endregion
 		#region Private Fields
 		private bool burningProcessInProgress;
-		private LayoutManager layoutManager;
+		protected LayoutManager layoutManager;
 		#endregion
 		#region Properties
 		public bool SetAndBurn { get; set; }
@@ -1610,7 +1610,7 @@ namespace ImageBurnTool.Forms.Layouts
 			}
 			SetLayoutCursor();
 		}
-		private void UpdateLayout(bool userSelection = true)
+		protected virtual void UpdateLayout(bool userSelection = true)
 		{
 			if (BZ_radioButton.Checked)
 			{

@@ -24,7 +24,7 @@ namespace ImageBurnTool.Forms.Layouts
         #endregion
 
         private bool burningProcessInProgress;
-        private LayoutManager layoutManager;
+        protected LayoutManager layoutManager;
         private IContainer components;
         private GroupBox Settings_groupBox;
         public CheckBox ConfigurationFS_checkBox;
@@ -98,13 +98,13 @@ namespace ImageBurnTool.Forms.Layouts
         public CheckBox ROMPublicKey_checkBox;
         private TextBox ROMPublicKey_textBox;
         private GroupBox ProductType_groupBox;
-        private RadioButton ST_radioButton;
-        private RadioButton SB_radioButton;
-        private RadioButton BZ_radioButton;
-        private RadioButton TG_radioButton;
+        protected RadioButton ST_radioButton;
+        protected RadioButton SB_radioButton;
+        protected RadioButton BZ_radioButton;
+        protected RadioButton TG_radioButton;
         private GroupBox ChipType_groupBox;
-        private RadioButton E0_radioButton;
-        private RadioButton D0_radioButton;
+        protected RadioButton E0_radioButton;
+        protected RadioButton D0_radioButton;
         private Button ModemPublicKey_button;
         public CheckBox ModemPublicKey_checkBox;
         private TextBox ModemPublicKey_textBox;

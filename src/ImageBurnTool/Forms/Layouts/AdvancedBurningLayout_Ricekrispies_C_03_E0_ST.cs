@@ -1,0 +1,27 @@
+using System.Windows.Forms;
+using ImageBurnTool.Classes;
+
+namespace ImageBurnTool.Forms.Layouts
+{
+    /// <summary>
+    /// Advanced layout of Ricekrispies C03 E0 ST: the C03 Advanced layout with E0 and ST selected.
+    /// </summary>
+    public class AdvancedBurningLayout_Ricekrispies_C_03_E0_ST : AdvancedBurningLayout_Ricekrispies_C_03_D0_TG
+    {
+        public static new string SystemHeaderImageName { get; set; } = "system_header_alt1250_E0_ST.bin";
+
+        public AdvancedBurningLayout_Ricekrispies_C_03_E0_ST(LayoutManager layoutManager) : base(layoutManager)
+        {
+            Name = "AdvancedBurningLayout_Ricekrispies_C_03_E0_ST";
+        }
+
+        protected override RadioButton ChipType => E0_radioButton;
+
+        protected override RadioButton ProductType => ST_radioButton;
+
+        internal override string GetSystemheaderFileName()
+        {
+            return SystemHeaderImageName;
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Security.Cryptography;
+using ImageBurnTool.Classes;
+using ImageBurnTool.Forms;
+using Xunit;
+
+namespace ImageBurnTool.Tests
+{
+    public class CommunicationTests
+    {
+        private static string MakeImage(int size)
+        {
+            string image = Path.Combine(Path.GetTempPath(), "image_" + Guid.NewGuid().ToString("N") + ".bin");
+            byte[] bytes = new byte[size];
+            new Random(size).NextBytes(bytes);
+            File.WriteAllBytes(image, bytes);
+            return image;
+        }
+
+        private static string Md5(string file)
+        {
+            using (MD5 md5 = MD5.Create())
+            {
+                return BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(file))).Replace("-", "").ToLowerInvariant();
+            }
+        }
+
+        [Fact]
+        public void SessionScriptDeliversTheImageAndItsChecksumMatches()
+        {
+            using (BoardStandIn board = new BoardStandIn())
+            {
+                string image = MakeImage(200000);
+                ApplicationSettings.SessionFilePath = Path.GetTempFileName();
+                File.WriteAllText(ApplicationSettings.SessionFilePath,
+                    "lineout loadb 0x81000000\nsend " + image + "\ninput 10 fpattern(Start Addr*)\nif failure \"Start Addr\"\n");
+                ApplicationSettings.VerifyImageChecksum = "true";
+                MainForm form = new MainForm(new string[0]);
+                ImageBurnToolController controller = form.controller;
+                controller.TotalImageSize = 200000 + 5000;
+                controller.ImageSizeDict = new Dictionary<string, double> { [image] = 200000 };
+                Assert.True(controller.ComManger.OpenDevice_Uart(board.PortName, 115200, "None"));
+
+                Assert.True(controller.StartBurnSession());
+
+                controller.ComManger.CloseDevice();
+                Assert.Contains("md5 " + Md5(image), board.Log);
+                Assert.Contains("md5sum: 0x81000000 0x00030d40", board.Log);
+                Assert.Contains("Checksum verification completed successfully", form.progressOutput.ProgressOutputRichTextBox.Text);
+            }
+        }
+
+        [Fact]
+        public void CorruptedPacketIsSentAgain()
+        {
+            using (BoardStandIn board = new BoardStandIn(noise: 4))
+            {
+                string image = MakeImage(5000);
+                CommunicationManager communication = new CommunicationManager(new MainForm(new string[0]));
+                Assert.True(communication.OpenDevice_Uart(board.PortName, 115200, "None"));
+                communication.WriteToDevice("loadb 0x81000000\r", 0);
+
+                Assert.True(communication.SendFileToDevice(image, "VID_216f&PID_0051"));
+
+                communication.CloseDevice();
+                Assert.Contains("kermit: NAK packet 4", board.Log);
+                Assert.Contains("md5 " + Md5(image), board.Log);
+            }
+        }
+
+        [Fact]
+        public void MissingPortIsNotOpened()
+        {
+            Assert.False(new CommunicationManager(null).OpenDevice_Uart("COM999", 115200, "None"));
+        }
+    }
+}

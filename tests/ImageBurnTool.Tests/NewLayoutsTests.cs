@@ -1,0 +1,134 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ImageBurnTool.Classes;
+using ImageBurnTool.Forms;
+using ImageBurnTool.Forms.Layouts;
+using Xunit;
+
+namespace ImageBurnTool.Tests
+{
+    /// <summary>
+    /// AdvancedBurningLayout_CocoPops_E0_SB, DefaultBurningLayout_BranFlakes_02's GUI events and the layouts
+    /// LayoutManager creates from their sibling layouts, in the main window under Xvfb.
+    /// </summary>
+    public class NewLayoutsTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null)
+                {
+                    return (T)field.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// The main window of a fresh machine with the given version chosen
+        /// </summary>
+        private static MainForm OpenMainForm(string familyVersion)
+        {
+            MainFormTests.NewMachine(familyVersion);
+            var form = new MainForm(new string[0]);
+            form.Show();
+            Field<ComboBox>(form, "Versions_comboBox").SelectedItem = Path.GetFileName(familyVersion);
+            return form;
+        }
+
+        [Fact]
+        public void ChoosingD0AndTGOnRicekrispiesC03AdvancedLayoutShowsD0TGLayout()
+        {
+            using (var form = OpenMainForm("Ricekrispies/RK_03_00_00_00_20761_001"))
+            {
+                Field<RadioButton>(form, "Advanced_radioButton").Checked = true;
+                form.layoutManager.updateVersionDelegate(form.layoutManager.GetAdvancedRicekrispiesC03E0BZLayout());
+
+                Field<RadioButton>(ApplicationSettings.SelectedLayout, "TG_radioButton").Checked = true;
+                Field<RadioButton>(ApplicationSettings.SelectedLayout, "D0_radioButton").Checked = true;
+
+                var layout = Assert.IsType<AdvancedBurningLayout_Ricekrispies_C_03_D0_TG>(ApplicationSettings.SelectedLayout);
+                Assert.True(Field<RadioButton>(layout, "D0_radioButton").Checked && Field<RadioButton>(layout, "TG_radioButton").Checked);
+                Assert.True(Field<RadioButton>(form.layoutManager.GetAdvancedRicekrispiesC03E0BZLayout(), "BZ_radioButton").Checked);
+            }
+        }
+
+        [Fact]
+        public void BatchImagePathsForHBAndCPReadTheNewLayoutsImageNames()
+        {
+            var cliManager = new CLIManager(null) { CurrentChipTypeProductType = "TG" };
+            Assert.EndsWith("system_header_alt1255_TG.bin", cliManager.GetRequiredImagePathForBatchMode_CP("send sysHeader.bin.alt1255", false));
+
+            cliManager.CurrentChipTypeProductType = "E0_SB";
+            Assert.EndsWith("config_record_ALT1250_E0_SB.bin", cliManager.GetRequiredImagePathForBatchMode_HB("send configuration_record.bin", false));
+        }
+
+        [Fact]
+        public void AdvancedCocoPopsImagesReachControllerAndMissingIUICCSelectionIsRefused()
+        {
+            using (var form = OpenMainForm("CocoPops/CP_01_00_00_00_10732_001"))
+            {
+                Field<RadioButton>(form, "Advanced_radioButton").Checked = true;
+                var layout = Assert.IsType<AdvancedBurningLayout_CocoPops_E0_SB>(ApplicationSettings.SelectedLayout);
+                File.WriteAllText(ApplicationSettings.scriptsForCocoPops[12].scriptPath, "send pmp.bin\n");
+                string image = Path.GetTempFileName();
+
+                layout.PMP_checkBox.Checked = true;
+                layout.PMP_textBox.Text = image;
+                ImageBurnToolController.ActiveBank = ApplicationSettings.FlashBanks.Bank1;
+
+                Assert.Contains("send " + image, File.ReadAllText(form.controller.BuildScriptForSecondPhase()));
+
+                Assert.False(layout.VerifyIUICCSelection());
+                layout.ToggleRecoveryGroupBox(false);
+                Assert.True(layout.VerifyIUICCSelection());
+            }
+        }
+
+        [Fact]
+        public void DefaultBranFlakes02CheckBoxesAndBrowseButtonsWorkThroughTheirHandlers()
+        {
+            using (var form = OpenMainForm("BranFlakes/BF_CORE_02_01_00_00_00_001"))
+            {
+                var layout = Assert.IsType<DefaultBurningLayout_BranFlakes_02>(ApplicationSettings.SelectedLayout);
+                layout.SystemHeader_checkBox.Checked = true;
+                Assert.True(layout.Uboot_checkBox.Checked && layout.FlexiblePartitionMap_checkBox.Checked);
+
+                string image = Path.GetTempFileName();
+                void TypeFileName(Control parent)
+                {
+                    foreach (Control control in parent.Controls)
+                    {
+                        if (control is ComboBox comboBox && comboBox.DropDownStyle == ComboBoxStyle.DropDown)
+                        {
+                            comboBox.Text = image;
+                        }
+                        TypeFileName(control);
+                    }
+                }
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms)
+                    {
+                        if (dialog.Modal)
+                        {
+                            timer.Stop();
+                            TypeFileName(dialog);
+                            ((Button)dialog.AcceptButton).PerformClick();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                Field<Button>(layout, "PukSoc_button").PerformClick();
+
+                Assert.Equal(image, Field<TextBox>(layout, "PukSoc_textBox").Text);
+            }
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ImageBurnTool.Classes;
+using ImageBurnTool.Forms;
+using Xunit;
+
+namespace ImageBurnTool.Tests
+{
+    /// <summary>
+    /// The Preferences window opened from the main window under Xvfb, its OK/Cancel and the settings they reach.
+    /// </summary>
+    public class PreferencesTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// The main window over a default configuration file with the given lines added
+        /// </summary>
+        private static MainForm OpenMainForm(params string[] configurationLines)
+        {
+            ApplicationSettings.IBTProgramDataDirectoryPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            new ConfigurationFile().CreateDefaultConfigurationFile();
+            File.AppendAllLines(ConfigurationFile.ConfigurationFilePath, configurationLines);
+            return new MainForm(new string[0]);
+        }
+
+        /// <summary>
+        /// Opens Preferences through the main window's menu; the action runs while it is shown
+        /// </summary>
+        private static void ShowPreferences(MainForm form, Action<Preferences> whileShown)
+        {
+            Preferences preferences = form.controller.AppPreferences;
+            preferences.Shown += (s, e) => whileShown(preferences);
+            typeof(MainForm).GetMethod("Preferences_toolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void OpeningPreferencesShowsTheConfiguration()
+        {
+            MainForm form = OpenMainForm("RecoveryBaudrate=BaudRate921600", "KermitDllInUse=KermitModule_SPL", "BurningTimeoutInSeconds=600");
+            string baudrate = null;
+            bool kermitSpl = false;
+            decimal timeout = 0;
+
+            ShowPreferences(form, preferences =>
+            {
+                baudrate = Field<ComboBox>(preferences, "RecoveryBaudrate_comboBox").Text;
+                kermitSpl = Field<RadioButton>(preferences, "KermitDllSpl_radioButton").Checked;
+                timeout = Field<NumericUpDown>(preferences, "BurningTimeout_numericUpDown").Value;
+                Field<Button>(preferences, "Cancel_button").PerformClick();
+            });
+
+            Assert.Equal("921600", baudrate);
+            Assert.True(kermitSpl);
+            Assert.Equal(600, timeout);
+        }
+
+        [Fact]
+        public void OkSavesRecoveryBaudrateAndKermitDllForTheNextBurn()
+        {
+            MainForm form = OpenMainForm("RecoveryBaudrate=BaudRate115200", "KermitDllInUse=KermitModule");
+
+            ShowPreferences(form, preferences =>
+            {
+                Field<ComboBox>(preferences, "RecoveryBaudrate_comboBox").SelectedItem = 460800;
+                Field<RadioButton>(preferences, "KermitDllSpl_radioButton").Checked = true;
+                Field<Button>(preferences, "OK_button").PerformClick();
+            });
+
+            ConfigurationFile saved = new ConfigurationFile();
+            saved.ReadConfigurationValues();
+            Assert.Equal("460800", saved.RecoveryBaudrate);
+            Assert.Equal("KermitModule_SPL", ConfigurationFile.KermitDllInUse);
+            Assert.False(form.controller.AppPreferences.Visible);
+            Assert.Equal(CommunicationManager.BaudRate.BaudRate460800, ApplicationSettings.RecoveryBaudrate);
+            Assert.Equal(ApplicationSettings.KermitDll.KermitModule_SPL, ApplicationSettings.KermitDllInUse);
+        }
+
+        [Fact]
+        public void CancelChangesNothing()
+        {
+            MainForm form = OpenMainForm("RecoveryBaudrate=BaudRate115200", "KermitDllInUse=KermitModule");
+            byte[] configuration = File.ReadAllBytes(ConfigurationFile.ConfigurationFilePath);
+
+            ShowPreferences(form, preferences =>
+            {
+                Field<ComboBox>(preferences, "RecoveryBaudrate_comboBox").SelectedItem = 921600;
+                Field<RadioButton>(preferences, "KermitDllSpl_radioButton").Checked = true;
+                Field<Button>(preferences, "Cancel_button").PerformClick();
+            });
+
+            Assert.Equal(configuration, File.ReadAllBytes(ConfigurationFile.ConfigurationFilePath));
+            Assert.Equal(CommunicationManager.BaudRate.BaudRate115200, ApplicationSettings.RecoveryBaudrate);
+            Assert.Equal(ApplicationSettings.KermitDll.KermitModule, ApplicationSettings.KermitDllInUse);
+        }
+
+        [Fact]
+        public void PhysicalUsbAddressIsUsedForPortLookup()
+        {
+            MainForm form = OpenMainForm();
+            const string address = "PCIROOT(0)#PCI(1400)#USBROOT(0)#USB(3)";
+
+            ShowPreferences(form, preferences =>
+            {
+                Field<RadioButton>(preferences, "PhysicalUSBDetection_radioButton").Checked = true;
+                Field<TextBox>(preferences, "PhysicalUSBString_textBox").Text = address;
+                Field<Button>(preferences, "OK_button").PerformClick();
+            });
+
+            // No port answers at that address: the USB connection waits for the device instead of failing on the VID/PID
+            ImageBurnToolController.ErrorWhileBurning = false;
+            object connected = typeof(ImageBurnToolController).GetMethod("ConnectToDeviceInUsbMode", BindingFlags.Instance | BindingFlags.NonPublic)
+                                                              .Invoke(form.controller, new object[] { ApplicationSettings.DeviceName.ToString(), 0, false });
+            Assert.False((bool)connected);
+            Assert.Equal(address, ApplicationSettings.PhysicalUSBAddress);
+            Assert.True(form.controller.AllowWaitForDevice);
+            Assert.False(ImageBurnToolController.ErrorWhileBurning);
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ImageBurnTool.Classes;
+using ImageBurnTool.Forms;
+using ImageBurnTool.Forms.Layouts;
+using Xunit;
+
+namespace ImageBurnTool.Tests
+{
+    public class UserSettingsTests
+    {
+        internal static T Field<T>(object layout, string name)
+        {
+            for (System.Type type = layout.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null)
+                {
+                    return (T)field.GetValue(layout);
+                }
+            }
+        }
+
+        private static ToolStripMenuItem Menu(MainForm form, string text)
+        {
+            ToolStripMenuItem userSettings = (ToolStripMenuItem)form.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "User Settings");
+            return (ToolStripMenuItem)userSettings.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == text);
+        }
+
+        [Fact]
+        public void FirstSaveOnAFreshMachineCreatesUserSettingsXml()
+        {
+            MainFormTests.NewMachine();
+            MainForm form = new MainForm(new string[0]);
+
+            form.controller.UserSettingsManager.AddNewUserSettingsToXMLFile("Dana Levi", "dana");
+
+            Assert.Contains("<UserName>dana</UserName>", File.ReadAllText(Path.Combine(ApplicationSettings.IBTProgramDataDirectoryPath, "UserSettings.xml")));
+            Assert.Equal("dana", Menu(form, "Load Settings Of").DropDownItems[0].Text);
+        }
+
+        [Fact]
+        public void SavedProfileBringsBackItsLayoutAndValues()
+        {
+            MainFormTests.NewMachine(@"HubbaBubba/HB_01_00_02122");
+            MainForm form = new MainForm(new string[0]);
+            MainFormTests.Find<ComboBox>(form, "Versions_comboBox").SelectedItem = "HB_01_00_02122";
+            BaseLayout layout = (BaseLayout)form.GetCurrentLayoutInUse();
+            Field<CheckBox>(layout, "PMP_checkBox").Checked = true;
+            Field<TextBox>(layout, "PMP_textBox").Text = "/images/pmp.bin";
+            Field<RadioButton>(layout, "UART_radioButton").Checked = true;
+            ComboBox baudRate = Field<ComboBox>(layout, "UartBaudRate_comboBox");
+            baudRate.SelectedIndex = baudRate.FindStringExact("921600");
+            form.controller.UserSettingsManager.AddNewUserSettingsToXMLFile("Dana Levi", "dana");
+
+            Menu(form, "Save Settings For").DropDownItems[0].PerformClick();
+            Field<CheckBox>(layout, "PMP_checkBox").Checked = false;
+            Field<RadioButton>(layout, "USB_radioButton").Checked = true;
+            MainFormTests.Find<RadioButton>(form, "Advanced_radioButton").Checked = true;
+            Menu(form, "Load Settings Of").DropDownItems[0].PerformClick();
+
+            Assert.Same(layout, form.GetCurrentLayoutInUse());
+            Assert.False(MainForm.AdvancedMode);
+            Assert.True(Field<CheckBox>(layout, "PMP_checkBox").Checked);
+            Assert.Equal("/images/pmp.bin", Field<TextBox>(layout, "PMP_textBox").Text);
+            Assert.True(Field<RadioButton>(layout, "UART_radioButton").Checked);
+            Assert.Equal("921600", baudRate.Text);
+        }
+    }
+}
