@@ -333,6 +333,11 @@ namespace ImageBurnTool.Classes
 
         private void ShowKermitProgress(string percent)
         {
+            if (Program.BatchMode)
+            {
+                mainForm.CliManager.WriteKermitProgressToConsole(percent + "% Completed");
+                return;
+            }
             if (mainForm.InvokeRequired)
             {
                 mainForm.Invoke(new Action(() => mainForm.progressOutput.UpdateKermitProgressStatus(percent, Color.GreenYellow)));

@@ -57,7 +57,11 @@ namespace ImageBurnTool.Classes {
 
             int index = ProgressOutputRichTextBox.Text.LastIndexOf("%");
 
-            if(index != -1) {
+            while(index > 0 && char.IsDigit(ProgressOutputRichTextBox.Text[index - 1])) {
+                index--;
+            }
+
+            if(index != -1 && ProgressOutputRichTextBox.Text.EndsWith("% Completed")) {
                 ProgressOutputRichTextBox.Text = ProgressOutputRichTextBox.Text.Substring(0, index);
             }
 

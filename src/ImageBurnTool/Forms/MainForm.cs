@@ -71,6 +71,7 @@ namespace ImageBurnTool.Forms
             List<string> versionNames = new List<string>();
             controller.AppSettings.GetVersionsNames(ref versionNames);
             Versions_comboBox.Items.AddRange(versionNames.ToArray());
+            layoutManager.GetDefaultBranFlakes02Layout().GetAvasVersionNames(ref ApplicationSettings.AvasVersions);
             ShowLayout(ApplicationSettings.SelectedLayout, true);
 
             if (Program.BatchMode)
