@@ -8,7 +8,8 @@ It links the pty as --link (e.g. ./COM7, the name Mono's SerialPort opens for "C
   md5sum <addr> <size> over the bytes received; sf probe|erase|write, nand erase.part|erase|write, erase.
   With --recovery it starts at the boot ROM's "Boot>" prompt: "b <baud>" switches silently, a Kermit transfer is
   received at the prompt, "g" runs the last image received (U-Boot).
---noise N damages the N-th Kermit packet received, as line noise would. Everything it gets and does goes to --log.
+--noise N damages the N-th Kermit packet received, as line noise would; --swap N swaps two bytes of the N-th packet's data,
+a fault its checksum can't see. Everything it gets and does goes to --log.
 It ends when the process that started it ends.
 """
 import argparse
@@ -27,6 +28,7 @@ parser.add_argument('--chip', default='ALT1250-SB-E0')
 parser.add_argument('--recovery', action='store_true')
 parser.add_argument('--mtdparts', default='mtdparts=alt12xx_sflash:512k(spl),1m(uboot),4m(kernel),8m(rootfs),2m(config)')
 parser.add_argument('--noise', type=int, default=0)
+parser.add_argument('--swap', type=int, default=0)
 parser.add_argument('--log', default=os.devnull)
 args = parser.parse_args()
 
@@ -151,7 +153,8 @@ def receive_kermit(first_timeout):
             if kind == 'F':
                 name = decode(data).decode(errors='replace')
             elif kind == 'D':
-                received += decode(data)
+                data = decode(data)
+                received += data[1:2] + data[:1] + data[2:] if packets == args.swap else data
             send_packet(seq, 'Y')
             if kind == 'B':
                 log.write('kermit: received %s %d bytes md5 %s\n' % (name, len(received), hashlib.md5(received).hexdigest()))

@@ -82,7 +82,7 @@ namespace ImageBurnTool.Tests
             form.Show();
             form.ChangeLayouts(layout, Path.GetFileName(version), true, false, false);
             Application.DoEvents();
-            foreach (ImageBurnTool.Classes.Scripts script in typeof(ApplicationSettings).GetFields().Where(f => f.FieldType == typeof(ImageBurnTool.Classes.Scripts[])).SelectMany(f => (ImageBurnTool.Classes.Scripts[])f.GetValue(null)).Where(s => s.scriptPath != null))
+            foreach (ImageBurnTool.Classes.Scripts script in typeof(ApplicationSettings).GetFields().Where(f => f.FieldType == typeof(ImageBurnTool.Classes.Scripts[])).SelectMany(f => (ImageBurnTool.Classes.Scripts[])f.GetValue(null)).Where(s => s.scriptPath != null && s.scriptPath.StartsWith(ApplicationSettings.ScriptsDirectory)))
             {
                 File.WriteAllText(script.scriptPath, "send " + Path.Combine(ApplicationSettings.ImagesDirectory, script.scriptName) + Environment.NewLine);
             }
