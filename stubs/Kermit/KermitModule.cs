@@ -21,12 +21,12 @@ namespace Kermit
         /// <summary>
         /// Times a packet is sent before the transfer fails
         /// </summary>
-        public int Retries { get; set; } = 10;
+        private const int Retries = 10;
 
         /// <summary>
         /// Milliseconds to wait for the receiver's answer to a packet
         /// </summary>
-        public int Timeout { get; set; } = 3000;
+        private const int Timeout = 3000;
 
         private int sequence;
 

@@ -155,10 +155,11 @@ def receive_kermit(first_timeout):
             elif kind == 'D':
                 data = decode(data)
                 received += data[1:2] + data[:1] + data[2:] if packets == args.swap else data
-            send_packet(seq, 'Y')
-            if kind == 'B':
+            elif kind == 'B':
                 log.write('kermit: received %s %d bytes md5 %s\n' % (name, len(received), hashlib.md5(received).hexdigest()))
+                send_packet(seq, 'Y')
                 return name, bytes(received)
+            send_packet(seq, 'Y')
         expected = (seq + 1) % 64
 
 

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ImageBurnTool.Classes;
 using ImageBurnTool.Forms;
 using ImageBurnTool.Forms.Layouts;
 using Xunit;
+using static ImageBurnTool.Tests.ControllerTests;
 
 namespace ImageBurnTool.Tests
 {
@@ -30,10 +29,11 @@ namespace ImageBurnTool.Tests
         /// </summary>
         private static BaseLayout Open(string family, string imageText)
         {
+            MainFormTests.NewMachine();
             MainForm mainForm = new MainForm(new string[0]);
             mainForm.Show();
             ApplicationSettings.SelectedLayout = mainForm.layoutManager.ApplicationLayout[(LayoutManager.Layout)Enum.Parse(typeof(LayoutManager.Layout), "Default" + family)];
-            ((RadioButton)typeof(MainForm).GetField("Advanced_radioButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mainForm)).Checked = true;
+            Field<RadioButton>(mainForm, "Advanced_radioButton").Checked = true;
             Application.DoEvents();
 
             BaseLayout layout = ApplicationSettings.SelectedLayout;
@@ -43,11 +43,6 @@ namespace ImageBurnTool.Tests
             Field<TextBox>(layout, "ApplicationFW_textbox").Text = imageText;
             Assert.True(Field<CheckBox>(layout, "ApplicationFW_checkBox").Visible);
             return layout;
-        }
-
-        private static T Field<T>(BaseLayout layout, string name)
-        {
-            return (T)layout.GetType().GetField(name).GetValue(layout);
         }
 
         [Theory]
@@ -76,22 +71,8 @@ namespace ImageBurnTool.Tests
         {
             string missing = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "application.bin");
             BaseLayout layout = Open(name, missing);
-            string message = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box != null)
-                {
-                    message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    box.Close();
-                    timer.Stop();
-                }
-            };
-            timer.Start();
 
-            Assert.False(layout.VerifyImages());
-            Assert.Equal("Could not find the following image file: \n" + missing, message);
+            Assert.Equal("Could not find the following image file: \n" + missing, LayoutTests.MessageShownBy(() => Assert.False(layout.VerifyImages())));
         }
 
         [Theory]

@@ -1,6 +1,4 @@
-using System;
 using System.IO;
-using System.Linq;
 using ImageBurnTool.Classes;
 using ImageBurnTool.Forms.Layouts;
 using Xunit;
@@ -12,20 +10,12 @@ namespace ImageBurnTool.Tests
     /// </summary>
     public class ApplicationSettingsTests
     {
-        private static string NewTempDirectory()
-        {
-            string directory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(directory);
-            return directory;
-        }
-
         [Fact]
         public void ScriptsTablesAreBuiltFromTheVersionsScriptsDirectory()
         {
-            ApplicationSettings.IBTProgramDataDirectoryPath = NewTempDirectory();
-            string version = Path.Combine(NewTempDirectory(), "CM_01_00_00_20_43");
+            MainFormTests.NewMachine("Cinimini/CM_01_00_00_20_43");
+            string version = Path.Combine(ApplicationSettings.PelroliaInstallDirectory, "Cinimini", "CM_01_00_00_20_43");
             ApplicationSettings.ScriptsDirectory = Path.Combine(version, "Scripts");
-            Directory.CreateDirectory(ApplicationSettings.ScriptsDirectory);
             File.WriteAllText(Path.Combine(ApplicationSettings.ScriptsDirectory, "full-img.altscr"), "send full-img.img");
             ApplicationSettings.SelectedAvasVersionPath = Path.Combine(version, "..", "BF_AVAS_02_00_00_93_22651");
 
@@ -50,7 +40,7 @@ namespace ImageBurnTool.Tests
         [Fact]
         public void MissingConfigurationFileIsCreatedWithDefaults()
         {
-            ApplicationSettings.IBTProgramDataDirectoryPath = NewTempDirectory();
+            MainFormTests.NewMachine();
             var configFile = new ConfigurationFile();
             Assert.False(configFile.VerifyConfigurationFileExistence());
 
@@ -68,7 +58,7 @@ namespace ImageBurnTool.Tests
         [Fact]
         public void ChangedConfigurationValuesReadBack()
         {
-            ApplicationSettings.IBTProgramDataDirectoryPath = NewTempDirectory();
+            MainFormTests.NewMachine();
             var configFile = new ConfigurationFile();
             configFile.CreateDefaultConfigurationFile();
             ConfigurationFile.HostName = "127.0.0.1";
@@ -90,11 +80,11 @@ namespace ImageBurnTool.Tests
         [Fact]
         public void UserLogFileTakesTheSessionLog()
         {
-            ApplicationSettings.IBTProgramDataDirectoryPath = NewTempDirectory();
+            string root = MainFormTests.NewMachine();
             var settings = new ApplicationSettings(null);
             settings.Logger.Informaiton("before");
             string sessionLog = settings.CurrentLogFilePath;
-            string userLog = Path.Combine(NewTempDirectory(), "burn_123.txt");
+            string userLog = Path.Combine(root, "burn_123.txt");
 
             settings.UseUserLogFile(userLog);
             settings.Logger.Error("after", new IOException("disk"));

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Security.Cryptography;
 using ImageBurnTool.Classes;
 using ImageBurnTool.Forms;
 using Xunit;
@@ -19,17 +18,10 @@ namespace ImageBurnTool.Tests
             return image;
         }
 
-        private static string Md5(string file)
-        {
-            using (MD5 md5 = MD5.Create())
-            {
-                return BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(file))).Replace("-", "").ToLowerInvariant();
-            }
-        }
-
         [Fact]
         public void SessionScriptDeliversTheImageAndItsChecksumMatches()
         {
+            MainFormTests.NewMachine();
             using (BoardStandIn board = new BoardStandIn())
             {
                 string image = MakeImage(200000);
@@ -46,7 +38,7 @@ namespace ImageBurnTool.Tests
                 Assert.True(controller.StartBurnSession());
 
                 controller.ComManger.CloseDevice();
-                Assert.Contains("md5 " + Md5(image), board.Log);
+                Assert.Contains("md5 " + Batch.Md5(image), board.Log);
                 Assert.Contains("md5sum: 0x81000000 0x00030d40", board.Log);
                 Assert.Contains("Checksum verification completed successfully", form.progressOutput.ProgressOutputRichTextBox.Text);
             }
@@ -55,6 +47,7 @@ namespace ImageBurnTool.Tests
         [Fact]
         public void CorruptedPacketIsSentAgain()
         {
+            MainFormTests.NewMachine();
             using (BoardStandIn board = new BoardStandIn(noise: 4))
             {
                 string image = MakeImage(5000);
@@ -66,7 +59,7 @@ namespace ImageBurnTool.Tests
 
                 communication.CloseDevice();
                 Assert.Contains("kermit: NAK packet 4", board.Log);
-                Assert.Contains("md5 " + Md5(image), board.Log);
+                Assert.Contains("md5 " + Batch.Md5(image), board.Log);
             }
         }
 

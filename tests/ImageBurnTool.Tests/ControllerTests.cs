@@ -14,7 +14,7 @@ namespace ImageBurnTool.Tests
     /// </summary>
     public class ControllerTests
     {
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
             {
@@ -27,7 +27,7 @@ namespace ImageBurnTool.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
-        private static void Select(object layout, string comboBox, string item)
+        internal static void Select(object layout, string comboBox, string item)
         {
             ComboBox box = Field<ComboBox>(layout, comboBox);
             if (!box.Items.Contains(item))
@@ -40,6 +40,7 @@ namespace ImageBurnTool.Tests
         [Fact]
         public void UartBurnOfTwoImagesRunsBothPhases()
         {
+            MainFormTests.NewMachine();
             string version = Batch.MakeVersion("HB_01_00_00_00_00001");
             ApplicationSettings.PelroliaInstallDirectory = Path.GetDirectoryName(Path.GetDirectoryName(version));
             using (var board = new BoardStandIn())
@@ -69,6 +70,7 @@ namespace ImageBurnTool.Tests
                 string output = Field<RichTextBox>(form, "Output_richTextBox").Text;
                 Assert.True(status.Text == "Burning completed", output);
                 Assert.Contains("--- Second phase completed ---", output);
+                Assert.False(ImageBurnToolController.ErrorWhileBurning);
                 string log = board.Log;
                 int header = log.IndexOf("received system_header.bin 4096 bytes md5 " + Batch.Md5(Path.Combine(version, "Images", "system_header.bin")));
                 Assert.True(header != -1 && header < log.IndexOf("received app_fw.bin 4096 bytes md5 " + Batch.Md5(Path.Combine(version, "Images", "app_fw.bin"))), log);

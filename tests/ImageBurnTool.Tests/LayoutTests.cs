@@ -8,6 +8,7 @@ using ImageBurnTool.Classes;
 using ImageBurnTool.Forms;
 using ImageBurnTool.Forms.Layouts;
 using Xunit;
+using static ImageBurnTool.Tests.ControllerTests;
 
 namespace ImageBurnTool.Tests
 {
@@ -16,7 +17,7 @@ namespace ImageBurnTool.Tests
         /// <summary>
         /// Runs the action and returns the text of the first message box it shows, closing every one (Mono's MessageBoxForm)
         /// </summary>
-        static string MessageShownBy(Action action)
+        internal static string MessageShownBy(Action action)
         {
             string text = null;
             Type messageBoxForm = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
@@ -39,11 +40,6 @@ namespace ImageBurnTool.Tests
         static IEnumerable<CheckBox> CheckBoxes(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(c => (c is CheckBox ? new[] { (CheckBox)c } : new CheckBox[0]).Concat(CheckBoxes(c)));
-        }
-
-        static T Field<T>(BaseLayout layout, string name)
-        {
-            return (T)layout.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(layout);
         }
 
         [Fact]

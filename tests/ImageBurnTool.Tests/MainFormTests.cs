@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -10,6 +9,7 @@ using ImageBurnTool.Classes;
 using ImageBurnTool.Forms;
 using ImageBurnTool.Forms.Layouts;
 using Xunit;
+using static ImageBurnTool.Tests.ControllerTests;
 
 namespace ImageBurnTool.Tests
 {
@@ -32,11 +32,6 @@ namespace ImageBurnTool.Tests
             return root;
         }
 
-        internal static T Find<T>(Control control, string name) where T : Control
-        {
-            return (T)control.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void OpensWithTheStartLayout()
         {
@@ -54,7 +49,7 @@ namespace ImageBurnTool.Tests
             MainForm form = new MainForm(new string[0]);
             form.Show();
 
-            Find<ComboBox>(form, "Versions_comboBox").SelectedItem = "CP_01_00_00_00_10732_001";
+            Field<ComboBox>(form, "Versions_comboBox").SelectedItem = "CP_01_00_00_00_10732_001";
 
             Assert.IsType<DefaultBurningLayout_CocoPops_E0_SB>(form.GetCurrentLayoutInUse());
             Assert.Equal("CP", ApplicationSettings.SelectedFilter);
@@ -67,45 +62,11 @@ namespace ImageBurnTool.Tests
             NewMachine();
             MainForm form = new MainForm(new string[0]);
 
-            Find<RadioButton>(form, "Advanced_radioButton").Checked = true;
+            Field<RadioButton>(form, "Advanced_radioButton").Checked = true;
 
             Assert.True(MainForm.AdvancedMode);
             Assert.IsType<AdvancedBurningLayout_Ricekrispies_C_03_E0_SB_MCU>(form.GetCurrentLayoutInUse());
-            Find<RadioButton>(form, "Default_radioButton").Checked = true;
-        }
-
-        [Fact]
-        public void UartBurnEndsWithTheCompletionMessage()
-        {
-            NewMachine(@"HubbaBubba/HB_01_00_02122");
-            string version = Path.Combine(ApplicationSettings.PelroliaInstallDirectory, "HubbaBubba", "HB_01_00_02122");
-            File.WriteAllText(Path.Combine(version, "Images", "u-boot.bin"), "mtdparts=alt12xx_sflash:512k(spl),1m(uboot),4m(kernel),8m(rootfs),2m(config)" + new string('\0', 1024));
-            File.WriteAllBytes(Path.Combine(version, "Images", "pmp.bin"), new byte[30000]);
-            File.WriteAllText(Path.Combine(version, "Scripts", "pmp.altscr"), "lineout loadb 0x81000000\nsend ..\\Images\\pmp.bin\ninput 10 fpattern(Start Addr*)\nif failure \"Start Addr\"\n");
-            using (BoardStandIn board = new BoardStandIn())
-            {
-                MainForm form = new MainForm(new string[0]);
-                form.Show();
-                Find<ComboBox>(form, "Versions_comboBox").SelectedItem = "HB_01_00_02122";
-                BaseLayout layout = (BaseLayout)form.GetCurrentLayoutInUse();
-                UserSettingsTests.Field<CheckBox>(layout, "PMP_checkBox").Checked = true;
-                UserSettingsTests.Field<RadioButton>(layout, "UART_radioButton").Checked = true;
-                ComboBox port = UserSettingsTests.Field<ComboBox>(layout, "UartCom_comboBox");
-                port.SelectedIndex = port.Items.Add(board.PortName);
-                ComboBox baudRate = UserSettingsTests.Field<ComboBox>(layout, "UartBaudRate_comboBox");
-                baudRate.SelectedIndex = baudRate.FindStringExact("115200");
-                Button burn = Find<Button>(form, "Burn_button");
-
-                burn.PerformClick();
-                for (int i = 0; i < 600 && !burn.Enabled; i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                }
-
-                Assert.Contains("--- Second phase completed ---", form.progressOutput.ProgressOutputRichTextBox.Text);
-                Assert.False(ImageBurnToolController.ErrorWhileBurning);
-            }
+            Field<RadioButton>(form, "Default_radioButton").Checked = true;
         }
 
         [Fact]

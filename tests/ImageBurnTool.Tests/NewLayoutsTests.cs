@@ -1,11 +1,10 @@
-using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using ImageBurnTool.Classes;
 using ImageBurnTool.Forms;
 using ImageBurnTool.Forms.Layouts;
 using Xunit;
+using static ImageBurnTool.Tests.ControllerTests;
 
 namespace ImageBurnTool.Tests
 {
@@ -15,19 +14,6 @@ namespace ImageBurnTool.Tests
     /// </summary>
     public class NewLayoutsTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (field != null)
-                {
-                    return (T)field.GetValue(owner);
-                }
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
         /// <summary>
         /// The main window of a fresh machine with the given version chosen
         /// </summary>

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ImageBurnTool.Classes;
 using ImageBurnTool.Forms;
 using Xunit;
+using static ImageBurnTool.Tests.ControllerTests;
 
 namespace ImageBurnTool.Tests
 {
@@ -13,17 +14,12 @@ namespace ImageBurnTool.Tests
     /// </summary>
     public class PreferencesTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         /// <summary>
         /// The main window over a default configuration file with the given lines added
         /// </summary>
         private static MainForm OpenMainForm(params string[] configurationLines)
         {
-            ApplicationSettings.IBTProgramDataDirectoryPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            MainFormTests.NewMachine();
             new ConfigurationFile().CreateDefaultConfigurationFile();
             File.AppendAllLines(ConfigurationFile.ConfigurationFilePath, configurationLines);
             return new MainForm(new string[0]);

@@ -1,28 +1,16 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ImageBurnTool.Classes;
 using ImageBurnTool.Forms;
 using ImageBurnTool.Forms.Layouts;
 using Xunit;
+using static ImageBurnTool.Tests.ControllerTests;
 
 namespace ImageBurnTool.Tests
 {
     public class UserSettingsTests
     {
-        internal static T Field<T>(object layout, string name)
-        {
-            for (System.Type type = layout.GetType(); ; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (field != null)
-                {
-                    return (T)field.GetValue(layout);
-                }
-            }
-        }
-
         private static ToolStripMenuItem Menu(MainForm form, string text)
         {
             ToolStripMenuItem userSettings = (ToolStripMenuItem)form.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "User Settings");
@@ -46,7 +34,7 @@ namespace ImageBurnTool.Tests
         {
             MainFormTests.NewMachine(@"HubbaBubba/HB_01_00_02122");
             MainForm form = new MainForm(new string[0]);
-            MainFormTests.Find<ComboBox>(form, "Versions_comboBox").SelectedItem = "HB_01_00_02122";
+            Field<ComboBox>(form, "Versions_comboBox").SelectedItem = "HB_01_00_02122";
             BaseLayout layout = (BaseLayout)form.GetCurrentLayoutInUse();
             Field<CheckBox>(layout, "PMP_checkBox").Checked = true;
             Field<TextBox>(layout, "PMP_textBox").Text = "/images/pmp.bin";
@@ -58,7 +46,7 @@ namespace ImageBurnTool.Tests
             Menu(form, "Save Settings For").DropDownItems[0].PerformClick();
             Field<CheckBox>(layout, "PMP_checkBox").Checked = false;
             Field<RadioButton>(layout, "USB_radioButton").Checked = true;
-            MainFormTests.Find<RadioButton>(form, "Advanced_radioButton").Checked = true;
+            Field<RadioButton>(form, "Advanced_radioButton").Checked = true;
             Menu(form, "Load Settings Of").DropDownItems[0].PerformClick();
 
             Assert.Same(layout, form.GetCurrentLayoutInUse());

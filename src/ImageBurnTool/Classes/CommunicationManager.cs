@@ -350,7 +350,7 @@ namespace ImageBurnTool.Classes
 
         private void Log(string message, Exception ex)
         {
-            mainForm?.controller?.AppSettings?.Logger.Error(message + Environment.NewLine + ex);
+            mainForm?.controller?.AppSettings?.Logger.Error(message, ex);
         }
     }
 }

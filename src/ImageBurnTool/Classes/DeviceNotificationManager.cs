@@ -26,11 +26,6 @@ namespace ImageBurnTool.Classes
         private static extern IntPtr RegisterDeviceNotification(IntPtr recipient, IntPtr notificationFilter, int flags);
 
         /// <summary>
-        /// The handle of the registration, IntPtr.Zero when not registered
-        /// </summary>
-        public IntPtr NotificationHandle { get; private set; }
-
-        /// <summary>
         /// Registers the window to receive WM_DEVICECHANGE messages of USB devices
         /// </summary>
         public void RegisterDevices(IntPtr windowHandle)
@@ -41,7 +36,7 @@ namespace ImageBurnTool.Classes
             try
             {
                 Marshal.StructureToPtr(filter, buffer, false);
-                NotificationHandle = RegisterDeviceNotification(windowHandle, buffer, DeviceNotifyWindowHandle);
+                RegisterDeviceNotification(windowHandle, buffer, DeviceNotifyWindowHandle);
             }
             catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
             {

@@ -45,8 +45,9 @@ namespace ImageBurnTool.Classes
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.Current?.Warning("Could not list the COM ports (WMI): " + ex.Message);
             }
 
             return ports;

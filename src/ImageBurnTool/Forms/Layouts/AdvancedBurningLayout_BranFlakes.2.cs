@@ -802,7 +802,7 @@ namespace ImageBurnTool.Forms.Layouts
         }
         private void GetImagesForSecondPhaseMethod(ref List<string> images)
         {
-            base.GetBankImage(ImageBurnToolController.ActiveBank, ref images);
+            this.GetBankImage(ImageBurnToolController.ActiveBank, ref images);
         }
     }
 }

@@ -29,7 +29,6 @@ namespace ImageBurnTool.Forms.Layouts
         private bool burningProcessInProgress = false;
         private LayoutManager layoutManager;
         public bool SetAndBurn { get; set; }
-        public bool SerialNumberWasSet { get; set; }
 
         private System.ComponentModel.IContainer components;
         private GroupBox Settings_groupBox;
@@ -207,7 +206,6 @@ namespace ImageBurnTool.Forms.Layouts
         {
             Serial_comboBox.Items.Add("Default");
             Serial_comboBox.SelectedIndex = 0;
-            SerialNumberWasSet = false;
             SetAndBurn = false;
         }
 

@@ -18,11 +18,6 @@ namespace ImageBurnTool.Forms.Layouts
             TG_radioButton.Checked = true;
         }
 
-        internal override string GetSystemheaderFileName()
-        {
-            return SystemHeaderImageName;
-        }
-
         protected override void ProductType_radioButton_CheckedChanged(object sender, EventArgs e)
         {
             ShowProductTypeLayout(TG_radioButton);

@@ -18,10 +18,5 @@ namespace ImageBurnTool.Forms.Layouts
         protected override RadioButton ChipType => D0_radioButton;
 
         protected override RadioButton ProductType => BZ_radioButton;
-
-        internal override string GetSystemheaderFileName()
-        {
-            return SystemHeaderImageName;
-        }
     }
 }

@@ -31,11 +31,6 @@ namespace ImageBurnTool.Forms.Layouts
         /// </summary>
         protected virtual RadioButton ProductType => TG_radioButton;
 
-        internal override string GetSystemheaderFileName()
-        {
-            return SystemHeaderImageName;
-        }
-
         protected override void ChipType_radioButton_CheckedChanged(object sender, EventArgs e)
         {
             UpdateLayout();

@@ -8,8 +8,6 @@ namespace ImageBurnTool.Forms.Layouts
     /// </summary>
     public class AdvancedBurningLayout_Ricekrispies_C_03_E0_ST : AdvancedBurningLayout_Ricekrispies_C_03_D0_TG
     {
-        public static new string SystemHeaderImageName { get; set; } = "system_header_alt1250_E0_ST.bin";
-
         public AdvancedBurningLayout_Ricekrispies_C_03_E0_ST(LayoutManager layoutManager) : base(layoutManager)
         {
             Name = "AdvancedBurningLayout_Ricekrispies_C_03_E0_ST";
@@ -18,10 +16,5 @@ namespace ImageBurnTool.Forms.Layouts
         protected override RadioButton ChipType => E0_radioButton;
 
         protected override RadioButton ProductType => ST_radioButton;
-
-        internal override string GetSystemheaderFileName()
-        {
-            return SystemHeaderImageName;
-        }
     }
 }

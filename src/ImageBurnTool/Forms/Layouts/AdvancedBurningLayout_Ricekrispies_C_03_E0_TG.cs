@@ -18,10 +18,5 @@ namespace ImageBurnTool.Forms.Layouts
         protected override RadioButton ChipType => E0_radioButton;
 
         protected override RadioButton ProductType => TG_radioButton;
-
-        internal override string GetSystemheaderFileName()
-        {
-            return SystemHeaderImageName;
-        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using ImageBurnTool.Classes;
 
@@ -53,16 +52,12 @@ namespace ImageBurnTool.Forms.Layouts
         }
 
         /// <summary>
-        /// Add the images of the given bank: a layout keeps its bank images in its own override
+        /// Add the images of the given bank (a layout without banks has none)
         /// </summary>
         /// <param name="bank">flash bank</param>
         /// <param name="images">images list</param>
         protected virtual void GetBankImage(ApplicationSettings.FlashBanks bank, ref List<string> images)
         {
-            if (GetType().GetMethod("GetBankImage", BindingFlags.Instance | BindingFlags.NonPublic).DeclaringType != typeof(BaseLayout))
-            {
-                GetBankImage(bank, ref images);
-            }
         }
 
         public virtual int GetBaudRateForUart()
@@ -128,11 +123,10 @@ namespace ImageBurnTool.Forms.Layouts
         }
 
         /// <summary>
-        /// Add the images of the second phase: those of the active bank
+        /// Add the images of the second phase (a layout without image fields has none)
         /// </summary>
         public virtual void GetImagesForSecondPhase(ref List<string> images)
         {
-            GetBankImage(ImageBurnToolController.ActiveBank, ref images);
         }
 
         /// <summary>

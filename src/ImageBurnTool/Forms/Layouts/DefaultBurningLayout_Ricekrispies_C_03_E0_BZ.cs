@@ -19,11 +19,6 @@ namespace ImageBurnTool.Forms.Layouts
             BZ_radioButton.Checked = true;
         }
 
-        internal override string GetSystemheaderFileName()
-        {
-            return SystemHeaderImageName;
-        }
-
         /// <summary>
         /// Show the layout of the chosen product type, then mark BZ again
         /// </summary>
