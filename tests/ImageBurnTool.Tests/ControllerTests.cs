@@ -37,8 +37,10 @@ namespace ImageBurnTool.Tests
             box.SelectedItem = item;
         }
 
-        [Fact]
-        public void UartBurnOfTwoImagesRunsBothPhases()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void UartBurnOfTwoImagesRunsBothPhases(bool advanced)
         {
             MainFormTests.NewMachine();
             string version = Batch.MakeVersion("HB_01_00_00_00_00001");
@@ -48,10 +50,13 @@ namespace ImageBurnTool.Tests
             {
                 form.Show();
                 Field<ComboBox>(form, "Versions_comboBox").SelectedItem = "HB_01_00_00_00_00001";
+                Field<RadioButton>(form, advanced ? "Advanced_radioButton" : "Default_radioButton").Checked = true;
                 object layout = ApplicationSettings.SelectedLayout;
                 Field<RadioButton>(layout, "UART_radioButton").Checked = true;
                 Select(layout, "UartCom_comboBox", board.PortName);
-                Select(layout, "UartBaudRate_comboBox", "115200");
+                ComboBox baudRate = Field<ComboBox>(layout, "UartBaudRate_comboBox");
+                baudRate.SelectedIndex = baudRate.FindStringExact("115200");
+                Assert.Equal("115200", baudRate.Text);
                 Select(layout, "UartFlowControl_comboBox", "None");
                 foreach (string checkBox in new[] { "Uboot_checkBox", "FlexiblePartitionMap_checkBox", "ConfigurationRecords_checkBox" })
                 {

@@ -75,7 +75,7 @@ namespace ImageBurnTool.Classes
         public static string IBTProgramDataDirectoryPath { get; set; } =
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Pelrolia Semiconductor", "ImageBurnTool");
         public static string PelroliaInstallDirectory { get; set; } =
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86), "Pelrolia Semiconductor");
+            Path.GetFullPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86), "Pelrolia Semiconductor"));
         public static string ToolsInstallDirectory { get; set; } =
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86), "Pelrolia Semiconductor", "PC Tools");
         public static string BackupDirectory { get; set; } = Path.Combine(IBTProgramDataDirectoryPath, "Backups");

@@ -107,14 +107,22 @@ namespace ImageBurnTool.Forms
 
         private void RunBatchMode(string[] args)
         {
-            if (!CliManager.RunInBatchMode(args))
+            try
             {
+                if (CliManager.RunInBatchMode(args))
+                {
+                    return;
+                }
                 if (!PromptHelp)
                 {
                     ImageBurnToolController.ErrorWhileBurning = true;
                 }
-                EndBatchRun();
             }
+            catch (Exception ex)
+            {
+                ReportBurningError(ex, " ... Aborting!");
+            }
+            EndBatchRun();
         }
 
         private void EndBatchRun()
@@ -405,7 +413,19 @@ namespace ImageBurnTool.Forms
             controller.AllowWaitForDevice = false;
             Output_richTextBox.Clear();
 
-            controller.PreRunning();
+            try
+            {
+                controller.PreRunning();
+            }
+            catch (Exception ex)
+            {
+                controller.AllowWaitForDevice = false;
+                ReportBurningError(ex, string.Empty);
+                ApplyControlsChangesWhileBurning(false);
+                ProgressBarVisible(false);
+                UpdateStatusStripLabel("Burning failed");
+                return;
+            }
 
             if (controller.AllowWaitForDevice && IsBurningUartEnabled())
             {
@@ -424,6 +444,7 @@ namespace ImageBurnTool.Forms
             if (!Main_backgroundWorker.IsBusy)
             {
                 controller.AllowWaitForDevice = false;
+                ImageBurnToolController.ErrorWhileBurning = false;
                 ApplyControlsChangesWhileBurning(true);
                 ProgressBarVisible(true);
                 Main_backgroundWorker.RunWorkerAsync();
@@ -459,7 +480,7 @@ namespace ImageBurnTool.Forms
             }
             controller.ComManger.CloseDevice();
 
-            if (!burned)
+            if (!burned && !controller.AllowWaitForDevice)
             {
                 ImageBurnToolController.ErrorWhileBurning = true;
             }
@@ -469,12 +490,15 @@ namespace ImageBurnTool.Forms
         {
             if (e.Error != null)
             {
-                ImageBurnToolController.ErrorWhileBurning = true;
-                controller.AppSettings.Logger.Error("Burning stopped", e.Error);
-                DisplayProgressData(Environment.NewLine + e.Error.Message + Environment.NewLine, Color.Red);
+                ReportBurningError(e.Error, string.Empty);
             }
             ApplyControlsChangesWhileBurning(false);
             ProgressBarVisible(false);
+            if (controller.AllowWaitForDevice)
+            {
+                // The device isn't there yet: its arrival starts the burn again
+                return;
+            }
             UpdateStatusStripLabel(ImageBurnToolController.ErrorWhileBurning ? "Burning failed" : "Burning completed");
             if (!ImageBurnToolController.ErrorWhileBurning)
             {
@@ -485,6 +509,16 @@ namespace ImageBurnTool.Forms
             {
                 EndBatchRun();
             }
+        }
+
+        /// <summary>
+        /// An exception stops the run: show it, log it and count the run as failed
+        /// </summary>
+        private void ReportBurningError(Exception ex, string ending)
+        {
+            ImageBurnToolController.ErrorWhileBurning = true;
+            controller.AppSettings.Logger.Error("Burning stopped", ex);
+            DisplayProgressData(Environment.NewLine + ex.Message + ending + Environment.NewLine, Color.Red);
         }
 
         #endregion

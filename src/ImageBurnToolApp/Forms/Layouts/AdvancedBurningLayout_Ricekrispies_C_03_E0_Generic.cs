@@ -400,7 +400,7 @@ namespace ImageBurnTool.Forms.Layouts
         {
             PopulateComPortsCombobox();
             UartBaudRate_comboBox.Items.Clear();
-            var baudRateValues = ((int[])Enum.GetValues(typeof(CommunicationManager.BaudRate))).Cast<object>().ToArray();
+            var baudRateValues = Enum.GetValues(typeof(CommunicationManager.BaudRate)).Cast<CommunicationManager.BaudRate>().Select(b => (int)b).Cast<object>().ToArray();
             UartBaudRate_comboBox.Items.AddRange(baudRateValues.ToArray());
 
             SetUartTypeNames();
