@@ -169,6 +169,32 @@ namespace ImageBurnTool.Classes
                                 return true;
                             }
                         }
+                        if (response.IndexOf("ALT1255-BZ-A0") != -1)
+                        {
+                            if (this.mainForm.layoutManager.IsDefaultCocoPopsE0BZLayout() ||
+                                this.mainForm.layoutManager.IsAdvancedCocoPopsE0BZLayout() ||
+                                (this.mainForm.layoutManager.IsGoldenCocoPopsLayout() &&
+                                this.mainForm.layoutManager.GetCocoPopsGoldenLayout().GetChipTypeProductType().IndexOf("ALT1255-BZ-A0") != -1))
+                            {
+                                string successfulMessage = "Chip type (" + "ALT1255-BZ-A0" + ") correlates to burning layout" + Environment.NewLine + Environment.NewLine;
+                                this.mainForm.controller.AppSettings.Logger.Informaiton(successfulMessage);
+                                this.mainForm.DisplayProgressData(successfulMessage, Color.White);
+                                return true;
+                            }
+                        }
+                        if (response.IndexOf("ALT1255-ST-A0") != -1)
+                        {
+                            if (this.mainForm.layoutManager.IsDefaultCocoPopsE0STLayout() ||
+                                this.mainForm.layoutManager.IsAdvancedCocoPopsE0STLayout() ||
+                                (this.mainForm.layoutManager.IsGoldenCocoPopsLayout() &&
+                                this.mainForm.layoutManager.GetCocoPopsGoldenLayout().GetChipTypeProductType().IndexOf("ALT1255-ST-A0") != -1))
+                            {
+                                string successfulMessage = "Chip type (" + "ALT1255-ST-A0" + ") correlates to burning layout" + Environment.NewLine + Environment.NewLine;
+                                this.mainForm.controller.AppSettings.Logger.Informaiton(successfulMessage);
+                                this.mainForm.DisplayProgressData(successfulMessage, Color.White);
+                                return true;
+                            }
+                        }
                         if (response.IndexOf("ALT1255-SB-A0") != -1)
                         {
                             if (this.mainForm.layoutManager.IsDefaultCocoPopsE0SBLayout() ||

@@ -51,6 +51,7 @@ namespace ImageBurnTool.Classes
             else if (ApplicationSettings.SelectedFilter.Equals("CP"))
             {
                 ApplicationSettings.SelectedLayout = mainForm.layoutManager.ApplicationLayout[LayoutManager.Layout.GoldenCocoPops] as GoldenBurningLayout_CocoPops;
+                mainForm.GetCocoPopsGoldenLayout().SetChipTypeProductType(CurrentChipTypeProductType);
             }
             else if (ApplicationSettings.SelectedFilter.Equals("BF"))
             {

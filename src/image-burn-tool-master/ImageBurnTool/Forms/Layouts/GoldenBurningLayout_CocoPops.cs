@@ -1252,6 +1252,15 @@ namespace ImageBurnTool.Forms.Layouts
             }
         }
 
+        /// <summary>
+        /// Batch mode's product type (TG or SB) selects the layout's radio button
+        /// </summary>
+        internal void SetChipTypeProductType(string productType)
+        {
+            TG_radioButton.Checked = productType.Equals("TG");
+            SB_radioButton.Checked = !TG_radioButton.Checked;
+        }
+
         internal override void FillUpUserSettings(ref UserSettings selectedProfile)
         {
             selectedProfile.LayoutUserSettings.GoldenImage = GoldenImagePath_textBox.Text.ToString();
