@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ImageBurnTool.Classes;
 using ImageBurnTool.Forms;
@@ -40,6 +43,37 @@ namespace ImageBurnTool.Tests
                 var layout = Assert.IsType<AdvancedBurningLayout_Ricekrispies_C_03_D0_TG>(ApplicationSettings.SelectedLayout);
                 Assert.True(Field<RadioButton>(layout, "D0_radioButton").Checked && Field<RadioButton>(layout, "TG_radioButton").Checked);
                 Assert.True(Field<RadioButton>(form.layoutManager.GetAdvancedRicekrispiesC03E0BZLayout(), "BZ_radioButton").Checked);
+            }
+        }
+
+        [Theory]
+        [InlineData("Ricekrispies/RK_03_00_00_00_20761_001", "alt1250", new[] { "DefaultRicekrispiesC_03_E0_BZ:E0_BZ:E0_BZ", "AdvancedRicekrispiesC_03_D0_TG:D0_TG:D0_TG",
+            "AdvancedRicekrispiesC_03_D0_BZ:D0_BZ:D0_BZ", "AdvancedRicekrispiesC_03_E0_TG:E0_TG:E0_TG", "AdvancedRicekrispiesC_03_E0_ST:E0_ST:E0_ST" })]
+        [InlineData("CocoPops/CP_01_00_00_00_10732_001", "alt1255", new[] { "DefaultCocoPops_E0_BZ:TG:BZ", "AdvancedCocoPops_E0_TG:TG:TG",
+            "AdvancedCocoPops_E0_BZ:TG:BZ", "AdvancedCocoPops_E0_ST:ST:ST" })]
+        public void LayoutsDerivedFromASiblingBurnTheirOwnSystemHeaderAndConfigurationRecord(string familyVersion, string chip, string[] layouts)
+        {
+            using (var form = OpenMainForm(familyVersion))
+            {
+                var scripts = chip == "alt1250" ? ApplicationSettings.scriptsForRicekrispiesC03 : ApplicationSettings.scriptsForCocoPops;
+                File.WriteAllText(scripts[0].scriptPath, $"send ..\\Images\\sysHeader.bin.{chip}\nsend ..\\Images\\sysHeader_backup.bin.{chip}\nsend ..\\Images\\sysHeader.bin.{chip}.dh0.bin\n");
+                File.WriteAllText(scripts[chip == "alt1250" ? 12 : 11].scriptPath, "send ..\\Images\\configuration_record.bin\n");
+                foreach (string[] layout in layouts.Select(l => l.Split(':')))
+                {
+                    BaseLayout burning = form.layoutManager.ApplicationLayout[(LayoutManager.Layout)Enum.Parse(typeof(LayoutManager.Layout), layout[0])];
+                    burning.ResetFields();
+                    Field<CheckBox>(burning, "SystemHeader_checkBox").Checked = true;
+                    Field<CheckBox>(burning, "ConfigurationRecords_checkBox").Checked = true;
+                    var images = new List<string>();
+                    burning.GetImagesForFirstPhase(ref images);
+
+                    string burnt = string.Concat(images.Where(File.Exists).Select(File.ReadAllText));
+                    foreach (string image in new[] { "system_header_", "system_header_backup_", "system_header_dh0_" })
+                    {
+                        Assert.Contains(Path.Combine(ApplicationSettings.ImagesDirectory, image + chip + "_" + layout[1] + ".bin"), burnt);
+                    }
+                    Assert.Contains(Path.Combine(ApplicationSettings.ImagesDirectory, "config_record_" + chip.ToUpper() + "_" + layout[2] + ".bin"), burnt);
+                }
             }
         }
 

@@ -142,6 +142,10 @@ namespace ImageBurnTool.Forms.Layouts
         public static string SystemHeaderBackupImageName { get; set; } = "system_header_backup_alt1250_E0_TG.bin";
         public static string SystemHeaderD0ImageName { get; set; } = "system_header_dh0_alt1250_E0_TG.bin";
         public static string ConfigurationRecordsImageName { get; set; } = "config_record_ALT1250_E0_TG.bin";
+        protected virtual string SystemHeaderImageFile => SystemHeaderImageName;
+        protected virtual string SystemHeaderBackupImageFile => SystemHeaderBackupImageName;
+        protected virtual string SystemHeaderD0ImageFile => SystemHeaderD0ImageName;
+        protected virtual string ConfigurationRecordsImageFile => ConfigurationRecordsImageName;
         public static string DefaultPartitionMapImageName { get; set; } = "partmap.bin";
         public static string PartitionMapNbImageName { get; set; } = "partmap.bin";
         public static string PartitionMapNb2gImageName { get; set; } = "partmap_2g.bin";
@@ -1187,9 +1191,9 @@ namespace ImageBurnTool.Forms.Layouts
             if (SystemHeader_checkBox.Checked)
             {
                 imagePath = ApplicationSettings.scriptsForRicekrispiesC03[0].scriptPath;
-                var imageFilePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderImageName);
-                var backupImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderBackupImageName);
-                var d0ImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderD0ImageName);
+                var imageFilePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderImageFile);
+                var backupImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderBackupImageFile);
+                var d0ImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderD0ImageFile);
                 imagePath = AddSystemHeaderUserImage(imageFilePath, backupImagePath, d0ImagePath, imagePath);
                 images.Add(imagePath);
 
@@ -1239,7 +1243,7 @@ namespace ImageBurnTool.Forms.Layouts
 
             if (ConfigurationRecords_checkBox.Checked)
             {
-                var cRecordsImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, ConfigurationRecordsImageName);
+                var cRecordsImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, ConfigurationRecordsImageFile);
                 imagePath = AddUserImage(cRecordsImagePath, ApplicationSettings.scriptsForRicekrispiesC03[12].scriptPath);
                 images.Add(imagePath);
             }            

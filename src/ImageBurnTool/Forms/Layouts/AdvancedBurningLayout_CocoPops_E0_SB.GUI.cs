@@ -75,39 +75,9 @@ namespace ImageBurnTool.Forms.Layouts
             GetFileFromUser(ISE1_textBox);
         }
 
-        protected virtual void ProductType_radioButton_CheckedChanged(object sender, EventArgs e)
+        private void ProductType_radioButton_CheckedChanged(object sender, EventArgs e)
         {
             UpdateLayout();
-        }
-
-        /// <summary>
-        /// Show the layout of the chosen product type, then mark this layout's own product type again
-        /// </summary>
-        /// <param name="productType">the product type this layout stands for</param>
-        protected void ShowProductTypeLayout(RadioButton productType)
-        {
-            if (productType.Checked)
-            {
-                return;
-            }
-
-            if (TG_radioButton.Checked)
-            {
-                layoutManager.updateVersionDelegate(MainForm.AdvancedMode ? (UserControl)layoutManager.GetAdvancedCocoPopsE0TGLayout() : layoutManager.GetDefaultCocoPopsE0TGLayout());
-            }
-            else if (BZ_radioButton.Checked)
-            {
-                layoutManager.updateVersionDelegate(MainForm.AdvancedMode ? (UserControl)layoutManager.GetAdvancedCocoPopsE0BZLayout() : layoutManager.GetDefaultCocoPopsE0BZLayout());
-            }
-            else if (ST_radioButton.Checked)
-            {
-                layoutManager.updateVersionDelegate(MainForm.AdvancedMode ? (UserControl)layoutManager.GetAdvancedCocoPopsE0STLayout() : layoutManager.GetDefaultCocoPopsE0STLayout());
-            }
-            else if (SB_radioButton.Checked)
-            {
-                layoutManager.updateVersionDelegate(MainForm.AdvancedMode ? (UserControl)layoutManager.GetAdvancedCocoPopsE0SBLayout() : layoutManager.GetDefaultCocoPopsE0SBLayout());
-            }
-            productType.Checked = true;
         }
 
         private void USB_radioButton_CheckedChanged(object sender, EventArgs e)

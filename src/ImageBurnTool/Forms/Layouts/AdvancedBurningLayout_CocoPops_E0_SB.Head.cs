@@ -81,10 +81,10 @@ namespace ImageBurnTool.Forms.Layouts
         private TextBox ISE1_textBox;
         private Button ISE1_button;
         private GroupBox ProductType_groupBox;
-        protected RadioButton TG_radioButton;
-        protected RadioButton BZ_radioButton;
-        protected RadioButton ST_radioButton;
-        protected RadioButton SB_radioButton;
+        private RadioButton TG_radioButton;
+        private RadioButton BZ_radioButton;
+        private RadioButton ST_radioButton;
+        private RadioButton SB_radioButton;
         private GroupBox IUICCMode_groupBox;
         private RadioButton IUICCNeutral_radioButton;
         private RadioButton IUICCEnable_radioButton;

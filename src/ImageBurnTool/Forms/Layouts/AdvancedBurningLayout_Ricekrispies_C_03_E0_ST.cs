@@ -8,6 +8,11 @@ namespace ImageBurnTool.Forms.Layouts
     /// </summary>
     public class AdvancedBurningLayout_Ricekrispies_C_03_E0_ST : AdvancedBurningLayout_Ricekrispies_C_03_D0_TG
     {
+        protected override string SystemHeaderImageFile => DefaultBurningLayout_Ricekrispies_C_03_E0_ST.SystemHeaderImageName;
+        protected override string SystemHeaderBackupImageName => DefaultBurningLayout_Ricekrispies_C_03_E0_ST.SystemHeaderBackupImageName;
+        protected override string SystemHeaderD0ImageName => DefaultBurningLayout_Ricekrispies_C_03_E0_ST.SystemHeaderD0ImageName;
+        protected override string ConfigurationRecordsImageName => DefaultBurningLayout_Ricekrispies_C_03_E0_ST.ConfigurationRecordsImageName;
+
         public AdvancedBurningLayout_Ricekrispies_C_03_E0_ST(LayoutManager layoutManager) : base(layoutManager)
         {
             Name = "AdvancedBurningLayout_Ricekrispies_C_03_E0_ST";

@@ -9,6 +9,10 @@ namespace ImageBurnTool.Forms.Layouts
     public class AdvancedBurningLayout_Ricekrispies_C_03_E0_TG : AdvancedBurningLayout_Ricekrispies_C_03_D0_TG
     {
         public static new string SystemHeaderImageName { get; set; } = "system_header_alt1250_E0_TG.bin";
+        protected override string SystemHeaderImageFile => SystemHeaderImageName;
+        protected override string SystemHeaderBackupImageName => DefaultBurningLayout_Ricekrispies_C_03_E0_TG.SystemHeaderBackupImageName;
+        protected override string SystemHeaderD0ImageName => DefaultBurningLayout_Ricekrispies_C_03_E0_TG.SystemHeaderD0ImageName;
+        protected override string ConfigurationRecordsImageName => DefaultBurningLayout_Ricekrispies_C_03_E0_TG.ConfigurationRecordsImageName;
 
         public AdvancedBurningLayout_Ricekrispies_C_03_E0_TG(LayoutManager layoutManager) : base(layoutManager)
         {

@@ -9,6 +9,7 @@ namespace ImageBurnTool.Forms.Layouts
     public class DefaultBurningLayout_CocoPops_E0_BZ : DefaultBurningLayout_CocoPops_E0_TG
     {
         public static new string ConfigurationRecordsImageName { get; set; } = "config_record_ALT1255_BZ.bin";
+        protected override string ConfigurationRecordsImageFile => ConfigurationRecordsImageName;
 
         public DefaultBurningLayout_CocoPops_E0_BZ(LayoutManager layoutManager) : base(layoutManager)
         {

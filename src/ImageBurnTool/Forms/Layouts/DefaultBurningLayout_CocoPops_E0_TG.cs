@@ -18,6 +18,7 @@ namespace ImageBurnTool.Forms.Layouts
         public static string SystemHeaderBackupImageName { get; set; } = "system_header_backup_alt1255_TG.bin";
         public static string SystemHeaderD0ImageName { get; set; } = "system_header_dh0_alt1255_TG.bin";
         public static string ConfigurationRecordsImageName { get; set; } = "config_record_ALT1255_TG.bin";
+        protected virtual string ConfigurationRecordsImageFile => ConfigurationRecordsImageName;
         public static string DefaultPartitionMapImageName { get; set; } = "partmap.bin";
         public static string PartitionMapNbImageName { get; set; } = "partmap.bin";
         public static string PartitionMapNb2gImageName { get; set; } = "partmap_2g.bin";
@@ -1066,7 +1067,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             if (ConfigurationRecords_checkBox.Checked)
             {
-                string imagePath = Path.Combine(ApplicationSettings.ImagesDirectory, ConfigurationRecordsImageName);
+                string imagePath = Path.Combine(ApplicationSettings.ImagesDirectory, ConfigurationRecordsImageFile);
                 scriptPath = AddUserImage(imagePath, ApplicationSettings.scriptsForCocoPops[11].scriptPath);
                 images.Add(scriptPath);
             }

@@ -12,6 +12,10 @@ namespace ImageBurnTool.Forms.Layouts
         public static new string SystemHeaderBackupImageName { get; set; } = "system_header_backup_alt1250_E0_BZ.bin";
         public static new string SystemHeaderD0ImageName { get; set; } = "system_header_dh0_alt1250_E0_BZ.bin";
         public static new string ConfigurationRecordsImageName { get; set; } = "config_record_ALT1250_E0_BZ.bin";
+        protected override string SystemHeaderImageFile => SystemHeaderImageName;
+        protected override string SystemHeaderBackupImageFile => SystemHeaderBackupImageName;
+        protected override string SystemHeaderD0ImageFile => SystemHeaderD0ImageName;
+        protected override string ConfigurationRecordsImageFile => ConfigurationRecordsImageName;
 
         public DefaultBurningLayout_Ricekrispies_C_03_E0_BZ(LayoutManager layoutManager) : base(layoutManager)
         {

@@ -498,7 +498,7 @@ namespace ImageBurnTool.Forms.Layouts
       {
         tmpImgString = ApplicationSettings.scriptsForRicekrispiesC03[0].scriptPath;
         string parentPath = ApplicationSettings.ImagesDirectory;
-        string imagePathString = Path.Combine(parentPath, SystemHeaderImageName);
+        string imagePathString = Path.Combine(parentPath, SystemHeaderImageFile);
         string backupSystemHeaderImagePathString = Path.Combine(parentPath, SystemHeaderBackupImageName);
         string systemHeaderD0ImagePathString = Path.Combine(parentPath, SystemHeaderD0ImageName);
 

@@ -125,13 +125,15 @@ namespace ImageBurnTool.Forms.Layouts
 
         private string DefultSystemHeaderD0ImageName { get; set; } = "sysHeader.bin.alt1250.dh0.bin";
 
-        private string SystemHeaderBackupImageName { get; set; } = "system_header_backup_alt1250_E0_BZ.bin";
+        protected virtual string SystemHeaderBackupImageName { get; set; } = "system_header_backup_alt1250_E0_BZ.bin";
 
-        private string SystemHeaderD0ImageName { get; set; } = "system_header_dh0_alt1250_E0_BZ.bin";
+        protected virtual string SystemHeaderD0ImageName { get; set; } = "system_header_dh0_alt1250_E0_BZ.bin";
 
         private string DefaultConfigurationRecordsImageName { get; set; } = "configuration_record.bin";
 
-        private string ConfigurationRecordsImageName { get; set; } = "config_record_ALT1250_E0_BZ.bin";
+        protected virtual string ConfigurationRecordsImageName { get; set; } = "config_record_ALT1250_E0_BZ.bin";
+
+        protected virtual string SystemHeaderImageFile => SystemHeaderImageName;
 
         private RadioButton NB_radioButton;
         private Button SfpPublicKey_button;
