@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ImageBurnTool.Classes;
@@ -39,9 +40,9 @@ namespace ImageBurnTool.Tests
         [Fact]
         public void OpeningPreferencesShowsTheConfiguration()
         {
-            MainForm form = OpenMainForm("RecoveryBaudrate=BaudRate921600", "KermitDllInUse=KermitModule_SPL", "BurningTimeoutInSeconds=600");
+            MainForm form = OpenMainForm("RecoveryBaudrate=BaudRate921600", "KermitDllInUse=KermitModule_SPL", "BurningTimeoutInSeconds=600", "SkipEraseAll=true");
             string baudrate = null;
-            bool kermitSpl = false;
+            bool kermitSpl = false, skipErase = false;
             decimal timeout = 0;
 
             ShowPreferences(form, preferences =>
@@ -49,12 +50,14 @@ namespace ImageBurnTool.Tests
                 baudrate = Field<ComboBox>(preferences, "RecoveryBaudrate_comboBox").Text;
                 kermitSpl = Field<RadioButton>(preferences, "KermitDllSpl_radioButton").Checked;
                 timeout = Field<NumericUpDown>(preferences, "BurningTimeout_numericUpDown").Value;
+                skipErase = Field<CheckBox>(preferences, "SkipEraseAll_checkBox").Checked;
                 Field<Button>(preferences, "Cancel_button").PerformClick();
             });
 
             Assert.Equal("921600", baudrate);
             Assert.True(kermitSpl);
             Assert.Equal(600, timeout);
+            Assert.True(skipErase);
         }
 
         [Fact]
@@ -76,6 +79,25 @@ namespace ImageBurnTool.Tests
             Assert.False(form.controller.AppPreferences.Visible);
             Assert.Equal(CommunicationManager.BaudRate.BaudRate460800, ApplicationSettings.RecoveryBaudrate);
             Assert.Equal(ApplicationSettings.KermitDll.KermitModule_SPL, ApplicationSettings.KermitDllInUse);
+        }
+
+        [Fact]
+        public void VersionListFollowsTheSortingMethod()
+        {
+            MainFormTests.NewMachine(@"CocoPops/CP_01_00_00_00_10732_001", @"HubbaBubba/HB_01_00_02122");
+            // Installed earlier: under Mono a folder's creation time is the earlier of its change and write times
+            Directory.SetLastWriteTime(Path.Combine(ApplicationSettings.PelroliaInstallDirectory, "CocoPops", "CP_01_00_00_00_10732_001"), DateTime.Now.AddDays(-1));
+            MainForm form = new MainForm(new string[0]);
+            ComboBox versions = Field<ComboBox>(form, "Versions_comboBox");
+            Assert.Equal(new[] { "HB_01_00_02122", "CP_01_00_00_00_10732_001" }, versions.Items.Cast<string>());
+
+            ShowPreferences(form, preferences =>
+            {
+                Field<RadioButton>(preferences, "Alphabetically_radioButton").Checked = true;
+                Field<Button>(preferences, "OK_button").PerformClick();
+            });
+
+            Assert.Equal(new[] { "CP_01_00_00_00_10732_001", "HB_01_00_02122" }, versions.Items.Cast<string>());
         }
 
         [Fact]

@@ -438,17 +438,16 @@ namespace ImageBurnTool.Classes
         }
 
         /// <summary>
-        /// Fills the names of the versions installed under the install directory (family folders)
+        /// Fills the names of the versions installed under the install directory (family folders), in the configuration's sorting order
         /// </summary>
         public void GetVersionsNames(ref List<string> versionNames)
         {
             if (!Directory.Exists(PelroliaInstallDirectory))
                 return;
 
-            foreach (string familyDirectory in Directory.GetDirectories(PelroliaInstallDirectory))
-            {
-                versionNames.AddRange(Directory.GetDirectories(familyDirectory).Select(d => Path.GetFileName(d)));
-            }
+            IEnumerable<DirectoryInfo> versions = Directory.GetDirectories(PelroliaInstallDirectory).SelectMany(Directory.GetDirectories).Select(d => new DirectoryInfo(d));
+            versions = "Alphabetically".Equals(ConfigurationFile.VersionSortingMethod) ? versions.OrderBy(v => v.Name) : versions.OrderByDescending(v => v.CreationTime);
+            versionNames.AddRange(versions.Select(v => v.Name));
         }
 
         /// <summary>

@@ -313,7 +313,7 @@ namespace ImageBurnTool.Classes
             UserControl selectedLayout = null;
             string layoutName = selectedProfile.Layout;
 
-            if (!String.IsNullOrEmpty(layoutName))
+            if (!String.IsNullOrEmpty(layoutName) && !String.IsNullOrEmpty(selectedProfile.VersionPath))
             {
                 //convert version path to  just version name
                 string versionName = new DirectoryInfo(selectedProfile.VersionPath).Name;

@@ -134,7 +134,7 @@ namespace ImageBurnTool.Forms
             this.NewUserName_toolStripTextBox.Name = "NewUserName_toolStripTextBox";
             this.NewUserName_toolStripTextBox.Size = new Size(150, 23);
             this.NewUserName_toolStripTextBox.ToolTipText = "New user's name (press Enter to save)";
-            this.NewUserName_toolStripTextBox.KeyDown += new KeyEventHandler(this.NewUserName_toolStripTextBox_KeyDown);
+            this.NewUserName_toolStripTextBox.KeyUp += new KeyEventHandler(this.NewUserName_toolStripTextBox_KeyUp);
             // 
             // Top_panel
             // 

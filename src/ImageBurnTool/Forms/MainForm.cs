@@ -325,12 +325,15 @@ namespace ImageBurnTool.Forms
 
         public void UpdateUserNamesForSaving(ref List<string> userNames)
         {
-            SaveSettings_toolStripMenuItem.DropDownItems.Clear();
+            // The new user's name box stays the last item: only the user items are removed and inserted before it
+            while (SaveSettings_toolStripMenuItem.DropDownItems.Count > 1)
+            {
+                SaveSettings_toolStripMenuItem.DropDownItems.RemoveAt(0);
+            }
             foreach (string userName in userNames)
             {
-                SaveSettings_toolStripMenuItem.DropDownItems.Add(userName, null, SaveSettings_Click);
+                SaveSettings_toolStripMenuItem.DropDownItems.Insert(SaveSettings_toolStripMenuItem.DropDownItems.Count - 1, new ToolStripMenuItem(userName, null, SaveSettings_Click));
             }
-            SaveSettings_toolStripMenuItem.DropDownItems.Add(NewUserName_toolStripTextBox);
         }
 
         public void UpdateUserNamesForLoading(ref List<string> userNames)
@@ -353,9 +356,9 @@ namespace ImageBurnTool.Forms
         }
 
         /// <summary>
-        /// Enter in the new user's name box adds the user and saves the current layout for him
+        /// Enter in the new user's name box (under Mono it arrives as a key up only) adds the user and saves the current layout for him
         /// </summary>
-        private void NewUserName_toolStripTextBox_KeyDown(object sender, KeyEventArgs e)
+        private void NewUserName_toolStripTextBox_KeyUp(object sender, KeyEventArgs e)
         {
             string userName = NewUserName_toolStripTextBox.Text.Trim();
             if (e.KeyCode != Keys.Enter || userName.Length == 0)

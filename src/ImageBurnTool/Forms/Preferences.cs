@@ -280,6 +280,11 @@ namespace ImageBurnTool.Forms
 				ThemeName = controller.ConfigFile.SelectedTheme;		
 			}
 
+			if (!(String.IsNullOrEmpty(controller.ConfigFile.SkipEraseAll)))
+			{					
+				SkipEraseAll = controller.ConfigFile.SkipEraseAll;		
+			}
+
 			if (!(String.IsNullOrEmpty(controller.ConfigFile.ResetDeviceUponCompletion)))
 			{					
 				ResetDeviceUponCompletion = controller.ConfigFile.ResetDeviceUponCompletion;		
