@@ -38,19 +38,24 @@ namespace ImageBurnTool.Tests
         }
 
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void UartBurnOfTwoImagesRunsBothPhases(bool advanced)
+        [InlineData("HB_01_00_00_00_00001", "ALT1250-SB-E0", false, null)]
+        [InlineData("HB_01_00_00_00_00001", "ALT1250-SB-E0", true, null)]
+        [InlineData("CP_01_00_00_00_10732_001", "ALT1255-BZ-A0", true, "BZ_radioButton")]
+        public void UartBurnOfTwoImagesRunsBothPhases(string versionName, string chip, bool advanced, string productType)
         {
             MainFormTests.NewMachine();
-            string version = Batch.MakeVersion("HB_01_00_00_00_00001");
+            string version = Batch.MakeVersion(versionName);
             ApplicationSettings.PelroliaInstallDirectory = Path.GetDirectoryName(Path.GetDirectoryName(version));
-            using (var board = new BoardStandIn())
+            using (var board = new BoardStandIn(chip))
             using (var form = new MainForm(new string[0]))
             {
                 form.Show();
-                Field<ComboBox>(form, "Versions_comboBox").SelectedItem = "HB_01_00_00_00_00001";
+                Field<ComboBox>(form, "Versions_comboBox").SelectedItem = versionName;
                 Field<RadioButton>(form, advanced ? "Advanced_radioButton" : "Default_radioButton").Checked = true;
+                if (productType != null)
+                {
+                    Field<RadioButton>(ApplicationSettings.SelectedLayout, productType).Checked = true;
+                }
                 object layout = ApplicationSettings.SelectedLayout;
                 Field<RadioButton>(layout, "UART_radioButton").Checked = true;
                 Select(layout, "UartCom_comboBox", board.PortName);
