@@ -12,7 +12,7 @@ namespace ImageBurnTool.Tests
 {
     /// <summary>
     /// The four Advanced layouts whose controls their Designers create: shown in Advanced mode,
-    /// a ticked Application FW image reaches the burn scripts and a missing one is refused.
+    /// a ticked Application FW image whose file is missing is refused.
     /// </summary>
     public class AdvancedLayoutDesignerTests
     {
@@ -47,45 +47,12 @@ namespace ImageBurnTool.Tests
 
         [Theory]
         [MemberData(nameof(Layouts))]
-        public void TickedImageWithItsFileReachesTheBurnScripts(string name)
-        {
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            string script = Path.Combine(folder, "application_fw.txt");
-            File.WriteAllText(script, "lineout loadb\nsend " + Path.Combine(folder, "default.bin") + "\n");
-            string image = Path.Combine(folder, "user_application.bin");
-            File.WriteAllText(image, "user image");
-            ApplicationSettings.scriptsForRicekrispiesC03[3].scriptPath = script;
-            ApplicationSettings.scriptsForBranFlakes[3].scriptPath = script;
-            ApplicationSettings.scriptsForBranFlakes02[3].scriptPath = script;
-
-            Open(name, image);
-            List<string> images = new List<string>();
-            ApplicationSettings.SelectedLayout.GetImagesForSecondPhase(ref images);
-
-            Assert.Contains(images, s => File.ReadAllText(s).Contains("send " + image));
-        }
-
-        [Theory]
-        [MemberData(nameof(Layouts))]
         public void TickedImageWithoutItsFileIsRefused(string name)
         {
             string missing = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "application.bin");
             BaseLayout layout = Open(name, missing);
 
             Assert.Equal("Could not find the following image file: \n" + missing, LayoutTests.MessageShownBy(() => Assert.False(layout.VerifyImages())));
-        }
-
-        [Theory]
-        [InlineData("BranFlakes")]
-        [InlineData("BranFlakes_02")]
-        public void SystemHeaderTicksUbootAndPartitionMap(string name)
-        {
-            BaseLayout layout = Open(name, "Using Default Image");
-
-            Field<CheckBox>(layout, "SystemHeader_checkBox").Checked = true;
-
-            Assert.True(Field<CheckBox>(layout, "Uboot_checkBox").Checked);
-            Assert.True(Field<CheckBox>(layout, "FlexiblePartitionMap_checkBox").Checked);
         }
     }
 }

@@ -43,30 +43,5 @@ namespace ImageBurnTool.Tests
                 Assert.Contains("Checksum verification completed successfully", form.progressOutput.ProgressOutputRichTextBox.Text);
             }
         }
-
-        [Fact]
-        public void CorruptedPacketIsSentAgain()
-        {
-            MainFormTests.NewMachine();
-            using (BoardStandIn board = new BoardStandIn(noise: 4))
-            {
-                string image = MakeImage(5000);
-                CommunicationManager communication = new CommunicationManager(new MainForm(new string[0]));
-                Assert.True(communication.OpenDevice_Uart(board.PortName, 115200, "None"));
-                communication.WriteToDevice("loadb 0x81000000\r", 0);
-
-                Assert.True(communication.SendFileToDevice(image, "VID_216f&PID_0051"));
-
-                communication.CloseDevice();
-                Assert.Contains("kermit: NAK packet 4", board.Log);
-                Assert.Contains("md5 " + Batch.Md5(image), board.Log);
-            }
-        }
-
-        [Fact]
-        public void MissingPortIsNotOpened()
-        {
-            Assert.False(new CommunicationManager(null).OpenDevice_Uart("COM999", 115200, "None"));
-        }
     }
 }

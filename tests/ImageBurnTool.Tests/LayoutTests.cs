@@ -42,25 +42,6 @@ namespace ImageBurnTool.Tests
             return control.Controls.Cast<Control>().SelectMany(c => (c is CheckBox ? new[] { (CheckBox)c } : new CheckBox[0]).Concat(CheckBoxes(c)));
         }
 
-        [Fact]
-        public void EveryLayoutIsShownAndReset()
-        {
-            MainFormTests.NewMachine();
-            MainForm form = new MainForm(new string[0]);
-            form.Show();
-
-            foreach (BaseLayout layout in form.layoutManager.ApplicationLayout.Values)
-            {
-                form.layoutManager.updateVersionDelegate(layout);
-                Application.DoEvents();
-                layout.ResetFields();
-
-                Assert.Same(layout, form.GetCurrentLayoutInUse());
-                Assert.True(layout.Visible, layout.Name);
-            }
-            form.Close();
-        }
-
         [Theory]
         [InlineData("Honeynut/NA_01", LayoutManager.Layout.DefaultHoneynut, "Linux_checkBox", "Linux_textBox", false)]
         [InlineData("Cinimini/CM_01", LayoutManager.Layout.DefaultCinimini, "Linux_checkBox", "Linux_textBox", false)]

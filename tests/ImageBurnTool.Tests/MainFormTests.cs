@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -33,13 +34,15 @@ namespace ImageBurnTool.Tests
         }
 
         [Fact]
-        public void OpensWithTheStartLayout()
+        public void OpensWithTheStartLayoutAndTheInstalledVersions()
         {
-            NewMachine();
+            NewMachine(@"CocoPops/CP_01_00_00_00_10732_001", @"HubbaBubba/HB_01_00_02122");
 
             MainForm form = new MainForm(new string[0]);
+            form.Show();
 
             Assert.IsType<DefaultBurningLayout_Ricekrispies_C_03_E0_SB_MCU>(form.GetCurrentLayoutInUse());
+            Assert.Equal(new[] { "CP_01_00_00_00_10732_001", "HB_01_00_02122" }, Field<ComboBox>(form, "Versions_comboBox").Items.Cast<string>().OrderBy(v => v));
         }
 
         [Fact]

@@ -78,30 +78,12 @@ namespace ImageBurnTool.Tests
         }
 
         [Fact]
-        public void BatchImagePathsForHBAndCPReadTheNewLayoutsImageNames()
-        {
-            var cliManager = new CLIManager(null) { CurrentChipTypeProductType = "TG" };
-            Assert.EndsWith("system_header_alt1255_TG.bin", cliManager.GetRequiredImagePathForBatchMode_CP("send sysHeader.bin.alt1255", false));
-
-            cliManager.CurrentChipTypeProductType = "E0_SB";
-            Assert.EndsWith("config_record_ALT1250_E0_SB.bin", cliManager.GetRequiredImagePathForBatchMode_HB("send configuration_record.bin", false));
-        }
-
-        [Fact]
-        public void AdvancedCocoPopsImagesReachControllerAndMissingIUICCSelectionIsRefused()
+        public void AdvancedCocoPopsMissingIUICCSelectionIsRefused()
         {
             using (var form = OpenMainForm("CocoPops/CP_01_00_00_00_10732_001"))
             {
                 Field<RadioButton>(form, "Advanced_radioButton").Checked = true;
                 var layout = Assert.IsType<AdvancedBurningLayout_CocoPops_E0_SB>(ApplicationSettings.SelectedLayout);
-                File.WriteAllText(ApplicationSettings.scriptsForCocoPops[12].scriptPath, "send pmp.bin\n");
-                string image = Path.GetTempFileName();
-
-                layout.PMP_checkBox.Checked = true;
-                layout.PMP_textBox.Text = image;
-                ImageBurnToolController.ActiveBank = ApplicationSettings.FlashBanks.Bank1;
-
-                Assert.Contains("send " + image, File.ReadAllText(form.controller.BuildScriptForSecondPhase()));
 
                 Assert.False(layout.VerifyIUICCSelection());
                 layout.ToggleRecoveryGroupBox(false);

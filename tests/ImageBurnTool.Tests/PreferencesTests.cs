@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -119,26 +120,29 @@ namespace ImageBurnTool.Tests
         }
 
         [Fact]
-        public void PhysicalUsbAddressIsUsedForPortLookup()
+        public void UsbBurnAtAPhysicalAddressWaitsForTheDeviceWithoutFailing()
         {
             MainForm form = OpenMainForm();
-            const string address = "PCIROOT(0)#PCI(1400)#USBROOT(0)#USB(3)";
-
+            form.Show();
             ShowPreferences(form, preferences =>
             {
                 Field<RadioButton>(preferences, "PhysicalUSBDetection_radioButton").Checked = true;
-                Field<TextBox>(preferences, "PhysicalUSBString_textBox").Text = address;
+                Field<TextBox>(preferences, "PhysicalUSBString_textBox").Text = "PCIROOT(0)#PCI(1400)#USBROOT(0)#USB(3)";
                 Field<Button>(preferences, "OK_button").PerformClick();
             });
+            Field<RadioButton>(ApplicationSettings.SelectedLayout, "USB_radioButton").Checked = true;
+            ImageBurnToolController.ErrorWhileBurning = true;
 
-            // No port answers at that address: the USB connection waits for the device instead of failing on the VID/PID
-            ImageBurnToolController.ErrorWhileBurning = false;
-            object connected = typeof(ImageBurnToolController).GetMethod("ConnectToDeviceInUsbMode", BindingFlags.Instance | BindingFlags.NonPublic)
-                                                              .Invoke(form.controller, new object[] { ApplicationSettings.DeviceName.ToString(), 0, false });
-            Assert.False((bool)connected);
-            Assert.Equal(address, ApplicationSettings.PhysicalUSBAddress);
+            // A device arrival starts the burn; no port answers at that address yet, so the burn waits for the next one
+            form.RunMainBackgroundWorkerAsynchronously();
+            for (BackgroundWorker worker = Field<BackgroundWorker>(form, "Main_backgroundWorker"); worker.IsBusy;)
+            {
+                Application.DoEvents();
+            }
+
             Assert.True(form.controller.AllowWaitForDevice);
             Assert.False(ImageBurnToolController.ErrorWhileBurning);
+            Assert.NotEqual("Burning failed", Field<ToolStripStatusLabel>(form, "Status_toolStripStatusLabel").Text);
         }
     }
 }

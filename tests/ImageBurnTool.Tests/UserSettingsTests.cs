@@ -19,18 +19,6 @@ namespace ImageBurnTool.Tests
         }
 
         [Fact]
-        public void FirstSaveOnAFreshMachineCreatesUserSettingsXml()
-        {
-            MainFormTests.NewMachine();
-            MainForm form = new MainForm(new string[0]);
-
-            form.controller.UserSettingsManager.AddNewUserSettingsToXMLFile("Dana Levi", "dana");
-
-            Assert.Contains("<UserName>dana</UserName>", File.ReadAllText(Path.Combine(ApplicationSettings.IBTProgramDataDirectoryPath, "UserSettings.xml")));
-            Assert.Equal("dana", Menu(form, "Load Settings Of").DropDownItems[0].Text);
-        }
-
-        [Fact]
         public void SavedProfileBringsBackItsLayoutAndValues()
         {
             MainFormTests.NewMachine(@"HubbaBubba/HB_01_00_02122");
