@@ -191,8 +191,8 @@ namespace ImageBurnTool.Classes {
 			try
 			{
 				// separate parts of folder name for orderId
-				string[] folderHierarchy = dir.Split(new char[] { '\\' });
-				string[] blobPath = blobFullPath.Split(new char[] { '\\' });
+				string[] folderHierarchy = dir.Split(new char[] { Path.DirectorySeparatorChar });
+				string[] blobPath = blobFullPath.Split(new char[] { Path.DirectorySeparatorChar });
 
 				// separate blob name to get order-id and verify it is as the required excpectation
 				string fullBlobName = blobPath.Last();
@@ -586,6 +586,7 @@ namespace ImageBurnTool.Classes {
 			{
 				message = "Checksum verification failed" + Environment.NewLine;
 				mainForm.DisplayProgressData(message, System.Drawing.Color.Red);
+				ErrorWhileBurning = true;
 			}
 			else
 			{

@@ -204,11 +204,11 @@ namespace ImageBurnTool.Classes
 
         internal Boolean IsBurningSecondPhaseNeeded()
         {
-            if (ApplicationSettings.SelectedFilter == "HN")
+            if (ApplicationSettings.SelectedFilter == "HN" || ApplicationSettings.SelectedFilter == "FXN")
             {
                 return HoneynutBatchImagesForSecondPhase.Count > 0;
             }
-            else if (ApplicationSettings.SelectedFilter == "CM")
+            else if (ApplicationSettings.SelectedFilter == "CM" || ApplicationSettings.SelectedFilter == "NQ")
             {
                 return CiniminiBatchImagesForSecondPhase.Count > 0;
             }

@@ -5,7 +5,8 @@ It links the pty as --link (e.g. ./COM7, the name Mono's SerialPort opens for "C
   U-Boot prompt "# " after Enter; chipinfo (the --chip string); printenv/setenv/saveenv (mtdparts from --mtdparts, ver,
   baudrate, loadaddr); "setenv baudrate N" switches; hwflow on|off; clocks; version; sleep N; reset;
   loadb [addr|partition] receives a Kermit transfer (NAK on a bad checksum) and reports Total Size and Start Addr;
-  md5sum <addr> <size> over the bytes received; sf probe|erase|write, nand erase.part|erase|write, erase.
+  md5sum <addr> <size> over the bytes received; sf probe|erase|write, nand erase.part|erase|write, erase;
+  dump_production_ids: the lot, wafer and IC ids of --ids (LOT,WAFER,ICID; wafer and IC id in hex).
   With --recovery it starts at the boot ROM's "Boot>" prompt: "b <baud>" switches silently, a Kermit transfer is
   received at the prompt, "g" runs the last image received (U-Boot).
 --noise N damages the N-th Kermit packet received, as line noise would; --swap N swaps two bytes of the N-th packet's data,
@@ -30,6 +31,7 @@ parser.add_argument('--mtdparts', default='mtdparts=alt12xx_sflash:512k(spl),1m(
 parser.add_argument('--noise', type=int, default=0)
 parser.add_argument('--swap', type=int, default=0)
 parser.add_argument('--log', default=os.devnull)
+parser.add_argument('--ids', default='LOT 0001,01,00000001')
 args = parser.parse_args()
 
 master, slave = pty.openpty()
@@ -249,6 +251,9 @@ def uboot_command(line):
             flash[target] = result[1]
         size = len(result[1])
         return '## Total Size      = 0x%08x = %d Bytes\n## Start Addr      = 0x%08X\n' % (size, size, addr)
+    if cmd == 'dump_production_ids':
+        lot, wafer, icid = args.ids.split(',')
+        return 'Lot ID:   "%s"\nWafer ID: 0x%02X\nIC ID: 0x%08X\n' % (lot, int(wafer, 16), int(icid, 16))
     if cmd == 'md5sum' and len(words) > 2:
         addr, size = number(words[1]), number(words[2])
         data = find_ram(addr, size) or b'\0' * size

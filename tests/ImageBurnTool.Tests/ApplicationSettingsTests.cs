@@ -32,6 +32,7 @@ namespace ImageBurnTool.Tests
             Assert.Equal("Erase MCU", ApplicationSettings.scriptsForRicekrispiesC03[(int)ERicekrispie_03_E0BZ_ImagePath.EraseMCU_E0].scriptName);
             Assert.Equal("ISE 2", ApplicationSettings.scriptsForHubbaBubba[22].scriptName);
             Assert.Null(ApplicationSettings.scriptsForBranFlakes02[8].scriptPath);
+            Assert.Null(ApplicationSettings.scriptsForHoneynutSflash[2].scriptPath);
             Assert.Equal("BF_AVAS_02_00_00_93_22651", ApplicationSettings.SelectedAvasVersionName);
             Assert.Equal(AdvancedBurningLayout_BranFlakes_02.McuLoaderColdBootImageName,
                          Path.GetFileNameWithoutExtension(ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.McuRomColdBootLoader].scriptPath) + ".bin");

@@ -11,7 +11,8 @@ namespace ImageBurnTool.Tests
     /// in the working folder. The test process must run with LD_PRELOAD set to the built stubs/board/ptyshim.c so that Mono's SerialPort opens it.
     ///   using (var board = new BoardStandIn("ALT1250-SB-E0")) { ... open board.PortName ...; Assert.Contains("...", board.Log); }
     /// recovery: start at the boot ROM's "Boot>" prompt; mtdparts: the board's mtdparts variable; noise: the Kermit packet
-    /// number the line damages once; swap: the packet whose first two data bytes the board swaps (unseen by the checksum). Log is the board's record: each command line, "kermit: received name size md5 ...",
+    /// number the line damages once; swap: the packet whose first two data bytes the board swaps (unseen by the checksum); ids: the board's
+    /// production ids "LOT,WAFER,ICID" (hex wafer and IC id). Log is the board's record: each command line, "kermit: received name size md5 ...",
     /// "kermit: NAK packet n", "flash: ..." lines.
     /// </summary>
     public sealed class BoardStandIn : IDisposable
@@ -35,14 +36,14 @@ namespace ImageBurnTool.Tests
             }
         }
 
-        public BoardStandIn(string chip = "ALT1250-SB-E0", bool recovery = false, string mtdparts = null, int noise = 0, int swap = 0)
+        public BoardStandIn(string chip = "ALT1250-SB-E0", bool recovery = false, string mtdparts = null, int noise = 0, int swap = 0, string ids = null)
         {
             PortNumber = Interlocked.Increment(ref nextPortNumber);
             string link = Path.Combine(Environment.CurrentDirectory, PortName);
             File.Delete(link);
             string arguments = "\"" + Path.Combine(RepositoryRoot(), "stubs", "board", "board.py") + "\" --link \"" + link + "\" --chip " + chip +
                                " --log \"" + logPath + "\" --noise " + noise + " --swap " + swap + (recovery ? " --recovery" : "") +
-                               (mtdparts != null ? " --mtdparts \"" + mtdparts + "\"" : "");
+                               (mtdparts != null ? " --mtdparts \"" + mtdparts + "\"" : "") + (ids != null ? " --ids \"" + ids + "\"" : "");
             var startInfo = new ProcessStartInfo("python3", arguments) { UseShellExecute = false };
             startInfo.EnvironmentVariables.Remove("LD_PRELOAD");
             process = Process.Start(startInfo);

@@ -101,8 +101,7 @@ namespace ImageBurnTool.Tests
             string version = Batch.MakeVersion();
             using (var board = new BoardStandIn(swap: 3))
             {
-                Batch.Run(out string output, "-v", version, "E0_SB", "-uartparams", "0", board.PortNumber.ToString(), "115200", "0", "-q", "/0");
-
+                Assert.Equal(1, Batch.Run(out string output, "-v", version, "E0_SB", "-uartparams", "0", board.PortNumber.ToString(), "115200", "0", "-q", "/0"));
                 Assert.Contains("Checksum verification failed", output);
             }
         }

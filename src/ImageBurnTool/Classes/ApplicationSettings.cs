@@ -118,7 +118,7 @@ namespace ImageBurnTool.Classes
         #region Scripts tables
 
         public static Scripts[] scripts = new Scripts[23];
-        public static Scripts[] scriptsForHoneynutSflash = new Scripts[5];
+        public static Scripts[] scriptsForHoneynutSflash = new Scripts[6];
         public static Scripts[] scriptsForCinimini = new Scripts[10];
         public static Scripts[] scriptsForFruitloop = new Scripts[23];
         public static Scripts[] scriptsForRicekrispies = new Scripts[5];
@@ -170,7 +170,8 @@ namespace ImageBurnTool.Classes
             { "NVM", "sflash_nvm.altscr" },
             { "Linux", "sflash_linux.altscr" },
             { "File System", "sflash_fs.altscr" },
-            { "FW", "sflash_fw.altscr" }
+            { "FW", "sflash_fw.altscr" },
+            { "DTB", "sflash_dtb.altscr" }
         };
 
         /// <summary>
@@ -305,7 +306,7 @@ namespace ImageBurnTool.Classes
             { "SRM", "srm.altscr" },
             { "SHUB PUK4", "shub_puk4.altscr" },
             { "Radios Public Key", "radios_puk2.altscr" },
-            { null, null },
+            { "MCU System Header", "system_header_mcu.altscr" },
             { "MCU Loader", "mcu_loader.altscr" },
             { "MCU Public Key", "puk_mcu.altscr" },
             { "IO Par", "io_par.altscr" },
@@ -341,7 +342,7 @@ namespace ImageBurnTool.Classes
             { "SRM", "srm.altscr" },
             { null, null },
             { "Radios Public Key", "radios_puk2.altscr" },
-            { null, null },
+            { "MCU System Header", "system_header_mcu.altscr" },
             { "MCU Loader", "mcu_loader.altscr" },
             { "MCU Public Key", "puk_mcu.altscr" },
             { "SRM Configuration", "srm_config.altscr" },
@@ -459,6 +460,8 @@ namespace ImageBurnTool.Classes
             scripts = GetScripts(ScriptsDirectory, NandScriptFiles);
             scriptsForFruitloop = GetScripts(ScriptsDirectory, NandScriptFiles);
             scriptsForHoneynutSflash = GetScripts(ScriptsDirectory, HoneynutSflashScriptFiles);
+            if (!scriptsForHoneynutSflash.Any(s => File.Exists(s.scriptPath)))
+                scriptsForHoneynutSflash = new Scripts[scriptsForHoneynutSflash.Length];
             scriptsForCinimini = GetScripts(ScriptsDirectory, CiniminiScriptFiles);
             scriptsForRicekrispies = GetScripts(ScriptsDirectory, RicekrispiesScriptFiles);
             scriptsForRicekrispiesC = GetScripts(ScriptsDirectory, RicekrispiesCScriptFiles);

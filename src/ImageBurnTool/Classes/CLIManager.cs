@@ -1337,6 +1337,13 @@ namespace ImageBurnTool.Classes
               case "CP":
                   CocoPopsBatchImagesForFirstPhase.Add(ApplicationSettings.scriptsForCocoPops[8].scriptPath);
                   break;
+
+              case "BF":
+              {
+                if (ApplicationSettings.SelectedVersionPath.IndexOf("BF_CORE_02") == -1)
+                  BranFlakesBatchImagesForFirstPhase.Add(ApplicationSettings.scriptsForBranFlakes[8].scriptPath);
+                break;
+              }
             }
 
             if (i + 1 < args.Length)
@@ -1432,7 +1439,7 @@ namespace ImageBurnTool.Classes
                 case 1:
                 {
                     BatchModeFirmwareBank2Path = args[i + 1];
-                    BatchModePUK1Path = args[i + 1];
+                    if (ApplicationSettings.SelectedVersionPath.IndexOf("RK_02") != -1) BatchModePUK1Path = args[i + 1];
                     BatchModePMPPath = args[i + 1];
                     BatchModeSrmPath = args[i + 1];
 
@@ -1456,8 +1463,8 @@ namespace ImageBurnTool.Classes
               case "FXN":
                   if (ApplicationSettings.scripts[15].scriptPath != null)
                     HoneynutBatchImagesForSecondPhase.Add(ApplicationSettings.scripts[15].scriptPath);
-                  if (ApplicationSettings.scriptsForHoneynutSflash[1].scriptPath != null)
-                    HoneynutBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForHoneynutSflash[1].scriptPath);
+                  if (ApplicationSettings.scriptsForHoneynutSflash[5].scriptPath != null)
+                    HoneynutBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForHoneynutSflash[5].scriptPath);
                   break;
 
               case "RK":
@@ -1480,6 +1487,15 @@ namespace ImageBurnTool.Classes
               case "CP":
                   CocoPopsBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForCocoPops[15].scriptPath);
                   break;
+
+              case "BF":
+              {
+                if (ApplicationSettings.SelectedVersionPath.IndexOf("BF_CORE_02") != -1)
+                  BranFlakesBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForBranFlakes02[15].scriptPath);
+                else
+                  BranFlakesBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForBranFlakes[15].scriptPath);
+                break;
+              }
             }
 
             if (i + 1 < args.Length)
@@ -1786,7 +1802,7 @@ namespace ImageBurnTool.Classes
 
               case "BF":
               {
-                if (ApplicationSettings.SelectedVersionPath.IndexOf("BF_CORE_02") != -1)
+                if (ApplicationSettings.SelectedVersionPath.IndexOf("BF_CORE_02") == -1)
                   BranFlakesBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForBranFlakes[14].scriptPath);
                 break;
               }
@@ -2476,7 +2492,7 @@ namespace ImageBurnTool.Classes
             {
               case "BF":
               {
-                if (ApplicationSettings.SelectedAvasVersionPath.IndexOf("BF_AVAS") == -1)
+                if (ApplicationSettings.SelectedAvasVersionPath.IndexOf("BF_AVAS_02") == -1)
                   BranFlakesBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForBranFlakesAvas[3].scriptPath);
                 break;
               }

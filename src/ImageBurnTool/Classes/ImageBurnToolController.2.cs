@@ -202,11 +202,12 @@ namespace ImageBurnTool.Classes
             else
             {
                 AppSettings.Logger.Informaiton("Building scripts for second phase ...");
+                if (Program.BatchMode && !string.IsNullOrEmpty(CliManager.ProductFolderISE1) && !CliManager.AddScriptForISE1()) return false;
                 JoinedScript = this.BuildScriptForSecondPhase();
             }
 
             AppSettings.Logger.Informaiton("Verifying images existence ...");
-            if (!VerifyImagesExistence(JoinedScript, false)) return false;
+            if (!VerifyImagesExistence(JoinedScript, TotalImageSize == 0)) return false;
             return StartBurnSession();
         }
 
