@@ -1,7 +1,6 @@
 namespace ImageBurnTool.Forms
 {
     using System;
-    using System.Collections.Generic;
 
     using ImageBurnTool.Classes;
 
@@ -20,15 +19,7 @@ namespace ImageBurnTool.Forms
             configFile.SelectedTheme = preferences.ThemeName;
             ConfigurationFile.VersionSortingMethod = preferences.SortVersionMethod;
 
-            // The Version list follows the sorting method, keeping the selected version
-            List<string> versionNames = new List<string>();
-            controller.AppSettings.GetVersionsNames(ref versionNames);
-            string selectedVersion = Versions_comboBox.Text;
-            changingLayouts = true;
-            Versions_comboBox.Items.Clear();
-            Versions_comboBox.Items.AddRange(versionNames.ToArray());
-            Versions_comboBox.SelectedItem = selectedVersion;
-            changingLayouts = false;
+            FillVersionsList();
 
             if (!String.IsNullOrEmpty(preferences.NewVidPid))
             {

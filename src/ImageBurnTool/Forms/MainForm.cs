@@ -68,9 +68,7 @@ namespace ImageBurnTool.Forms
             controller.AppPreferences.PrefChangedObservable.PreferencesValueChanged += Preferences_PreferencesValueChanged;
             controller.UpdateUserNamesFromUserSettingsXML();
 
-            List<string> versionNames = new List<string>();
-            controller.AppSettings.GetVersionsNames(ref versionNames);
-            Versions_comboBox.Items.AddRange(versionNames.ToArray());
+            FillVersionsList();
             layoutManager.GetDefaultBranFlakes02Layout().GetAvasVersionNames(ref ApplicationSettings.AvasVersions);
             ShowLayout(ApplicationSettings.SelectedLayout, true);
 
@@ -162,6 +160,21 @@ namespace ImageBurnTool.Forms
             }
             SelectVersion(Versions_comboBox.Text);
             ShowLayout(GetModeLayout(true), true);
+        }
+
+        /// <summary>
+        /// Fill the Version list in the configuration's sorting order, keeping the selected version
+        /// </summary>
+        private void FillVersionsList()
+        {
+            List<string> versionNames = new List<string>();
+            controller.AppSettings.GetVersionsNames(ref versionNames);
+            string selectedVersion = Versions_comboBox.Text;
+            changingLayouts = true;
+            Versions_comboBox.Items.Clear();
+            Versions_comboBox.Items.AddRange(versionNames.ToArray());
+            Versions_comboBox.SelectedItem = selectedVersion;
+            changingLayouts = false;
         }
 
         private void SelectVersion(string versionName)
