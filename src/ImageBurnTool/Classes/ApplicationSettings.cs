@@ -446,9 +446,16 @@ namespace ImageBurnTool.Classes
             if (!Directory.Exists(PelroliaInstallDirectory))
                 return;
 
+            versionNames.AddRange(GetInstalledVersions(ConfigurationFile.VersionSortingMethod).Select(v => v.Name));
+        }
+
+        /// <summary>
+        /// The versions installed under the install directory (family folders): alphabetically, or the last installed first
+        /// </summary>
+        public static IEnumerable<DirectoryInfo> GetInstalledVersions(string sortingMethod)
+        {
             IEnumerable<DirectoryInfo> versions = Directory.GetDirectories(PelroliaInstallDirectory).SelectMany(Directory.GetDirectories).Select(d => new DirectoryInfo(d));
-            versions = "Alphabetically".Equals(ConfigurationFile.VersionSortingMethod) ? versions.OrderBy(v => v.Name) : versions.OrderByDescending(v => v.CreationTime);
-            versionNames.AddRange(versions.Select(v => v.Name));
+            return "Alphabetically".Equals(sortingMethod) ? versions.OrderBy(v => v.Name) : versions.OrderByDescending(v => v.CreationTime);
         }
 
         /// <summary>

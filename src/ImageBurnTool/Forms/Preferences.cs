@@ -738,10 +738,7 @@ namespace ImageBurnTool.Forms
 			Func<DirectoryInfo, string, int> filesCount = (version, folder) =>
 				Directory.Exists(Path.Combine(version.FullName, folder)) ? Directory.GetFiles(Path.Combine(version.FullName, folder)).Length : 0;
 
-			IEnumerable<DirectoryInfo> versions = Directory.GetDirectories(ApplicationSettings.PelroliaInstallDirectory)
-														   .SelectMany(Directory.GetDirectories).Select(d => new DirectoryInfo(d));
-			versions = "Alphabetically".Equals(SortVersionMethod) ? versions.OrderBy(v => v.Name) : versions.OrderByDescending(v => v.CreationTime);
-			object[][] rows = versions.Select(v => new object[] { v.Name, v.CreationTime.ToString(), filesCount(v, "Scripts"), filesCount(v, "Images") }).ToArray();
+			object[][] rows = ApplicationSettings.GetInstalledVersions(SortVersionMethod).Select(v => new object[] { v.Name, v.CreationTime.ToString(), filesCount(v, "Scripts"), filesCount(v, "Images") }).ToArray();
 
 			// The grid is reached on the UI thread
 			controller.mainForm.BeginInvoke((MethodInvoker)delegate
