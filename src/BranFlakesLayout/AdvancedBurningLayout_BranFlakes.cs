@@ -336,6 +336,7 @@ namespace ImageBurnTool.Forms.Layouts
 			}
 			catch
 			{
+				throw;
 			}
 
 			return tempScript;
@@ -373,6 +374,7 @@ namespace ImageBurnTool.Forms.Layouts
 			}
 			catch
 			{
+				throw;
 			}
 
 			return tempScript;
@@ -396,7 +398,7 @@ namespace ImageBurnTool.Forms.Layouts
 					string line = string.Empty;
 					while ((line = sr.ReadLine()) != null)
 					{
-						if (line.IndexOf(SystemHeaderD0ImagePath) != -1)
+						if (line.IndexOf(DefultSystemHeaderD0ImageName) != -1)
 						{
 							currentLines.Add(line);
 						}

@@ -366,7 +366,7 @@ namespace ImageBurnTool.Forms.Layouts
                 return;
             }
 
-            this.SetDefaultComForBurning();
+            Task.Run(() => { this.SetDefaultComForBurning(); });
             string b921600 = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
             this.UartBaudRate_comboBox.SelectedIndex = this.UartBaudRate_comboBox.FindStringExact(b921600);
 
