@@ -133,7 +133,7 @@ namespace ImageBurnTool.Forms.Layouts
                 Invoke(new MethodInvoker(() => DTB_comboBox.BackColor = DTB_comboBox.BackColor));
                 Invoke(new MethodInvoker(() => NVM_textBox.BackColor = NVM_textBox.BackColor));
 
-                ApplyAdditionalLayoutValues();
+                Invoke(new MethodInvoker(() => ApplyAdditionalLayoutValues()));
             }
             else
             {
@@ -379,8 +379,16 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 string boardInfo = string.Empty;
                 Invoke(new MethodInvoker(() => boardInfo = BoardInfo_comboBox.Text));
+                string portText = string.Empty;
+                Invoke(new MethodInvoker(() => portText = Ports_comboBox.Text));
                 if (!boardInfo.Equals(string.Empty))
                 {
+                    if (portText.Equals(string.Empty))
+                    {
+                        string message = "Missing port number.\nPlease select one from the dropdown list.";
+                        MessageBox.Show(message, "Missing Port Number", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return false;
+                    }
                     return true;
                 }
                 else
