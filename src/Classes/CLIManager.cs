@@ -209,7 +209,7 @@ namespace ImageBurnTool.Classes
                     return baseText + BatchModeFirmwarePath;
                 }
             }
-            if (!string.IsNullOrEmpty(BatchModeFileSystemPath))
+            if (!string.IsNullOrEmpty(BatchModeApplicationFWPath))
             {
                 int index = imageFileName.IndexOf("app_fw.bin");
                 if (index != -1)
@@ -217,7 +217,7 @@ namespace ImageBurnTool.Classes
                     return baseText + BatchModeApplicationFWPath;
                 }
             }
-            if (!string.IsNullOrEmpty(BatchModeFileSystemPath))
+            if (!string.IsNullOrEmpty(BatchModeApplicationFWPath))
             {
                 int index = imageFileName.IndexOf("fw_app.bin");
                 if (index != -1)
