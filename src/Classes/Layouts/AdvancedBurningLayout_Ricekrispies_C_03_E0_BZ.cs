@@ -44,7 +44,7 @@ namespace ImageBurnTool.Forms.Layouts
                     ReplaceLineInFile(tempScriptPath, lines[i], newLine);
                 }
             }
-            catch { }
+            catch { File.Delete(tempScriptPath); throw; }
             return tempScriptPath;
         }
 
@@ -62,7 +62,7 @@ namespace ImageBurnTool.Forms.Layouts
                     string line = string.Empty;
                     while ((line = sr.ReadLine()) != null)
                     {
-                        if (line.IndexOf(SystemHeaderD0ImagePath) != -1)
+                        if (line.IndexOf(DefultSystemHeaderD0ImageName) != -1)
                         {
                             lines.Add(line);
                         }
@@ -97,7 +97,7 @@ namespace ImageBurnTool.Forms.Layouts
                     }
                 }
             }
-            catch { }
+            catch { File.Delete(tempScriptPath); throw; }
             return tempScriptPath;
         }
 
@@ -570,6 +570,7 @@ namespace ImageBurnTool.Forms.Layouts
             if (Serial_comboBox.Text.Equals("Default"))
             {
                 SetAndBurn_checkBox.Checked = false;
+                SetAndBurn = false;
                 return;
             }
 
