@@ -212,6 +212,11 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 return;
             }
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(delegate { SetDefaultValuesForBurning(); }));
+                return;
+            }
             SetDefaultComForBurning();
             var baudrate921600 = CommunicationManager.BaudRate.BaudRate921600.ToString("D");
             UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(baudrate921600); //921600 is default
