@@ -145,7 +145,7 @@ namespace ImageBurnTool.Forms.Layouts
             SetBurningOptionsFields();
             UART_radioButton.Checked = true;
             ToggleBurningOptions();
-            Task.Run(() => { SetDefaultValuesForBurning(); });
+            SetDefaultValuesForBurning();
         }
 
         #endregion
@@ -274,7 +274,7 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 return;
             }
-            SetDefaultComForBurning();
+            Task.Run(() => { SetDefaultComForBurning(); });
             string defualtBaudrate = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString();
             UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(defualtBaudrate);
             UartFlowControl_comboBox.SelectedIndex = UartFlowControl_comboBox.FindStringExact(CommunicationManager.FlowControl.RTS_CTS.ToString());
@@ -605,8 +605,11 @@ namespace ImageBurnTool.Forms.Layouts
         {
             if (this.InvokeRequired)
             {
-                PopulateAvasVersionsList();
-                ResetFields();
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    PopulateAvasVersionsList();
+                    ResetFields();
+                }));
 
                 this.Invoke(new MethodInvoker(() => { ApplicationFW_textbox.BackColor = ApplicationFW_textbox.BackColor; }));
                 this.Invoke(new MethodInvoker(() => { FWOnly_textBox.BackColor = FWOnly_textBox.BackColor; }));
