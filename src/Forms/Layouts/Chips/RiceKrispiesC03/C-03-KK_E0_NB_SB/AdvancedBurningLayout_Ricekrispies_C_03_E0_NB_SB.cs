@@ -142,7 +142,7 @@ namespace ImageBurnTool.Forms.Layouts
             SetBurningOptionsFields();
             UART_radioButton.Checked = true;
             ToggleBurningOptions();
-            Task.Run(() => SetDefaultValuesForBurning());
+            SetDefaultValuesForBurning();
         }
 
         private void ToggleBurningOptions()
@@ -187,7 +187,7 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 return;
             }
-            SetDefaultComForBurning();
+            Task.Run(() => { SetDefaultComForBurning(); });
             string strBaudRate = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
             UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(strBaudRate);
             UartFlowControl_comboBox.SelectedIndex = UartFlowControl_comboBox.FindStringExact(CommunicationManager.FlowControl.None.ToString());
