@@ -505,14 +505,22 @@ namespace ImageBurnTool.Forms.Layouts
             if (this.InvokeRequired)
             {
                 string boardInfoItem = String.Empty;
+                string portItem = String.Empty;
                 this.Invoke(new MethodInvoker(() =>
                 {
                     boardInfoItem = this.BoardInfo_comboBox.Text;
+                    portItem = this.Ports_comboBox.Text;
                 }));
                 if (boardInfoItem == String.Empty)
                 {
                     string message = "Board info is missing.\nPlease select one from the dropdown list.";
                     MessageBox.Show(message, "Missing Board Info", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return false;
+                }
+                if (portItem == String.Empty)
+                {
+                    string message = "Missing port number.\nPlease select one from the dropdown list.";
+                    MessageBox.Show(message, "Missing Port Number", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
             }
