@@ -1026,7 +1026,7 @@ namespace ImageBurnTool.Classes {
 			// None    
 			else
 			{
-				message = line.Substring(idx + "send ".Length);
+				message = line.Length > idx + "send ".Length ? line.Substring(idx + "send ".Length) : string.Empty;
 				message = message.Trim();
 				command = ApplicationSettings.CommandType.NONE;
 				timeout = 0;
@@ -1147,7 +1147,10 @@ namespace ImageBurnTool.Classes {
 			{
 				string erroMessage = "The u-boot image could not be located in the default installation path: \n" + ApplicationSettings.ImagesDirectory;
 				mainForm.DisplayProgressData(erroMessage, System.Drawing.Color.White);
-				MessageBox.Show(erroMessage, "Missing UBoot Image", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				if (!Program.BatchMode)
+				{
+					MessageBox.Show(erroMessage, "Missing UBoot Image", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 				return false;
 			}
 		}
@@ -1155,8 +1158,15 @@ namespace ImageBurnTool.Classes {
 		private bool GetVersionMtdParts(string ubootPath)
 		{
 			int startIndex = -1;
-			StreamReader ubootReader = new StreamReader(ubootPath);
-			string ubootText = ubootReader.ReadToEnd();
+			if (!File.Exists(ubootPath))
+			{
+				return false;
+			}
+			string ubootText;
+			using (StreamReader ubootReader = new StreamReader(ubootPath))
+			{
+				ubootText = ubootReader.ReadToEnd();
+			}
 
 			switch (ApplicationSettings.SelectedFilter)
 			{
