@@ -49,7 +49,7 @@ namespace ImageBurnTool.Classes
                 }
             }
 
-            if (!string.IsNullOrEmpty(BatchModeFirmware2G))
+            if (!string.IsNullOrEmpty(BatchModeFirmware2G) || !string.IsNullOrEmpty(BatchModeFirmwarePath))
             {
                 int indIndex = imageFileName.IndexOf(".fw");
                 if (indIndex != -1)
