@@ -55,7 +55,7 @@ namespace ImageBurnTool.Classes
                 ApplicationSettings.ScriptsDirectory = Path.Combine(ApplicationSettings.SelectedVersionPath, "Scripts");
 
                 mainForm.controller.AppSettings.ManageScripts();
-                SetSelectedLayoutForBatchMode(args[i + 2]);
+                SetSelectedLayoutForBatchMode(i + 2 < args.Length ? args[i + 2] : string.Empty);
 
                 mainForm.controller.AppSettings.Logger.Informaiton("Current Version In Use: " + ApplicationSettings.SelectedVersionPath);
                 mainForm.controller.AppSettings.Logger.Informaiton("Current Layout In Use: " + ApplicationSettings.SelectedLayout.Name);
