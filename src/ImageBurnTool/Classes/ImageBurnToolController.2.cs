@@ -531,7 +531,7 @@ namespace ImageBurnTool.Classes
 					}
 					for (int ind = 0; ind < sendCommandsList.Count; ind++)
 					{
-						string newLine = "send " + imageFilePath;
+						string newLine = "send " + Path.Combine(ApplicationSettings.SelectedAvasVersionPath, "Images", sendCommandsList[ind].Substring(sendCommandsList[ind].LastIndexOf("\\") + "\\".Length));
 						CliManager.GetRequiredImagePathForBatchMode_BF_AVAS(ref newLine);
 						ReplaceLineInFile(tempFilePath, sendCommandsList[ind], newLine);
 					}
