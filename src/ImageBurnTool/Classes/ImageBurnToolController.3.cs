@@ -365,6 +365,7 @@ namespace ImageBurnTool.Classes
                         string failReadDeviceMsg = "ERROR: Baudrate " + baudrate + " bps not supported (supported only in FTDI device)" + Environment.NewLine;
                         this.mainForm.DisplayProgressData(failReadDeviceMsg, Color.Red);
                         AppSettings.Logger.Warning(failReadDeviceMsg);
+                        return false;
                     }
                 }
 
