@@ -331,7 +331,10 @@ namespace ImageBurnTool.Classes
                 msg = msg + "MTD parts extraction from u-boot image has failed!" + Environment.NewLine +
                     "No MTD validation is possible, proceed with caution!!" + Environment.NewLine;
                 mainForm.DisplayProgressData(msg, Color.Red);
-                MessageBox.Show(msg, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (!Program.BatchMode)
+                {
+                    MessageBox.Show(msg, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
                 return false;
             }
             AllowWaitForDevice = true;
@@ -996,6 +999,10 @@ namespace ImageBurnTool.Classes
                             CommunicationManager.BaudRate customBaudRate = (CommunicationManager.BaudRate)Enum.Parse(typeof(CommunicationManager.BaudRate),
                                 ApplicationSettings.CustomizedDefaultUbootBaudrate);
                             baudRate = (int)customBaudRate;
+                        }
+                        else
+                        {
+                            baudRate = ((int)CommunicationManager.BaudRate.BaudRate115200);
                         }
                     }
                     else
