@@ -62,7 +62,9 @@ namespace ImageBurnTool.Classes {
             }
 
             if(index != -1 && ProgressOutputRichTextBox.Text.EndsWith("% Completed")) {
-                ProgressOutputRichTextBox.Text = ProgressOutputRichTextBox.Text.Substring(0, index);
+                ProgressOutputRichTextBox.Select(index, ProgressOutputRichTextBox.Text.Length - index);
+                ProgressOutputRichTextBox.SelectedText = string.Empty;
+                ProgressOutputRichTextBox.SelectionColor = color;
             }
 
             message += "% Completed";
