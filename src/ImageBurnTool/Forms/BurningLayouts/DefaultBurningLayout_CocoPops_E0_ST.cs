@@ -70,7 +70,7 @@ namespace ImageBurnTool.Forms.Layouts
             SetBurningOptionsFields();
             UART_radioButton.Checked = true;
             ToggleBurningOptions();
-            Task.Run(() => { SetDefaultValuesForBurning(); });
+            SetDefaultValuesForBurning();
         }
 
 
@@ -122,7 +122,7 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 return;
             }
-            SetDefaultComForBurning();
+            Task.Run(() => { SetDefaultComForBurning(); });
             string BaudRate921600String = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
             UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(BaudRate921600String);
             UartFlowControl_comboBox.SelectedIndex = UartFlowControl_comboBox.FindStringExact(CommunicationManager.FlowControl.None.ToString());
