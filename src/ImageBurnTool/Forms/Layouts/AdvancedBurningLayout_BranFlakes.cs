@@ -216,10 +216,7 @@ namespace ImageBurnTool.Forms.Layouts
             this.SetBurningOptionsFields();
             this.UART_radioButton.Checked = true;
             this.ToggleBurningOptions();
-            Task.Run(() =>
-            {
-                this.SetDefaultValuesForBurning();
-            });
+            this.SetDefaultValuesForBurning();
         }
 
         /// <summary>
@@ -738,8 +735,11 @@ namespace ImageBurnTool.Forms.Layouts
         {
             if (this.InvokeRequired)
             {
-                this.PopulateAvasVersionsList();
-                this.ResetFields();
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    this.PopulateAvasVersionsList();
+                    this.ResetFields();
+                }));
                 this.Invoke((MethodInvoker)(() =>
                 {
                     this.ApplicationFW_textbox.BackColor = this.ApplicationFW_textbox.BackColor;
