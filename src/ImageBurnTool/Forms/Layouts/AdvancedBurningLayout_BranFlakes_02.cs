@@ -590,8 +590,8 @@ namespace ImageBurnTool.Forms.Layouts
         {
             if (this.InvokeRequired)
             {
-                this.PopulateAvasVersionsList();
-                this.ResetFields();
+                this.Invoke((MethodInvoker)delegate { this.PopulateAvasVersionsList(); });
+                this.Invoke((MethodInvoker)delegate { this.ResetFields(); });
                 this.Invoke((MethodInvoker)delegate {ApplicationFW_textbox.BackColor = ApplicationFW_textbox.BackColor; });
                 this.Invoke((MethodInvoker)delegate { FWOnly_textBox.BackColor = FWOnly_textBox.BackColor; });
                 this.Invoke((MethodInvoker)delegate {SrmConfiguration_TextBox.BackColor = SrmConfiguration_TextBox.BackColor; });
