@@ -221,6 +221,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
+                throw;
             }
 
             return tempScriptPath;
@@ -242,7 +243,7 @@ namespace ImageBurnTool.Forms.Layouts
                     string line = string.Empty;
                     while ((line = reader.ReadLine()) != null)
                     {
-                        if (line.IndexOf(SystemHeaderD0ImagePath) != -1)
+                        if (line.IndexOf(DefultSystemHeaderD0ImageName) != -1)
                         {
                             lineToReplace.Add(line);
                         }
@@ -282,6 +283,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
+                throw;
             }
 
             return tempScriptPath;
