@@ -53,10 +53,7 @@ namespace ImageBurnTool.Forms.Layouts
             UART_radioButton.Checked = true;
             ToggleBurningOptions();
 
-            Task.Run(() =>
-            {
-                SetDefaultValuesForBurning();
-            });
+            SetDefaultValuesForBurning();
         }
 
         private void ToggleBurningOptions()
@@ -106,7 +103,7 @@ namespace ImageBurnTool.Forms.Layouts
                 return;
             }
 
-            SetDefaultComForBurning();
+            Task.Run(() => { SetDefaultComForBurning(); });
 
             string stringBaud = ((int)BaudRate.BaudRate921600).ToString("D");
             UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(stringBaud);
