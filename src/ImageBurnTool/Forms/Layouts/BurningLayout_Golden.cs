@@ -331,10 +331,12 @@ namespace ImageBurnTool.Forms.Layouts
             if (InvokeRequired)
             {
                 string boardInfoFileName = string.Empty;
+                string portNumber = string.Empty;
 
                 this.Invoke(new MethodInvoker(delegate ()
                 {
                     boardInfoFileName = BoardInfo_comboBox.Text;
+                    portNumber = Ports_comboBox.Text;
                 }));
 
                 //Verify Board Info
@@ -342,6 +344,14 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     string message = "Board info is missing." + "\n" + "Please select one from the dropdown list.";
                     MessageBox.Show(message, "Missing Board Info", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return false;
+                }
+
+                //Verify port number
+                if (portNumber == string.Empty)
+                {
+                    string message = "Missing port number." + "\n" + "Please select one from the dropdown list.";
+                    MessageBox.Show(message, "Missing Port Number", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
             }
