@@ -439,6 +439,14 @@ namespace ImageBurnTool.Forms.Layouts
                     MessageBox.Show(message, "Missing Board Info", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 }
+                string portText = string.Empty;
+                this.Invoke((MethodInvoker)delegate () { portText = Ports_comboBox.Text; });
+                if (portText == string.Empty)
+                {
+                    string message = "Missing port number.\nPlease select one from the dropdown list.";
+                    MessageBox.Show(message, "Missing Port Number", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return false;
+                }
                 return true;
             }
             else
