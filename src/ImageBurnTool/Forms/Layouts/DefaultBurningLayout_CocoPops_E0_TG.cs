@@ -56,9 +56,7 @@ namespace ImageBurnTool.Forms.Layouts
             UART_radioButton.Checked = true;
 
             ToggleBurningOptions();
-            Task.Run(()=> {
-                SetDefaultValuesForBurning();
-            });
+            SetDefaultValuesForBurning();
 
         }
 
@@ -113,7 +111,7 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 return;
             }
-            SetDefaultComForBurning();
+            Task.Run(() => { SetDefaultComForBurning(); });
             string baudrate921600 = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
             //set default baudrate for UART
             UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(
