@@ -136,10 +136,7 @@ namespace ImageBurnTool.Forms.Layouts
             this.UART_radioButton.Checked = true;
             this.ToggleBurningOptions();
 
-            Task.Run(() =>
-            {
-                this.SetDefaultValuesForBurning();
-            });
+            this.SetDefaultValuesForBurning();
         }
 
         /// <summary>
@@ -198,7 +195,7 @@ namespace ImageBurnTool.Forms.Layouts
                 return;
             }
 
-            this.SetDefaultComForBurning();
+            Task.Run(() => { this.SetDefaultComForBurning(); });
 
             string defaultBaudrate = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
             UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(defaultBaudrate);
