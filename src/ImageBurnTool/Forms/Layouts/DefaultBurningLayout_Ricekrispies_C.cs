@@ -39,10 +39,7 @@ namespace ImageBurnTool.Forms.Layouts
             UART_radioButton.Checked = true;
             ToggleBurningOptions();
 
-            Task.Run(() =>
-            {
-                SetDefaultValuesForBurning();
-            });
+            SetDefaultValuesForBurning();
         }
 
         private void ToggleBurningOptions()
@@ -91,7 +88,7 @@ namespace ImageBurnTool.Forms.Layouts
                 return;
             }
 
-            SetDefaultComForBurning();
+            Task.Run(() => { SetDefaultComForBurning(); });
 
             String defaultBaudrate = ((Int32)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
             UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(defaultBaudrate);
@@ -1531,7 +1528,7 @@ namespace ImageBurnTool.Forms.Layouts
 
         private void Serial_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Serial_comboBox.SelectedItem.Equals("Default"))
+            if ("Default".Equals(Serial_comboBox.SelectedItem))
             {
                 ToggleSetAndBurnCheckbox(false);
             }
