@@ -68,10 +68,7 @@ namespace ImageBurnTool.Forms.Layouts
             SetBurningOptionsFields();
             UART_radioButton.Checked = true;
             ToggleBurningOptions();
-            Task.Run(() =>
-            {
-                SetDefaultValuesForBurning();
-            });
+            SetDefaultValuesForBurning();
         }
 
         private void ToggleBurningOptions()
@@ -117,7 +114,7 @@ namespace ImageBurnTool.Forms.Layouts
                 return;
             }
 
-            SetDefaultComForBurning();
+            Task.Run(() => { SetDefaultComForBurning(); });
             string baudrate = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
             UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(baudrate);
             UartFlowControl_comboBox.SelectedIndex = UartFlowControl_comboBox.FindStringExact(CommunicationManager.FlowControl.None.ToString());
@@ -1421,7 +1418,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch(Exception ex)
             {
-                //ignored
+                throw;
             }
 
             return tempScriptfile;
@@ -1477,7 +1474,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch (Exception ex)
             {
-                //ignored
+                throw;
             }
 
             return tmpScptFile;
