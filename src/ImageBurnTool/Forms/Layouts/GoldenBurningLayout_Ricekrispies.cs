@@ -112,10 +112,21 @@ namespace ImageBurnTool.Forms.Layouts
             SetDefaultComForBurning();
             string defaultBaudrate = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
        
-            UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(defaultBaudrate);
-            UartFlowControl_comboBox.SelectedIndex = UartFlowControl_comboBox.FindStringExact(CommunicationManager.FlowControl.None.ToString());
+            MethodInvoker setDefaults = () =>
+            {
+                UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(defaultBaudrate);
+                UartFlowControl_comboBox.SelectedIndex = UartFlowControl_comboBox.FindStringExact(CommunicationManager.FlowControl.None.ToString());
 
-            RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(defaultBaudrate);
+                RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(defaultBaudrate);
+            };
+            if (InvokeRequired)
+            {
+                Invoke(setDefaults);
+            }
+            else
+            {
+                setDefaults();
+            }
         }//SetDefaultValues
 
         private async void SetDefaultComForBurning()
