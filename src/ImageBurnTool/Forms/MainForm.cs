@@ -180,6 +180,11 @@ namespace ImageBurnTool.Forms
         private void SelectVersion(string versionName)
         {
             string versionPath = Directory.GetDirectories(ApplicationSettings.PelroliaInstallDirectory).Select(f => Path.Combine(f, versionName)).FirstOrDefault(Directory.Exists);
+            if (versionPath == null)
+            {
+                controller.AppSettings.Logger.Warning("Version folder not found: " + versionName);
+                return;
+            }
             ApplicationSettings.SelectedVersionPath = versionPath;
             ApplicationSettings.SelectedVersionName = versionName;
             ApplicationSettings.SelectedFilter = versionName.Split('_')[0];
