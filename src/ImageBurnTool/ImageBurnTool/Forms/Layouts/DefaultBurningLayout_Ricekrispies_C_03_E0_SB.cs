@@ -1420,7 +1420,7 @@ namespace ImageBurnTool.Forms.Layouts
 			}
 			catch
 			{
-
+				throw;
 			}
 			return scriptFile;
 		}
@@ -1474,7 +1474,7 @@ namespace ImageBurnTool.Forms.Layouts
 			}
 			catch
 			{
-
+				throw;
 			}
 			return scriptFile;
 		}
