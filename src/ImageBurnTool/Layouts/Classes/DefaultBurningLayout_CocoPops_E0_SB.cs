@@ -80,10 +80,7 @@ namespace ImageBurnTool.Forms.Layouts
             UART_radioButton.Checked = true;
             ToggleBurningOptions();
 
-            Task.Run(() =>
-            {
-                SetDefaultValuesForBurning();
-            });
+            SetDefaultValuesForBurning();
         }
 
         private void ToggleBurningOptions()
@@ -127,7 +124,7 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 return;
             }
-            SetDefaultComForBurning();
+            Task.Run(() => { SetDefaultComForBurning(); });
             string defaultBaudRate = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
             UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(defaultBaudRate);
             UartFlowControl_comboBox.SelectedIndex = UartFlowControl_comboBox.FindStringExact(CommunicationManager.FlowControl.None.ToString());
