@@ -124,12 +124,24 @@ namespace ImageBurnTool.Forms.Layouts
 
             var defaultBaudRateString = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
 
-            UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(defaultBaudRateString);
+            MethodInvoker setDefaults = () =>
+            {
+                UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(defaultBaudRateString);
 
-            UartFlowControl_comboBox.SelectedIndex =
-                UartFlowControl_comboBox.FindStringExact(CommunicationManager.FlowControl.None.ToString());
+                UartFlowControl_comboBox.SelectedIndex =
+                    UartFlowControl_comboBox.FindStringExact(CommunicationManager.FlowControl.None.ToString());
 
-            RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(defaultBaudRateString);
+                RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(defaultBaudRateString);
+            };
+
+            if (InvokeRequired)
+            {
+                Invoke(setDefaults);
+            }
+            else
+            {
+                setDefaults();
+            }
         }
 
         private async void SetDefaultComForBurning()
