@@ -76,7 +76,7 @@ namespace ImageBurnTool.Forms.Layouts
             UART_radioButton.Checked = true;
             ToggleBurningOptions();
 
-            Task.Run(() => { SetDefaultValuesForBurning();  });
+            SetDefaultValuesForBurning();
         }
 
         private void ToggleBurningOptions()
@@ -107,7 +107,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             // set default values
             // pick first available COM port
-            SetDefaultComForBurning();
+            Task.Run(() => { SetDefaultComForBurning(); });
 
             // pick baud rate during second boot
             var baudRate921600 = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
