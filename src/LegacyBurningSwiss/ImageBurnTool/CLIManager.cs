@@ -690,7 +690,8 @@ namespace ImageBurnTool.Classes
             return ApplicationSettings.SelectedLayout == mainForm.GetCiniminiGoldenLayout()
                     || ApplicationSettings.SelectedLayout == mainForm.GetRicekrispiesGoldenLayout()
                     || ApplicationSettings.SelectedLayout == mainForm.GetRicekrispiesGoldenLayout_C_03()
-                    || ApplicationSettings.SelectedLayout == mainForm.GetCocoPopsGoldenLayout();
+                    || ApplicationSettings.SelectedLayout == mainForm.GetCocoPopsGoldenLayout()
+                    || ApplicationSettings.SelectedLayout == mainForm.layoutManager.ApplicationLayout[LayoutManager.Layout.GoldenBranFlakes];
         }
 
         /// <summary>
