@@ -812,6 +812,24 @@ namespace ImageBurnTool.Forms.Layouts
                     return false;
                 }
 
+                // Holds the port selection.
+                string portText = string.Empty;
+
+                // Try to get a value.
+                this.Invoke(new MethodInvoker(() => portText = this.Ports_comboBox.Text));
+
+                // Verify that Port number has selected.
+                if (portText == String.Empty)
+                {
+                    string message = "Missing port number." +
+                                     "\nPlease select one from the dropdown list.";
+
+                    MessageBox.Show(message, "Missing Port Number",
+                                    MessageBoxButtons.OK,
+                                    MessageBoxIcon.Warning);
+                    return false;
+                }
+
                 return true;
             }
 
