@@ -63,10 +63,7 @@ namespace ImageBurnTool.Forms.Layouts
             UART_radioButton.Checked = true;
             ToggleBurningOptions();
 
-            System.Threading.Tasks.Task.Run(() =>
-            {
-                SetDefaultValuesForBurning();
-            });
+            SetDefaultValuesForBurning();
         }
 
         private void ToggleBurningOptions()
@@ -105,7 +102,7 @@ namespace ImageBurnTool.Forms.Layouts
             if (Program.BatchMode)
                 return;
 
-            SetDefaultComForBurning();
+            Task.Run(() => { SetDefaultComForBurning(); });
 
             var defaultBaudRateName = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
             UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(defaultBaudRateName);
@@ -1500,7 +1497,8 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
-                return tempFile;
+                File.Delete(tempFile);
+                throw;
             }
 
             return tempFile;
@@ -1558,7 +1556,8 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
-                return tempFile;
+                File.Delete(tempFile);
+                throw;
             }
 
             return tempFile;
