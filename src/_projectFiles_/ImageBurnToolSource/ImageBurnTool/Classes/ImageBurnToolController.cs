@@ -719,7 +719,7 @@ namespace ImageBurnTool.Classes
             else if (partitionName.IndexOf("nvm") != -1)
             {
                 FileInfo ImageFileInfo = new FileInfo(Path.Combine(ApplicationSettings.ImagesDirectory, "nvm.jffs2.img"));
-                long ImageFileSize = ImageFileInfo.Length;
+                long ImageFileSize = ImageFileInfo.Exists ? ImageFileInfo.Length : 0;
                 if (ImageFileSize < partitionSizeInBytes)
                 {
                     return true;
