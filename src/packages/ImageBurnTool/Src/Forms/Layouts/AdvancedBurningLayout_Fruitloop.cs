@@ -942,6 +942,22 @@ namespace ImageBurnTool.Forms.Layouts
                     return false;
                 }
 
+                string port = String.Empty;
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    port = Ports_comboBox.Text;
+                }));
+
+                if (port == String.Empty)
+                {
+                    // send message
+                    string message = "Missing port number.\nPlease select one from the dropdown list.";
+                    MessageBox.Show(message, "Missing Port Number", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                    // return failed result
+                    return false;
+                }
+
                 return true;
             }
 
@@ -1881,9 +1897,9 @@ namespace ImageBurnTool.Forms.Layouts
 
                 if (splitChecked)
                 {
-                    if (linuxChecked)
+                    if (linuxChecked && !(dtbChecked && dtbText != ""))
                     {
-                        return dtbChecked && dtbText != "";
+                        return false;
                     }
 
                     bool linux2Checked = false;
@@ -1919,9 +1935,9 @@ namespace ImageBurnTool.Forms.Layouts
             // verify layout type
             if (Split_radioButton.Checked)
             {
-                if (Linux_checkBox.Checked)
+                if (Linux_checkBox.Checked && !(DTB_checkBox.Checked && DTB_comboBox.Text != ""))
                 {
-                    return DTB_checkBox.Checked && DTB_comboBox.Text != "";
+                    return false;
                 }
                 if (Linux2_checkBox.Checked)
                 {
