@@ -438,6 +438,7 @@ namespace ImageBurnTool.Forms.Layouts
 			}
 			catch
 			{
+				throw;
 			}
 
 			return tempScript;

@@ -765,7 +765,7 @@ namespace ImageBurnTool.Forms.Layouts
 
             catch
             {
-
+                throw;
             }
             return tempScriptPath;
         }

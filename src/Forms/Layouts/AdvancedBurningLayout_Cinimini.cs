@@ -921,6 +921,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
+                throw;
             }
             return makeshiftScriptPath;
         }

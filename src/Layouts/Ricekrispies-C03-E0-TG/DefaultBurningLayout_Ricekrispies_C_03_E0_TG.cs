@@ -1500,7 +1500,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
-
+                throw;
             }
             return tempFile;
         }
@@ -1557,7 +1557,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
-
+                throw;
             }
             return tempFile;
         }

@@ -1087,6 +1087,7 @@ namespace ImageBurnTool.Forms.Layouts
       }
       catch 
       {
+          throw;
       }
 
       return temporaryPath;

@@ -1273,7 +1273,7 @@ namespace ImageBurnTool.Forms.Layouts
                     ImageBurnToolController.ReplaceLineInFile(tempScriptPath, line[i], newLine);
                 }
             }
-            catch { }
+            catch { throw; }
 
             return tempScriptPath;
         }
@@ -1332,7 +1332,7 @@ namespace ImageBurnTool.Forms.Layouts
                     }
                 }
             }
-            catch { }
+            catch { throw; }
             return tempScriptPath;
         }
 

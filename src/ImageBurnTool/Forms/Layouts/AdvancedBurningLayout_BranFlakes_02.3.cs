@@ -366,7 +366,7 @@ namespace ImageBurnTool.Forms.Layouts
                     ImageBurnToolController.ReplaceLineInFile(tempPathToScript, oldLine, newLine);
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             return tempPathToScript;
         }
 
@@ -398,7 +398,7 @@ namespace ImageBurnTool.Forms.Layouts
                     ImageBurnToolController.ReplaceLineInFile(tempPathToScript, oldLine, newLine);
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             return tempPathToScript;
         }
 
@@ -437,7 +437,7 @@ namespace ImageBurnTool.Forms.Layouts
                     ImageBurnToolController.ReplaceLineInFile(tempPathToScript, oldLine, newLine);
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             return tempPathToScript;
         }
 
@@ -493,7 +493,7 @@ namespace ImageBurnTool.Forms.Layouts
                     }
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             return tempPathToScript;
         }
 

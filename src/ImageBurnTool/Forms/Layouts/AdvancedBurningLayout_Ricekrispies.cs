@@ -997,7 +997,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
-                //sendLine remains the same...
+                throw;
             }
             return tempScript;
         }

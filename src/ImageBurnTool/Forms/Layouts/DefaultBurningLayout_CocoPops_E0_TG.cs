@@ -1257,6 +1257,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
+                throw;
             }
             return tempFilePath;
         }
@@ -1310,6 +1311,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
+                throw;
             }
 
             return tempFilePath;

@@ -1327,7 +1327,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
-
+                throw;
             }
             return tempFile;
         }

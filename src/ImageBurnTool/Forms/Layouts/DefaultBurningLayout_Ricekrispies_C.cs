@@ -1059,6 +1059,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
+                throw;
             }
 
             return tempFileName;

@@ -1448,7 +1448,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
-
+                throw;
             }
 
             return tempPath;
@@ -1506,7 +1506,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
-
+                throw;
             }
 
             return tempPath;

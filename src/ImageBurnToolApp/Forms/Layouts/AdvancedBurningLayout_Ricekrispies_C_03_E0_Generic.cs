@@ -269,6 +269,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
+                throw;
             }
 
             return burningImagePath;
@@ -326,6 +327,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
+                throw;
             }
 
             return burningImagePath;

@@ -330,7 +330,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
-
+                throw;
             }
             return updatedScriptPath;
         }
@@ -376,7 +376,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
-
+                throw;
             }
             return updatedScriptPath;
         }
@@ -432,7 +432,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
-
+                throw;
             }
             return updatedScriptPath;
         }

@@ -1474,6 +1474,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             catch
             {
+                throw;
             }
 
             return tempFilePath;
@@ -1525,7 +1526,7 @@ namespace ImageBurnTool.Forms.Layouts
                     }
                 }
             }
-            catch { }
+            catch { throw; }
             return tempFilePath;
         }
         public override bool AreSplUbootSelected()
