@@ -44,7 +44,7 @@ namespace ImageBurnTool.Tests
         public void UartBurnOfTwoImagesRunsBothPhases(string versionName, string chip, bool advanced, string productType)
         {
             MainFormTests.NewMachine();
-            string version = Batch.MakeVersion(versionName);
+            string version = Batch.MakeVersion(versionName, "partmap", "config_record_chip", "config_record_ALT1250_E0_SB", "config_record_ALT1255_BZ");
             ApplicationSettings.PelroliaInstallDirectory = Path.GetDirectoryName(Path.GetDirectoryName(version));
             using (var board = new BoardStandIn(chip))
             using (var form = new MainForm(new string[0]))

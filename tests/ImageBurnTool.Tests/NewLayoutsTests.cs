@@ -58,6 +58,7 @@ namespace ImageBurnTool.Tests
                 var scripts = chip == "alt1250" ? ApplicationSettings.scriptsForRicekrispiesC03 : ApplicationSettings.scriptsForCocoPops;
                 File.WriteAllText(scripts[0].scriptPath, $"send ..\\Images\\sysHeader.bin.{chip}\nsend ..\\Images\\sysHeader_backup.bin.{chip}\nsend ..\\Images\\sysHeader.bin.{chip}.dh0.bin\n");
                 File.WriteAllText(scripts[chip == "alt1250" ? 12 : 11].scriptPath, "send ..\\Images\\configuration_record.bin\n");
+                File.WriteAllText(scripts[2].scriptPath, "send ..\\Images\\partmap.bin\n");
                 foreach (string[] layout in layouts.Select(l => l.Split(':')))
                 {
                     BaseLayout burning = form.layoutManager.ApplicationLayout[(LayoutManager.Layout)Enum.Parse(typeof(LayoutManager.Layout), layout[0])];
