@@ -1679,7 +1679,7 @@ namespace ImageBurnTool.Forms.Layouts
         private void Serial_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             //verify if default serial number is selected
-            if (this.Serial_comboBox.SelectedItem.Equals("Default"))
+            if ("Default".Equals(this.Serial_comboBox.SelectedItem))
             {
                 //set and burn can't be checked
                 this.ToggleSetAndBurnCheckbox(false);

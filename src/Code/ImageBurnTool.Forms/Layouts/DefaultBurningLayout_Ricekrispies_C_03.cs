@@ -1536,7 +1536,7 @@ namespace ImageBurnTool.Forms.Layouts
 
     private void Serial_comboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-      if (this.Serial_comboBox.SelectedItem.Equals("Default"))
+      if ("Default".Equals(this.Serial_comboBox.SelectedItem))
       {
         this.ToggleSetAndBurnCheckbox(false);
       }

@@ -1791,7 +1791,7 @@ namespace ImageBurnTool.Forms.Layouts
 
         private void Serial_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Serial_comboBox.SelectedItem.Equals("Default"))
+            if ("Default".Equals(Serial_comboBox.SelectedItem))
             {
                 this.ToggleSetAndBurnCheckbox(false);
             }

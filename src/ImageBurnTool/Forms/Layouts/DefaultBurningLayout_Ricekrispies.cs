@@ -1918,7 +1918,7 @@ namespace ImageBurnTool.Forms.Layouts
         /// <param name="e">Some additional data for events (Actually isn't used).</param>
         private void Serial_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Serial_comboBox.SelectedItem.Equals("Default"))
+            if ("Default".Equals(Serial_comboBox.SelectedItem))
             {
                 this.ToggleSetAndBurnCheckbox(false);
             }
