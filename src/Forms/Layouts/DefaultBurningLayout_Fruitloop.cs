@@ -1131,9 +1131,9 @@ namespace ImageBurnTool.Forms.Layouts
 
                 if (splitChecked)
                 {
-                    if (linuxChecked)
+                    if (linuxChecked && !(dtbChecked && (dtbText != "")))
                     {
-                        return dtbChecked && (dtbText != "");
+                        return false;
                     }
                     else
                     {
@@ -1168,9 +1168,9 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (Split_radioButton.Checked)
                 {
-                    if (Linux_checkBox.Checked)
+                    if (Linux_checkBox.Checked && !(DTB_checkBox.Checked && (DTB_comboBox.Text != "")))
                     {
-                        return DTB_checkBox.Checked && (DTB_comboBox.Text != "");
+                        return false;
                     }
                     else if (Linux2_checkBox.Checked)
                     {

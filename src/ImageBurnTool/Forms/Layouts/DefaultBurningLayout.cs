@@ -987,9 +987,9 @@ namespace ImageBurnTool.Forms.Layouts
                     string dtbComboBoxText = string.Empty;
                     this.Invoke((MethodInvoker)delegate () { dtbComboBoxText = DTB_comboBox.Text; });
 
-                    if (linuxIsChecked)
+                    if (linuxIsChecked && !(dtbIsChecked && dtbComboBoxText != ""))
                     {
-                        return dtbIsChecked && dtbComboBoxText != "";
+                        return false;
                     }
                     else
                     {
@@ -1028,9 +1028,9 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (Split_radioButton.Checked)
                 {
-                    if (Linux_checkBox.Checked)
+                    if (Linux_checkBox.Checked && !((DTB_checkBox.Checked) && (DTB_comboBox.Text != "")))
                     {
-                        return ((DTB_checkBox.Checked) && (DTB_comboBox.Text != ""));
+                        return false;
                     }
                     else if (Linux2_checkBox.Checked)
                     {

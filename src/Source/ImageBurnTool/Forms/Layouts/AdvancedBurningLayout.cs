@@ -1916,9 +1916,9 @@ namespace ImageBurnTool.Forms.Layouts
                 // Verify whether to perform bank 1 Linux.
                 if (splitChecked)
                 {
-                    if (linuxChecked)
+                    if (linuxChecked && !(dtbChecked && (dtbText != "")))
                     {
-                        return dtbChecked && (dtbText != "");
+                        return false;
                     }
                     else
                     {
@@ -1952,9 +1952,9 @@ namespace ImageBurnTool.Forms.Layouts
                 // Verify whether Split flashing is requested.
                 if (Split_radioButton.Checked)
                 {
-                    if (Linux_checkBox.Checked)
+                    if (Linux_checkBox.Checked && !(DTB_checkBox.Checked && (DTB_comboBox.Text != "")))
                     {
-                        return DTB_checkBox.Checked && (DTB_comboBox.Text != "");
+                        return false;
                     }
                     else
                     {
