@@ -66,7 +66,7 @@ namespace ImageBurnTool.Classes
             }
 
 
-            if (!String.IsNullOrEmpty(this.BatchModeFirmware2G))
+            if (!String.IsNullOrEmpty(this.BatchModeFirmware2G) || !String.IsNullOrEmpty(this.BatchModeFirmwarePath))
             {
                 Int32 index = imageFileName.IndexOf(".fw2");
                 
