@@ -75,6 +75,10 @@ namespace ImageBurnTool.Tests
                     }
                     Assert.Contains(Path.Combine(ApplicationSettings.ImagesDirectory, "config_record_" + chip.ToUpper() + "_" + layout[2] + ".bin"), burnt);
                 }
+
+                File.Delete(scripts[chip == "alt1250" ? 12 : 11].scriptPath);
+                var none = new List<string>();
+                Assert.Throws<FileNotFoundException>(() => form.layoutManager.ApplicationLayout[(LayoutManager.Layout)Enum.Parse(typeof(LayoutManager.Layout), layouts[0].Split(':')[0])].GetImagesForFirstPhase(ref none));
             }
         }
 
