@@ -1,775 +1,345 @@
+using System;
+using System.Collections.Generic;
+using System.IO.Ports;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using ImageBurnTool.Classes;
+
 namespace ImageBurnTool.Forms.Layouts
 {
-    #region Using
-
-    using ImageBurnTool.Classes;
-    using System;
-    using System.Collections.Generic;
-    using System.IO;
-    using System.Windows.Forms;
-
-    #endregion
-
     /// <summary>
-    /// CocoPops E0(SB) Layout
+    /// CocoPops E0(SB) Advanced Layout: fields, constructor and initialization
     /// </summary>
-    /// <seealso cref="ImageBurnTool.Forms.Layouts.BaseLayout" />
     public partial class AdvancedBurningLayout_CocoPops_E0_SB : BaseLayout
     {
-        /// <summary>
-        /// Verifies the selected images.
-        /// </summary>
-        /// <returns>returns if the images are valid or not</returns>
-        protected override bool VerifyImagesMethod()
+        public static string SystemHeaderNeutralImageName { get; set; } = "system_header_alt1255_SB_Neutral.bin";
+        public static string SystemHeaderNeutralBackupImageName { get; set; } = "system_header_backup_alt1255_SB_Neutral.bin";
+        public static string SystemHeaderNeutralD0ImageName { get; set; } = "system_header_dh0_alt1255_SB_Neutral.bin";
+        public static string SystemHeaderEnabledImageName { get; set; } = "system_header_alt1255_SB_IUICC_Enabled.bin";
+        public static string SystemHeaderEnabledBackupImageName { get; set; } = "system_header_backup_alt1255_SB_IUICC_Enabled.bin";
+        public static string SystemHeaderEnabledD0ImageName { get; set; } = "system_header_dh0_alt1255_SB_IUICC_Enabled.bin";
+        public static string SystemHeaderDisabledImageName { get; set; } = "system_header_alt1255_SB_IUICC_Disabled.bin";
+        public static string SystemHeaderDisabledBackupImageName { get; set; } = "system_header_backup_alt1255_SB_IUICC_Disabled.bin";
+        public static string SystemHeaderDisabledD0ImageName { get; set; } = "system_header_dh0_alt1255_SB_IUICC_Disabled.bin";
+        private string DefaultSystemHeaderImageName { get; set; } = "sysHeader.bin.alt1255";
+        private string DefultSystemHeaderBackupImageName { get; set; } = "sysHeader_backup.bin.alt1255";
+        private string DefultSystemHeaderD0ImageName { get; set; } = "sysHeader.bin.alt1255.dh0.bin";
+        private bool burningProcessInProgress = false;
+        private LayoutManager layoutManager;
+        public bool SetAndBurn { get; set; }
+
+        private System.ComponentModel.IContainer components;
+        private GroupBox Settings_groupBox;
+        private Panel PhaseTwo_panel;
+        public CheckBox SystemHeader_checkBox;
+        public CheckBox Uboot_checkBox;
+        public CheckBox FlexiblePartitionMap_checkBox;
+        private RadioButton NB_radioButton;
+        private RadioButton NB_2G_radioButton;
+        public CheckBox ConfigurationRecords_checkBox;
+        private TextBox ConfigurationRecords_textBox;
+        private Button ConfigurationRecords_button;
+        public CheckBox PMP_checkBox;
+        public TextBox PMP_textBox;
+        private Button PMP_button;
+        public CheckBox ApplicationFW_checkBox;
+        public TextBox ApplicationFW_textbox;
+        private Button ApplicationFW_button;
+        public CheckBox FWOnly_checkBox;
+        private TextBox FWOnly_textBox;
+        private Button FWOnly_button;
+        public CheckBox IoPar_checkBox;
+        private TextBox IoPar_textBox;
+        private Button IoPar_button;
+        public CheckBox ModemSystemHeader_checkBox;
+        private TextBox ModemSystemHeader_textBox;
+        private Button ModemSystemHeader_button;
+        public CheckBox ModemPublicKey_checkBox;
+        private TextBox ModemPublicKey_textBox;
+        private Button ModemPublicKey_button;
+        public CheckBox MCUSystemHeader_checkBox;
+        private TextBox MCUSystemHeader_textBox;
+        private Button MCUSystemHeader_button;
+        public CheckBox MCU_checkBox;
+        private TextBox MCU_textBox;
+        private Button MCU_button;
+        public CheckBox EraseMCU_checkBox;
+        public CheckBox EraseBurnMCU_checkBox;
+        public CheckBox MCUPublicKey_checkBox;
+        private TextBox MCUPublicKey_textBox;
+        private Button MCUPublicKey_button;
+        public CheckBox GenericPartition_checkBox;
+        private TextBox GenericPartitionEditable_textBox;
+        public TextBox GenericPartition_textBox;
+        private Button GenericPartition_button;
+        public CheckBox ConfigurationFS_checkBox;
+        private TextBox ConfigurationFS_textBox;
+        private Button ConfigurationFS_button;
+        public CheckBox ISE1_checkBox;
+        private TextBox ISE1_textBox;
+        private Button ISE1_button;
+        private GroupBox ProductType_groupBox;
+        private RadioButton TG_radioButton;
+        private RadioButton BZ_radioButton;
+        private RadioButton ST_radioButton;
+        private RadioButton SB_radioButton;
+        private GroupBox IUICCMode_groupBox;
+        private RadioButton IUICCNeutral_radioButton;
+        private RadioButton IUICCEnable_radioButton;
+        private RadioButton IUICCDisable_radioButton;
+        private GroupBox Recovery_groupBox;
+        private Label RecoveryPort_label;
+        private ComboBox Ports_comboBox;
+        private Label RecoveryBaudRate_label;
+        private ComboBox RecoveryBaudRate_comboBox;
+        private GroupBox BurningOptions_groupBox;
+        private RadioButton USB_radioButton;
+        private RadioButton UART_radioButton;
+        private Label SerialNumber_label;
+        private ComboBox Serial_comboBox;
+        public CheckBox SetAndBurn_checkBox;
+        private Label UartCom_label;
+        private ComboBox UartCom_comboBox;
+        private Label UartBaudRate_label;
+        private ComboBox UartBaudRate_comboBox;
+        private Label UartFlowControl_label;
+        private ComboBox UartFlowControl_comboBox;
+        private ToolTip Advanced_toolTip;
+        private OpenFileDialog Advanced_openFileDialog;
+
+        public AdvancedBurningLayout_CocoPops_E0_SB(LayoutManager layoutManager)
         {
-            if (ConfigurationRecords_checkBox.Checked &&
-                !ConfigurationRecords_textBox.Text.Equals("Using Default Image") &&
-                !File.Exists(ConfigurationRecords_textBox.Text))
-            {
-                var message = "Could not find the following image file: " + "\n" +
-                              ConfigurationRecords_textBox.Text;
-                MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
-                return false;
-            }
+            this.layoutManager = layoutManager;
+            InitializeComponent();
+            AdditionalInitialization();
+        }
 
-            if (PMP_checkBox.Checked && !PMP_textBox.Text.Equals("Using Default Image") &&
-                !File.Exists(PMP_textBox.Text))
-            {
-                var message = "Could not find the following image file: " + "\n" +
-                              PMP_textBox.Text;
-                MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
-                return false;
-            }
+        protected override void AdditionalInitialization()
+        {
+            SetBurningUartFields();
+            SetUsbFields();
+            UART_radioButton.Checked = true;
+            ToggleBurningOptions();
+            SetDefaultValuesForBurning();
+        }
 
-            if (ApplicationFW_checkBox.Checked &&
-                !ApplicationFW_textbox.Text.Equals("Using Default Image") &&
-                !File.Exists(ApplicationFW_textbox.Text))
+        private void ToggleBurningOptions()
+        {
+            Serial_comboBox.Enabled = SerialNumber_label.Enabled = SetAndBurn_checkBox.Enabled = USB_radioButton.Checked;
+            UartCom_label.Enabled = UartCom_comboBox.Enabled = UartBaudRate_label.Enabled = UartBaudRate_comboBox.Enabled =
+                UartFlowControl_label.Enabled = UartFlowControl_comboBox.Enabled = !USB_radioButton.Checked;
+            if (!USB_radioButton.Checked)
             {
-                var message = "Could not find the following image file: " + "\n" +
-                              ApplicationFW_textbox.Text;
-                MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
-                return false;
+                PopulateComPortsCombobox();
             }
+        }
 
-            if (FWOnly_checkBox.Checked && !FWOnly_textBox.Text.Equals("Using Default Image") &&
-                !File.Exists(FWOnly_textBox.Text))
+        private void SetDefaultValuesForBurning()
+        {
+            if (Program.BatchMode)
             {
-                var message = "Could not find the following image file: " + "\n" +
-                              FWOnly_textBox.Text;
-                MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
-                return false;
+                return;
             }
-
-            if (IoPar_checkBox.Checked && !IoPar_textBox.Text.Equals("Using Default Image") &&
-                !System.IO.File.Exists(IoPar_textBox.Text))
-            {
-                var message = "Could not find the following image file: " + "\n" +
-                              IoPar_textBox.Text;
-                MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
-                return false;
-            }
-
-            if (ModemSystemHeader_checkBox.Checked &&
-                !ModemSystemHeader_textBox.Text.Equals("Using Default Image") &&
-                !File.Exists(ModemSystemHeader_textBox.Text))
-            {
-                var message = "Could not find the following image file: " + "\n" +
-                              ModemSystemHeader_textBox.Text;
-                MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
-                return false;
-            }
-
-            if (ModemPublicKey_checkBox.Checked)
-            {
-                if (!ModemPublicKey_textBox.Text.Equals(string.Empty))
-                {
-                    if (!File.Exists(ModemPublicKey_textBox.Text))
-                    {
-                        var message = "Could not find the following image file: " + "\n" +
-                                      ModemPublicKey_textBox.Text;
-                        MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                        MessageBoxIcon.Error);
-                        return false;
-                    }
-                }
-                else
-                {
-                    var message = "A \'PUK2\' image is required!" + Environment.NewLine;
-                    message += "Please specify one and try again." + Environment.NewLine;
-                    MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                    MessageBoxIcon.Error);
-                    return false;
-                }
-            }
-
-            if (MCUSystemHeader_checkBox.Checked)
-            {
-                if (!MCUSystemHeader_textBox.Text.Equals(string.Empty))
-                {
-                    if (!File.Exists(MCUSystemHeader_textBox.Text))
-                    {
-                        var message = "Could not find the following image file: " + "\n" +
-                                      MCUSystemHeader_textBox.Text;
-                        MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                        MessageBoxIcon.Error);
-                        return false;
-                    }
-                }
-                else
-                {
-                    var message = "A \'MCU System Header\' image is required!" + Environment.NewLine;
-                    message += "Please specify one and try again." + Environment.NewLine;
-                    MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                    MessageBoxIcon.Error);
-                    return false;
-                }
-            }
-
-            if (MCU_checkBox.Checked || EraseBurnMCU_checkBox.Checked)
-            {
-                if (!MCU_textBox.Text.Equals(string.Empty))
-                {
-                    if (!File.Exists(MCU_textBox.Text))
-                    {
-                        var message = "Could not find the following image file: " + "\n" +
-                                      MCU_textBox.Text;
-                        MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                        MessageBoxIcon.Error);
-                        return false;
-                    }
-                }
-                else
-                {
-                    var message = "A \'MCU\' image is required!" + Environment.NewLine;
-                    message += "Please specify one and try again." + Environment.NewLine;
-                    MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                    MessageBoxIcon.Error);
-                    return false;
-                }
-            }
-
-            if (MCUPublicKey_checkBox.Checked)
-            {
-                if (!MCUPublicKey_textBox.Text.Equals(string.Empty))
-                {
-                    if (!File.Exists(MCUPublicKey_textBox.Text))
-                    {
-                        var message = "Could not find the following image file: " + "\n" +
-                                      MCUPublicKey_textBox.Text;
-                        MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                        MessageBoxIcon.Error);
-                        return false;
-                    }
-                }
-                else
-                {
-                    var message = "A \'PUK3\' image is required!" + Environment.NewLine;
-                    message += "Please specify one and try again." + Environment.NewLine;
-                    MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                    MessageBoxIcon.Error);
-                    return false;
-                }
-            }
-
-            if (GenericPartition_checkBox.Checked && !File.Exists(GenericPartition_textBox.Text))
-            {
-                var message = "Could not find the following image file: " + "\n" +
-                              GenericPartition_textBox.Text;
-                MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
-                return false;
-            }
-
-            if (ConfigurationFS_checkBox.Checked &&
-                !ConfigurationFS_textBox.Text.Equals("Using Default Image") &&
-                !File.Exists(ConfigurationFS_textBox.Text))
-            {
-                var message = "Could not find the following image file: " + "\n" +
-                              ConfigurationFS_textBox.Text;
-                MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
-                return false;
-            }
-
-            if (ISE1_checkBox.Checked)
-            {
-                if (!ISE1_textBox.Text.Equals(string.Empty))
-                {
-                    if (!File.Exists(ISE1_textBox.Text))
-                    {
-                        var message = "Could not find the following image file: " + "\n" +
-                                      ISE1_textBox.Text;
-                        MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                        MessageBoxIcon.Error);
-                        return false;
-                    }
-                }
-                else
-                {
-                    var message = "An 'ISE1' image is required!" + Environment.NewLine;
-                    message += "Please specify one and try again." + Environment.NewLine;
-                    MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK,
-                                    MessageBoxIcon.Error);
-                    return false;
-                }
-            }
-
-            return true;
+            Task.Run(() => { SetDefaultComForBurning(); });
+            string defaultBaudRate = ((int)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
+            UartBaudRate_comboBox.SelectedIndex = UartBaudRate_comboBox.FindStringExact(defaultBaudRate);
+            UartFlowControl_comboBox.SelectedIndex = UartFlowControl_comboBox.FindStringExact(CommunicationManager.FlowControl.None.ToString());
+            RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(defaultBaudRate);
         }
 
         /// <summary>
-        /// Verifies the recovery fields.
+        /// Select the first port that answers like the board (boot ROM or U-Boot prompt with an ALT chip)
         /// </summary>
-        /// <returns></returns>
-        public override bool VerifyRecoveryFields()
+        private async void SetDefaultComForBurning()
         {
-            // Verification for Recovery Port
-            if (!VerifyRecoveryPortField())
+            if (!String.Equals(ApplicationSettings.AllowPortAutoDetection, "true", StringComparison.OrdinalIgnoreCase) || !UartCom_comboBox.Text.Equals(string.Empty))
             {
-                return false;
+                return;
             }
-
-            // Verification for Recovery BaudRate
-            if (!VerifyRevoceryBaudrateField())
+            await Task.Run(() =>
             {
-                return false;
-            }
-
-            return true;
+                try
+                {
+                    List<string> portsNames = new List<string>();
+                    CommunicationManager.GetCommunicationPortsNames(ref portsNames);
+                    foreach (string portName in portsNames)
+                    {
+                        using (var serialPort = new SerialPort(portName, 115200) { ReadTimeout = 50, WriteTimeout = 20 })
+                        {
+                            try
+                            {
+                                serialPort.Open();
+                                serialPort.WriteLine("\r\n");
+                                Thread.Sleep(20);
+                                string result = serialPort.ReadExisting();
+                                if (result.IndexOf("Boot>") == -1)
+                                {
+                                    serialPort.WriteLine("chipinfo\r");
+                                    Thread.Sleep(20);
+                                    result = serialPort.ReadExisting();
+                                }
+                                if (result.IndexOf("Boot>") != -1 || result.IndexOf("ALT") != -1)
+                                {
+                                    Invoke(new MethodInvoker(() =>
+                                    {
+                                        UartCom_comboBox.SelectedIndex = UartCom_comboBox.FindStringExact(portName);
+                                        Ports_comboBox.SelectedIndex = Ports_comboBox.FindStringExact(portName);
+                                    }));
+                                    return;
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            });
         }
 
-        /// <summary>
-        /// Verifies the recovery port field.
-        /// </summary>
-        /// <returns></returns>
-        private bool VerifyRecoveryPortField()
+        private void SetUsbFields()
+        {
+            Serial_comboBox.Items.Add("Default");
+            Serial_comboBox.SelectedIndex = 0;
+            SetAndBurn = false;
+        }
+
+        private void GetFileFromUser(TextBox textBox)
+        {
+            Advanced_openFileDialog.Filter = "All files (*.*)|*.*";
+            if (Advanced_openFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                textBox.Text = Advanced_openFileDialog.FileName;
+            }
+        }
+
+        private void SetTextBoxTooltip(object sender)
+        {
+            var textBox = (TextBox)sender;
+            if (!String.Equals(textBox.Text, "Using Default Image"))
+            {
+                var pos = GetPositionInForm(textBox);
+                Advanced_toolTip.Show(textBox.Text, this, pos.X, pos.Y - 120, 2000);
+            }
+        }
+
+        private void SetCheckBoxTooltip(object sender, string tooltip)
+        {
+            var pos = GetPositionInForm((CheckBox)sender);
+            Advanced_toolTip.Show(tooltip, this, pos.X, pos.Y - 120, 2000);
+        }
+
+        public override void ToggleRecoveryGroupBox(bool on)
         {
             if (InvokeRequired)
             {
-                var recoveryPort = string.Empty;
-                recoveryPort = string.Empty;
-                this.Invoke(new MethodInvoker(() => { recoveryPort = Ports_comboBox.Text; }));
-
-                // Check if the field is empty
-                if (recoveryPort == string.Empty)
-                {
-                    var message =
-                        "Missing recovery port." + "\n" + "Please select one from the dropdown list.";
-                    MessageBox.Show(message, "Missing Recovery Port", MessageBoxButtons.OK,
-                                    MessageBoxIcon.Warning);
-                    return false;
-                }
+                Invoke(new MethodInvoker(() => ToggleRecoveryGroupBox(on)));
+                return;
             }
-            else
-            {
-                // Check if the field is empty
-                if (Ports_comboBox.Text == string.Empty)
-                {
-                    var message =
-                        "Missing recovery port." + "\n" + "Please select one from the dropdown list.";
-                    MessageBox.Show(message, "Missing Recovery Port", MessageBoxButtons.OK,
-                                    MessageBoxIcon.Warning);
-                    return false;
-                }
-            }
-
-            return true;
+            Recovery_groupBox.Visible = !on;
+            IUICCMode_groupBox.Enabled = !on;
+            IUICCNeutral_radioButton.Checked = !on;
+            IUICCEnable_radioButton.Checked = false;
+            IUICCDisable_radioButton.Checked = false;
         }
 
-        /// <summary>
-        /// Verifies the recovery baudrate field.
-        /// </summary>
-        /// <returns></returns>
-        private bool VerifyRevoceryBaudrateField()
+        public override void SetPortsNames(string[] portsNames)
         {
             if (InvokeRequired)
             {
-                var recoveryBaudrate = string.Empty;
-                recoveryBaudrate = string.Empty;
-                this.Invoke(
-                    new MethodInvoker(() =>
-                                      { recoveryBaudrate = RecoveryBaudRate_comboBox.Text; }));
-
-                // Check if the field is empty
-                if (recoveryBaudrate == string.Empty)
-                {
-                    var message = "Missing recovery's baudrate." + "\n" +
-                                  "Please select one from the dropdown list.";
-                    MessageBox.Show(message, "Missing Recovery's Baudrate", MessageBoxButtons.OK,
-                                    MessageBoxIcon.Warning);
-                    return false;
-                }
+                Invoke(new MethodInvoker(() => SetPortsNames(portsNames)));
+                return;
             }
-            else
+            Ports_comboBox.Items.Clear();
+            Ports_comboBox.Items.AddRange(portsNames);
+        }
+
+        public void SetRecoveryBaudrates()
+        {
+            object[] baudrates = Enum.GetValues(typeof(CommunicationManager.BaudRate)).Cast<CommunicationManager.BaudRate>()
+                .Select(b => (int)b).Where(b => b <= 460800 && b >= 115200).Cast<object>().ToArray();
+            if (InvokeRequired)
             {
-                // Check if the field is empty
-                if (RecoveryBaudRate_comboBox.Text == string.Empty)
-                {
-                    var message = "Missing recovery's baudrate." + "\n" +
-                                  "Please select one from the dropdown list.";
-                    MessageBox.Show(message, "Missing Recovery's Baudrate", MessageBoxButtons.OK,
-                                    MessageBoxIcon.Warning);
-                    return false;
-                }
+                Invoke(new MethodInvoker(() => SetRecoveryBaudrates()));
+                return;
             }
+            RecoveryBaudRate_comboBox.Items.Clear();
+            RecoveryBaudRate_comboBox.Items.AddRange(baudrates);
+        }
 
-            return true;
+        public void SetDefaultRecoveryBaudrate()
+        {
+            string defaultBaudRate = ((int)CommunicationManager.BaudRate.BaudRate115200).ToString("D");
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(() => SetDefaultRecoveryBaudrate()));
+                return;
+            }
+            RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(defaultBaudRate);
+        }
+
+        public override void SetDefaultValues(string[] DTBFilesNames)
+        {
+            ResetFields();
         }
 
         /// <summary>
-        /// Verifies the burning uart fields.
+        /// Resets the values of the fields
         /// </summary>
-        /// <returns>returns if the fields are valid or not</returns>
-        public override bool VerifyBurningUartFields()
+        public override void ResetFields()
         {
             if (InvokeRequired)
             {
-                var d = new VerifyBurningUartFieldsDelegate(VerifyBurningUartFieldsMethod);
-                return (bool)Invoke(d);
+                Invoke(new MethodInvoker(() => ResetFields()));
+                return;
             }
-            else
-            {
-                return VerifyBurningUartFieldsMethod();
-            }
+            ConfigurationRecords_textBox.Text = PMP_textBox.Text = ApplicationFW_textbox.Text = FWOnly_textBox.Text = IoPar_textBox.Text =
+                ModemSystemHeader_textBox.Text = ConfigurationFS_textBox.Text = "Using Default Image";
+            ModemPublicKey_textBox.Text = MCUSystemHeader_textBox.Text = MCU_textBox.Text = MCUPublicKey_textBox.Text =
+                GenericPartition_textBox.Text = ISE1_textBox.Text = string.Empty;
         }
 
         /// <summary>
-        /// Verifies the burning usb fields.
+        /// Returns true if any field is selected, otherwise returns false
         /// </summary>
-        /// <returns>returns if the fields are valid or not</returns>
-        public override bool VerifyBurningUsbFields()
+        public override bool VerifyAnySelection()
         {
             if (InvokeRequired)
             {
-                var d = new VerifyBurningUsbFieldsDelegate(VerifyBurningUsbFieldsMethod);
-                return (bool)Invoke(d);
+                return (bool)Invoke(new VerifyAnySelectionDelegate(VerifyAnyFieldSelection));
             }
-            else
-            {
-                return VerifyBurningUsbFieldsMethod();
-            }
+            return VerifyAnyFieldSelection();
         }
 
-        /// <summary>
-        /// This method checks if the usb serial option has the right value.
-        /// </summary>
-        /// <returns>
-        /// returns if the field is valid or not
-        /// </returns>
-        private bool VerifyBurningUsbFieldsMethod()
+        protected override bool VerifyAnyFieldSelection()
         {
-            string message = string.Empty;
-
-            // Check if the combo-box is not empty
-            if (!Serial_comboBox.Text.Equals(string.Empty))
-            {
-                if (Serial_comboBox.Text.Equals("Default"))
-                {
-                    return true;
-                }
-
-                int selectedSerialNumber = 0;
-
-                // Try parsing the serial number
-                bool result = int.TryParse(Serial_comboBox.Text, out selectedSerialNumber);
-
-                // Check if the serial number is a valid number
-                if ((result) && (selectedSerialNumber >= 0 && selectedSerialNumber <= 256))
-                {
-                    if (SetAndBurn_checkBox.Checked) { SetAndBurn = true; }
-
-                    return true;
-                }
-                else
-                {
-                    // Prepare the message
-                    message = "The USB serial number: \"" + Serial_comboBox.Text + "\" is not a number between 0-256\n";
-                    message += "Please enter a valid number or select the 'Default' option.";
-
-                    // Display a message box
-                    MessageBox.Show(message, "Invalid Serial Number", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
-                }
-            }
-
-            // Prepare the message
-            message = "The USB serial number is empty.\n";
-            message += "Please enter a valid number (0-255) or select the 'Default' option.";
-
-            // Display a message box
-            MessageBox.Show(message, "Invalid Serial Number", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            return false;
+            return SystemHeader_checkBox.Checked || Uboot_checkBox.Checked || FlexiblePartitionMap_checkBox.Checked ||
+                   ConfigurationRecords_checkBox.Checked || VerifySelection();
         }
 
-        /// <summary>
-        /// Verifies the burning uart fields method.
-        /// </summary>
-        /// <returns>returns if the fields are valid or not</returns>
-        private bool VerifyBurningUartFieldsMethod()
+        public override bool VerifySelection()
         {
-            var message = string.Empty;
-
-            // Check if one of the fields is empty
-            if (!UartCom_comboBox.Text.Equals(string.Empty) &&
-                !UartBaudRate_comboBox.Text.Equals(string.Empty) &&
-                !UartFlowControl_comboBox.Text.Equals(string.Empty))
-            {
-                return true;
-            }
-
-            // Prepare the message
-
-            message = "One or more Uart burning field is empty." + "\n" +
-                      "Please enter a valid value for every field in the UART options.";
-
-            // Display a message box
-            MessageBox.Show(message, "Invalid UART fields", MessageBoxButtons.OK,
-                            MessageBoxIcon.Error);
-            return false;
+            return PMP_checkBox.Checked || ApplicationFW_checkBox.Checked || FWOnly_checkBox.Checked || IoPar_checkBox.Checked ||
+                   ModemSystemHeader_checkBox.Checked || ModemPublicKey_checkBox.Checked || MCUSystemHeader_checkBox.Checked ||
+                   MCU_checkBox.Checked || EraseBurnMCU_checkBox.Checked || EraseMCU_checkBox.Checked || MCUPublicKey_checkBox.Checked ||
+                   GenericPartition_checkBox.Checked || ConfigurationFS_checkBox.Checked || ISE1_checkBox.Checked;
         }
 
         /// <summary>
-        /// Gets the recovery port number.
+        /// Returns true if every chosen image is valid, otherwise returns false
         /// </summary>
-        /// <returns></returns>
-        public override int GetRecoveryPortNumber()
+        public override bool VerifyImages()
         {
             if (InvokeRequired)
             {
-                var portString = string.Empty;
-                this.Invoke(new MethodInvoker(() => { portString = Ports_comboBox.Text; }));
-
-                // Get the length of "COM"
-                if (!portString.Equals(string.Empty))
-                {
-                    int comLength = portString.IndexOf("COM");
-
-                    if (comLength != -1)
-                    {
-                        portString = portString.Substring(comLength + "COM".Length);
-                        return (int.Parse(portString));
-                    }
-                }
+                return (bool)Invoke(new VerifyImagesDelegate(VerifyImagesMethod));
             }
-            else
-            {
-                var portString = Ports_comboBox.Text;
-
-                // Get the length of "COM"
-                if (!portString.Equals(string.Empty))
-                {
-                    int comLength = portString.IndexOf("COM");
-
-                    if (comLength != -1)
-                    {
-                        portString = portString.Substring(comLength + "COM".Length);
-                        return (int.Parse(portString));
-                    }
-                }
-            }
-
-            return 0;
-        }
-
-        /// <summary>
-        /// Gets the recovery baudrate.
-        /// </summary>
-        /// <returns></returns>
-        public override int GetRecoveryBaudrate()
-        {
-            if (InvokeRequired)
-            {
-                var recoveryBaudrateString = string.Empty;
-                this.Invoke(
-                    new MethodInvoker(() =>
-                                      { recoveryBaudrateString = RecoveryBaudRate_comboBox.Text; }));
-
-                if (!recoveryBaudrateString.Equals(string.Empty)) 
-                { return (int.Parse(recoveryBaudrateString)); }
-            }
-            else
-            {
-                var recoveryBaudrateString = RecoveryBaudRate_comboBox.Text;
-
-                if (!recoveryBaudrateString.Equals(string.Empty)) 
-                { return (int.Parse(recoveryBaudrateString)); }
-            }
-
-            return 0;
-        }
-
-        /// <summary>
-        /// Returns the name of the generic partition
-        /// </summary>
-        /// <returns>the name of the generic partition</returns>
-        public override string GetGenericPartitionName()
-        {
-            if (GenericPartition_checkBox.Checked) { return GenericPartitionEditable_textBox.Text.ToString(); }
-
-            return string.Empty;
-        }
-
-        /// <summary>
-        /// Gets the images for first phase.
-        /// </summary>
-        /// <param name="images">The images.</param>
-        public override void GetImagesForFirstPhase(ref List<string> images)
-        {
-            if (InvokeRequired)
-            {
-                var d = new GetImagesForFirstPhaseDelegate(GetImagesForFirstPhaseMethod);
-                this.Invoke(d, new object[] { images });
-            }
-            else
-            {
-                GetImagesForFirstPhaseMethod(ref images);
-            }
-        }
-
-
-        public ApplicationSettings.PlatformID GetUserIUICCSelection()
-        {
-            if (IUICCNeutral_radioButton.Checked) { return ApplicationSettings.PlatformID.Neutral; }
-
-            if (IUICCEnable_radioButton.Checked) { return ApplicationSettings.PlatformID.Enabled; }
-
-            if (IUICCDisable_radioButton.Checked) { return ApplicationSettings.PlatformID.Disabled; }
-
-            return ApplicationSettings.PlatformID.None;
-        }
-
-        public void SetIUICCSelection(ApplicationSettings.PlatformID platformID = ApplicationSettings.PlatformID.None)
-        {
-            switch (platformID)
-            {
-                case ApplicationSettings.PlatformID.None:
-
-                    if (InvokeRequired)
-                    {
-                        Invoke(new MethodInvoker(() => { IUICCMode_groupBox.Enabled = true; }));
-                        Invoke(new MethodInvoker(() => { IUICCNeutral_radioButton.Checked = false; }));
-                        Invoke(new MethodInvoker(() => { IUICCEnable_radioButton.Checked = false; }));
-                        Invoke(new MethodInvoker(() => { IUICCDisable_radioButton.Checked = false; }));
-                        Invoke(new MethodInvoker(() => { IUICCMode_groupBox.Enabled = false; }));
-                    }
-                    else
-                    {
-                        IUICCMode_groupBox.Enabled = true;
-                        IUICCNeutral_radioButton.Checked = false;
-                        IUICCEnable_radioButton.Checked = false;
-                        IUICCDisable_radioButton.Checked = false;
-                        IUICCMode_groupBox.Enabled = false;
-                    }
-
-                    break;
-
-                case ApplicationSettings.PlatformID.Neutral:
-
-                    if (InvokeRequired)
-                    {
-                        Invoke(new MethodInvoker(() => { IUICCMode_groupBox.Enabled = true; }));
-                        Invoke(new MethodInvoker(() => { IUICCNeutral_radioButton.Checked = true; }));
-                        Invoke(new MethodInvoker(() => { IUICCMode_groupBox.Enabled = false; }));
-                    }
-                    else
-                    {
-                        IUICCMode_groupBox.Enabled = true;
-                        IUICCNeutral_radioButton.Checked = true;
-                        IUICCMode_groupBox.Enabled = false;
-                    }
-
-                    break;
-
-                case ApplicationSettings.PlatformID.Enabled:
-
-                    if (InvokeRequired)
-                    {
-                        Invoke(new MethodInvoker(() => { IUICCMode_groupBox.Enabled = true; }));
-                        Invoke(new MethodInvoker(() => { IUICCEnable_radioButton.Checked = true; }));
-                        Invoke(new MethodInvoker(() => { IUICCMode_groupBox.Enabled = false; }));
-                    }
-                    else
-                    {
-                        IUICCMode_groupBox.Enabled = true;
-                        IUICCEnable_radioButton.Checked = true;
-                        IUICCMode_groupBox.Enabled = false;
-                    }
-
-                    break;
-
-                case ApplicationSettings.PlatformID.Disabled:
-
-                    if (InvokeRequired)
-                    {
-                        Invoke(new MethodInvoker(() => { IUICCMode_groupBox.Enabled = true; }));
-                        Invoke(new MethodInvoker(() => { IUICCDisable_radioButton.Checked = true; }));
-                        Invoke(new MethodInvoker(() => { IUICCMode_groupBox.Enabled = false; }));
-                    }
-                    else
-                    {
-                        IUICCMode_groupBox.Enabled = true;
-                        IUICCDisable_radioButton.Checked = true;
-                        IUICCMode_groupBox.Enabled = false;
-                    }
-
-                    break;
-            }
-        }
-
-        public void EnableCocopopsIUICCSelection(bool enableIUICCSelection)
-        {
-            if (InvokeRequired)
-            {
-                Invoke(new MethodInvoker(() => { IUICCMode_groupBox.Enabled = enableIUICCSelection; }));
-            }
-            else
-            {
-                IUICCMode_groupBox.Enabled = enableIUICCSelection;
-            }
-        }
-
-        private void GetImagesForFirstPhaseMethod(ref List<string> images)
-        {
-            string parsingScript = string.Empty;
-
-            // Check what images were clicked to determine what files and their order to enter to the list
-            if (SystemHeader_checkBox.Checked)
-            {
-                parsingScript = ApplicationSettings.scriptsForCocoPops[0].scriptPath;
-                string imagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderNeutralImageName);
-                string backupImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderNeutralBackupImageName);
-                string d0ImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderNeutralD0ImageName);
-
-                if (IUICCNeutral_radioButton.Checked)
-                {
-                    imagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderNeutralImageName);
-                    backupImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderNeutralBackupImageName);
-                    d0ImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderNeutralD0ImageName);
-                }
-                else if (IUICCEnable_radioButton.Checked)
-                {
-                    imagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderEnabledImageName);
-                    backupImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderEnabledBackupImageName);
-                    d0ImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderEnabledD0ImageName);
-                }
-                else if (IUICCDisable_radioButton.Checked)
-                {
-                    imagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderDisabledImageName);
-                    backupImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderDisabledBackupImageName);
-                    d0ImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderDisabledD0ImageName);
-                }
-
-                parsingScript = AddSystemHeaderUserImage(imagePath, backupImagePath, d0ImagePath, parsingScript);
-                images.Add(parsingScript);
-
-                // Check if the 'oneSKU' image exists and if it does, add it.
-                string oneSKUImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, OneSKUConfigImageName);
-
-                if (File.Exists(oneSKUImagePath))
-                {
-                    parsingScript = AddUserImage(oneSKUImagePath, ApplicationSettings.scriptsForCocoPops[21].scriptPath); // 21 is index of 'oneSKU.ini'
-                    if (layoutManager.mainForm.controller.IsPartitionExists(OneSKUConfigPartitionName) ||
-                        !layoutManager.mainForm.controller.IsPartitionsInitialized())
-                    {
-                        images.Add(parsingScript);
-                    }
-                    else
-                    {
-                        layoutManager.mainForm.controller.RemoveScriptFromProgressBarCalculation(parsingScript);
-                    }
-                }
-                else
-                {
-                    var message = "Application was not able to find 'oneSKU' image, hence didn't add it to the burning process ";
-                    layoutManager.mainForm.controller.AppSettings.Logger.Warning(message);
-                }
-
-                RecoveryManager.UseRecoveryBoardInfo = false;
-                RecoveryManager.UseOneBitEccSpl = 0;
-            }
-
-            if (Uboot_checkBox.Checked)
-            {
-                parsingScript = ApplicationSettings.scriptsForCocoPops[1].scriptPath;
-
-                // Since U-boot doesn't need any user image he is being added to the list
-                images.Add(parsingScript);
-            }
-
-            if (FlexiblePartitionMap_checkBox.Checked)
-            {
-                parsingScript = ApplicationSettings.scriptsForCocoPops[2].scriptPath;
-
-                string nbImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, DefaultPartitionMapImageName);
-
-                if (NB_radioButton.Checked)
-                {
-                    nbImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, PartitionMapNbImageName);
-                }
-                else if (NB_2G_radioButton.Checked)
-                {
-                    nbImagePath = Path.Combine(ApplicationSettings.ImagesDirectory, PartitionMapNb2gImageName);
-                }
-
-                parsingScript = AddUserImage(nbImagePath, parsingScript);
-                images.Add(parsingScript);
-            }
-
-            if (ConfigurationRecords_checkBox.Checked)
-            {
-                if (ConfigurationRecords_textBox.Text.Equals("Using Default Image"))
-                {
-                    string imageNamePath = Path.Combine(ApplicationSettings.ImagesDirectory, ConfigurationRecordsNeutralImageName);
-
-                    if (IUICCNeutral_radioButton.Checked) { imageNamePath = Path.Combine(ApplicationSettings.ImagesDirectory, ConfigurationRecordsNeutralImageName); }
-                    else if (IUICCEnable_radioButton.Checked) { imageNamePath = Path.Combine(ApplicationSettings.ImagesDirectory, ConfigurationRecordsEnabledImageName); }
-                    else if (IUICCDisable_radioButton.Checked) { imageNamePath = Path.Combine(ApplicationSettings.ImagesDirectory, ConfigurationRecordsDisabledImageName); }
-
-                    parsingScript = AddUserImage(imageNamePath, ApplicationSettings.scriptsForCocoPops[11].scriptPath);
-                    images.Add(parsingScript);
-                }
-                else
-                {
-                    if (File.Exists(ConfigurationRecords_textBox.Text))
-                    {
-                        parsingScript = AddUserImage(ConfigurationRecords_textBox.Text,
-                            ApplicationSettings.scriptsForCocoPops[11].scriptPath);
-                        images.Add(parsingScript);
-                    }
-                }
-            }
-        }
-
-        /// <summary>
-        /// Gets the images for second phase.
-        /// </summary>
-        /// <param name="images">The images.</param>
-        public override void GetImagesForSecondPhase(ref List<string> images)
-        {
-            if (InvokeRequired)
-            {
-                var d = new GetImagesForSecondPhaseDelegate(GetImagesForSecondPhaseMethod);
-                this.Invoke(d, new object[] { images });
-            }
-            else
-            {
-                GetImagesForSecondPhaseMethod(ref images);
-            }
-        }
-
-        /// <summary>
-        /// Gets the images for second phase method.
-        /// </summary>
-        /// <param name="images">The images.</param>
-        private void GetImagesForSecondPhaseMethod(ref List<string> images)
-        {
-            GetBankImage(ImageBurnToolController.ActiveBank, ref images);
+            return VerifyImagesMethod();
         }
     }
 }
