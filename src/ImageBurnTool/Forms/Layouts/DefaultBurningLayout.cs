@@ -587,11 +587,11 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (RecoveryManager.UseOneBitEccSpl == 1)
                 {
-                    imagePath = ApplicationSettings.scripts[19].scriptPath;
+                    imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.SPL_ECC_1_BIT].scriptPath;
                 }
                 else
                 {
-                    imagePath = ApplicationSettings.scripts[0].scriptPath;
+                    imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.SPL].scriptPath;
                 }
 
                 images.Add(imagePath);
@@ -601,7 +601,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             if (Uboot_checkBox.Checked)
             {
-                imagePath = ApplicationSettings.scripts[1].scriptPath;
+                imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.UBOOT_ENV_BURN_BANK1].scriptPath;
                 images.Add(imagePath);
             }
         }
@@ -647,25 +647,25 @@ namespace ImageBurnTool.Forms.Layouts
                     {
                         if (Linux_checkBox.Checked && Linux_textBox.Text.Equals("Using Default Image"))
                         {
-                            imagePath = ApplicationSettings.scripts[3].scriptPath;
+                            imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.LINUX_BANK1].scriptPath;
                             images.Add(imagePath); 
                         }
                         if (FileSystemFW_checkBox.Checked && FileSystemFW_textBox.Text.Equals("Using Default Image"))
                         {
-                            if (File.Exists(ApplicationSettings.scripts[20].scriptPath))
+                            if (File.Exists(ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FS_NAF].scriptPath))
                             {
-                                imagePath = ApplicationSettings.scripts[20].scriptPath;
+                                imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FS_NAF].scriptPath;
 
                             }
                             else
                             {
-                                imagePath = ApplicationSettings.scripts[9].scriptPath;
+                                imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FILE_SYSTEM_FW_BANK1_NAND].scriptPath;
                             }
                              images.Add(imagePath);
                         }
                         if (FWOnly_checkBox.Checked && FWOnly_textBox.Text.Equals("Using Default Image"))
                         {
-                            imagePath = ApplicationSettings.scripts[12].scriptPath;
+                            imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FWO_BANK1_NAND].scriptPath;
                             images.Add(imagePath); 
                         }
                         if (DTB_checkBox.Checked)
@@ -674,7 +674,7 @@ namespace ImageBurnTool.Forms.Layouts
                             this.Invoke((MethodInvoker)delegate () { value = DTB_comboBox.Text; });
                             if (!string.Equals(value, ""))
                             {
-                                imagePath = ApplicationSettings.scripts[15].scriptPath;
+                                imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.DTB_FAT_BANK1_NAND].scriptPath;
                                 images.Add(imagePath);
                             }
                         }
@@ -687,25 +687,25 @@ namespace ImageBurnTool.Forms.Layouts
                         {
                             if (Linux2_checkBox.Checked && Linux2_textBox.Text.Equals("Using Default Image"))
                             {
-                                imagePath = ApplicationSettings.scripts[4].scriptPath;
+                                imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.LINUX_BANK2].scriptPath;
                                 images.Add(imagePath); 
                             }
                             if (FileSystemFW2_checkBox.Checked && FileSystemFW2_textBox.Text.Equals("Using Default Image"))
                             {
-                                if (File.Exists(ApplicationSettings.scripts[21].scriptPath))
+                                if (File.Exists(ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FS_NAF_BANK2].scriptPath))
                                 {
-                                    imagePath = ApplicationSettings.scripts[21].scriptPath;
+                                    imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FS_NAF_BANK2].scriptPath;
 
                                 }
                                 else
                                 {
-                                    imagePath = ApplicationSettings.scripts[10].scriptPath;
+                                    imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FILE_SYSTEM_FW_BANK2_NAND].scriptPath;
                                 }
                                  images.Add(imagePath); 
                             }
                             if (FWOnly2_checkBox.Checked && FWOnly2_textBox.Text.Equals("Using Default Image"))
                             {
-                                imagePath = ApplicationSettings.scripts[13].scriptPath;
+                                imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FWO_BANK2_NAND].scriptPath;
                                 images.Add(imagePath); 
                             }
                             if (DTB2_checkBox.Checked)
@@ -714,7 +714,7 @@ namespace ImageBurnTool.Forms.Layouts
                                 this.Invoke((MethodInvoker)delegate () { value = DTB2_comboBox.Text; });
                                 if (!string.Equals(value, ""))
                                 {
-                                    imagePath = ApplicationSettings.scripts[16].scriptPath;
+                                    imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.DTB_FAT_BANK2_NAND].scriptPath;
                                     images.Add(imagePath);
                                 }
                             }
@@ -723,25 +723,25 @@ namespace ImageBurnTool.Forms.Layouts
                         {
                             if (Linux_checkBox.Checked && Linux_textBox.Text.Equals("Using Default Image"))
                             {
-                                imagePath = ApplicationSettings.scripts[4].scriptPath;
+                                imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.LINUX_BANK2].scriptPath;
                                 images.Add(imagePath); 
                             }
                             if (FileSystemFW_checkBox.Checked && FileSystemFW_textBox.Text.Equals("Using Default Image"))
                             {
-                                if (File.Exists(ApplicationSettings.scripts[21].scriptPath))
+                                if (File.Exists(ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FS_NAF_BANK2].scriptPath))
                                 {
-                                    imagePath = ApplicationSettings.scripts[21].scriptPath;
+                                    imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FS_NAF_BANK2].scriptPath;
 
                                 }
                                 else
                                 {
-                                    imagePath = ApplicationSettings.scripts[10].scriptPath;
+                                    imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FILE_SYSTEM_FW_BANK2_NAND].scriptPath;
                                 }
                                 images.Add(imagePath); 
                             }
                             if (FWOnly_checkBox.Checked && FWOnly_textBox.Text.Equals("Using Default Image"))
                             {
-                                imagePath = ApplicationSettings.scripts[13].scriptPath;
+                                imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FWO_BANK2_NAND].scriptPath;
                                 images.Add(imagePath); 
                             }
                             if (DTB_checkBox.Checked)
@@ -750,7 +750,7 @@ namespace ImageBurnTool.Forms.Layouts
                                 this.Invoke((MethodInvoker)delegate () { value = DTB_comboBox.Text; });
                                 if (!string.Equals(value, ""))
                                 {
-                                    imagePath = ApplicationSettings.scripts[16].scriptPath;
+                                    imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.DTB_FAT_BANK2_NAND].scriptPath;
                                     images.Add(imagePath);
                                 }
                             }
@@ -762,26 +762,26 @@ namespace ImageBurnTool.Forms.Layouts
                     {
                         if (Linux_checkBox.Checked && Linux_textBox.Text.Equals("Using Default Image"))
                         {
-                            imagePath = ApplicationSettings.scripts[2].scriptPath;
+                            imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.LINUX_BANK12].scriptPath;
                            
                             images.Add(imagePath); 
                         }
                         if (FileSystemFW_checkBox.Checked && FileSystemFW_textBox.Text.Equals("Using Default Image"))
                         {
-                            if (File.Exists(ApplicationSettings.scripts[22].scriptPath))
+                            if (File.Exists(ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FS_NAF_BANK12].scriptPath))
                             {
-                                imagePath = ApplicationSettings.scripts[22].scriptPath;
+                                imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FS_NAF_BANK12].scriptPath;
 
                             }
                             else
                             {
-                                imagePath = ApplicationSettings.scripts[8].scriptPath;
+                                imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FILE_SYSTEM_FW_BANK12_NAND].scriptPath;
                             }
                             images.Add(imagePath); 
                         }
                         if (FWOnly_checkBox.Checked && FWOnly_textBox.Text.Equals("Using Default Image"))
                         {
-                            imagePath = ApplicationSettings.scripts[11].scriptPath;
+                            imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.FWO_BANK12_NAND].scriptPath;
                             images.Add(imagePath); 
                         }
                         if (DTB_checkBox.Checked)
@@ -790,7 +790,7 @@ namespace ImageBurnTool.Forms.Layouts
                             this.Invoke((MethodInvoker)delegate () { value = DTB_comboBox.Text; });
                             if (!string.Equals(value, ""))
                             {
-                                imagePath = ApplicationSettings.scripts[14].scriptPath;
+                                imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.DTB_FAT_BANK12_NAND].scriptPath;
                                 images.Add(imagePath);
                             }
                         }
@@ -801,7 +801,7 @@ namespace ImageBurnTool.Forms.Layouts
             }
             if (NVM_checkBox.Checked)
             {
-                imagePath = ApplicationSettings.scripts[17].scriptPath;
+                imagePath = ApplicationSettings.scripts[(int)ApplicationSettings.ScriptNames.NVM].scriptPath;
                 images.Add(imagePath);
             }
         }
