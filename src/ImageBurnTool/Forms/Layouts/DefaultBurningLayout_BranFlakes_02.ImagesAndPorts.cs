@@ -128,12 +128,12 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (GNSS_textBox.Text.Equals("Using Default Image"))
                     {
-                        newImagePath = ApplicationSettings.scriptsForBranFlakes02Avas[5].scriptPath;
+                        newImagePath = ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.GnssFw].scriptPath;
                         images.Add(newImagePath);
                     }
                     else if (File.Exists(GNSS_textBox.Text))
                     {
-                        newImagePath = AddUserImage(GNSS_textBox.Text, ApplicationSettings.scriptsForBranFlakes02Avas[5].scriptPath);
+                        newImagePath = AddUserImage(GNSS_textBox.Text, ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.GnssFw].scriptPath);
                         images.Add(newImagePath);
                     }
                 }
@@ -142,7 +142,7 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (File.Exists(SfpPuk_textBox.Text))
                     {
-                        newImagePath = AddUserImage(SfpPuk_textBox.Text, ApplicationSettings.scriptsForBranFlakes02[24].scriptPath);
+                        newImagePath = AddUserImage(SfpPuk_textBox.Text, ApplicationSettings.scriptsForBranFlakes02[(int)BranFlakes_02_scriptsIndexes.SfpPuk].scriptPath);
                         images.Add(newImagePath);
                     }
                 }
@@ -194,18 +194,18 @@ namespace ImageBurnTool.Forms.Layouts
                 || FWOnly_checkBox.Checked || RFManager_checkBox.Checked || CatmPhy_checkBox.Checked ||
                 NbIotPhy_checkBox.Checked)
             {
-                if (File.Exists(ApplicationSettings.scriptsForBranFlakes02[27].scriptPath))
+                if (File.Exists(ApplicationSettings.scriptsForBranFlakes02[(int)CoreTwoCoreScripts.FLASH_4_UBOOT].scriptPath))
                 {
-                    images.Add(ApplicationSettings.scriptsForBranFlakes02[27].scriptPath);
+                    images.Add(ApplicationSettings.scriptsForBranFlakes02[(int)CoreTwoCoreScripts.FLASH_4_UBOOT].scriptPath);
                 }
             }
 
             if (McuAvas_checkBox.Checked || SrdPhyAvas_checkBox.Checked || shubFW_checkBox.Checked || ISE2_checkBox.Checked
                 || GNSS_checkBox.Checked)
             {
-                if (File.Exists(ApplicationSettings.scriptsForBranFlakes02Avas[4].scriptPath))
+                if (File.Exists(ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.WATDOGROP].scriptPath))
                 {
-                    newImagePath = RefineBranflakesAvasScript(ApplicationSettings.scriptsForBranFlakes02Avas[4].scriptPath);
+                    newImagePath = RefineBranflakesAvasScript(ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.WATDOGROP].scriptPath);
                     images.Add(newImagePath);
                 }
             }
@@ -215,13 +215,13 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (McuAvas_textBox.Text.Equals("Using Default Image"))
                 {
-                    newImagePath = RefineBranflakesAvasScript(ApplicationSettings.scriptsForBranFlakes02Avas[0].scriptPath);
+                    newImagePath = RefineBranflakesAvasScript(ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.MCUFW].scriptPath);
                     images.Add(newImagePath);
                 }
                 if (layoutManager.mainForm.IsAvasMcuColdWarmBootNeeded())
                 {
-                    images.Add(RefineBranflakesAvasScript(ApplicationSettings.scriptsForBranFlakes02Avas[9].scriptPath));
-                    images.Add(RefineBranflakesAvasScript(ApplicationSettings.scriptsForBranFlakes02Avas[10].scriptPath));
+                    images.Add(RefineBranflakesAvasScript(ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.McuRomColdBootLoader].scriptPath));
+                    images.Add(RefineBranflakesAvasScript(ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.McuRomWarmBootLoader].scriptPath));
                 }
             }
 
@@ -229,12 +229,12 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (SrdPhyAvas_textBox.Text.Equals("Using Default Image"))
                 {
-                    newImagePath = RefineBranflakesAvasScript(ApplicationSettings.scriptsForBranFlakes02Avas[1].scriptPath);
+                    newImagePath = RefineBranflakesAvasScript(ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.SRDMRAM].scriptPath);
                     images.Add(newImagePath);
                 }
                 else if (File.Exists(SrdPhyAvas_textBox.Text))
                 {
-                    newImagePath = AddUserImage(SrdPhyAvas_textBox.Text, ApplicationSettings.scriptsForBranFlakes02Avas[1].scriptPath);
+                    newImagePath = AddUserImage(SrdPhyAvas_textBox.Text, ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.SRDMRAM].scriptPath);
                     images.Add(newImagePath);
                 }
             }
@@ -246,7 +246,7 @@ namespace ImageBurnTool.Forms.Layouts
                     layoutManager.mainForm.controller.AppSettings.Logger.Informaiton("Burning ISE2 blob");
                     layoutManager.mainForm.controller.AppSettings.Logger.Informaiton("Blob path: " + ISE2_textBox.Text);
                     layoutManager.mainForm.controller.AppSettings.Logger.Informaiton("Blob size: " + new FileInfo(ISE2_textBox.Text).Length);
-                    newImagePath = AddUserImage(ISE2_textBox.Text, ApplicationSettings.scriptsForBranFlakes02Avas[6].scriptPath);
+                    newImagePath = AddUserImage(ISE2_textBox.Text, ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.ISE2].scriptPath);
                     images.Add(newImagePath);
                 }
 
@@ -256,7 +256,7 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (!shubFW_textBox.Text.Equals(string.Empty) && File.Exists(shubFW_textBox.Text))
                 {
-                    newImagePath = AddUserImage(shubFW_textBox.Text, ApplicationSettings.scriptsForBranFlakes02Avas[7].scriptPath);
+                    newImagePath = AddUserImage(shubFW_textBox.Text, ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.ShubFW].scriptPath);
                     images.Add(newImagePath);
                 }
             }
@@ -265,7 +265,7 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (!PukSbl_textBox.Text.Equals(string.Empty) && File.Exists(PukSbl_textBox.Text))
                 {
-                    newImagePath = AddUserImage(PukSbl_textBox.Text, ApplicationSettings.scriptsForBranFlakes02[28].scriptPath);
+                    newImagePath = AddUserImage(PukSbl_textBox.Text, ApplicationSettings.scriptsForBranFlakes02[(int)BranFlakes_02_scriptsIndexes.PukSbl].scriptPath);
                     images.Add(newImagePath);
                 }
             }
@@ -274,7 +274,7 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (!PukSoc_textBox.Text.Equals(string.Empty) && File.Exists(PukSoc_textBox.Text))
                 {
-                    newImagePath = AddUserImage(PukSoc_textBox.Text, ApplicationSettings.scriptsForBranFlakes02[29].scriptPath);
+                    newImagePath = AddUserImage(PukSoc_textBox.Text, ApplicationSettings.scriptsForBranFlakes02[(int)BranFlakes_02_scriptsIndexes.PukSoc].scriptPath);
                     images.Add(newImagePath);
                 }
             }
@@ -283,7 +283,7 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (!PukMcu_textBox.Text.Equals(string.Empty) && File.Exists(PukMcu_textBox.Text))
                 {
-                    newImagePath = AddUserImage(PukMcu_textBox.Text, ApplicationSettings.scriptsForBranFlakes02Avas[8].scriptPath);
+                    newImagePath = AddUserImage(PukMcu_textBox.Text, ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.PukMCU].scriptPath);
                     images.Add(newImagePath);
                 }
             }
@@ -292,7 +292,7 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (!PukShub_textBox.Text.Equals(string.Empty) && File.Exists(PukShub_textBox.Text))
                 {
-                    newImagePath = AddUserImage(PukShub_textBox.Text, ApplicationSettings.scriptsForBranFlakes02Avas[11].scriptPath);
+                    newImagePath = AddUserImage(PukShub_textBox.Text, ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.PukSHUB].scriptPath);
                     images.Add(newImagePath);
                 }
             }
@@ -341,8 +341,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (((McuAvas_checkBox.Checked) && layoutManager.mainForm.IsAvasMcuColdWarmBootNeeded()) == false)
                 {
-                    images.Add(ApplicationSettings.scriptsForBranFlakes02[30].scriptPath);
-                    images.Add(ApplicationSettings.scriptsForBranFlakes02[31].scriptPath);
+                    images.Add(ApplicationSettings.scriptsForBranFlakes02[(int)BranFlakes_02_scriptsIndexes.McuRomColdBootLoader].scriptPath);
+                    images.Add(ApplicationSettings.scriptsForBranFlakes02[(int)BranFlakes_02_scriptsIndexes.McuRomWarmBootLoader].scriptPath);
                 }
             }
         }
