@@ -238,8 +238,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(SrmConfiguration_TextBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + SrmConfiguration_TextBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + SrmConfiguration_TextBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -248,8 +248,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(MCU_textBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + MCU_textBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + MCU_textBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -258,8 +258,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(ApplicationFW_textbox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + ApplicationFW_textbox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + ApplicationFW_textbox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -268,8 +268,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(SRM_textBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + SRM_textBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + SRM_textBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -278,8 +278,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(FWOnly_textBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + FWOnly_textBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + FWOnly_textBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -288,8 +288,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(CatmPhy_textBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + CatmPhy_textBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + CatmPhy_textBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -298,8 +298,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(NbIotPhy_textBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + NbIotPhy_textBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + NbIotPhy_textBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -308,8 +308,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(RFManager_textBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + RFManager_textBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + RFManager_textBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -318,8 +318,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(GNSS_textBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + GNSS_textBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + GNSS_textBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -330,16 +330,16 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (System.IO.File.Exists(ISE2_textBox.Text) == false)
                     {
-                        string textBoxText = "Could not find the following image file: \n" + ISE2_textBox.Text;
-                        System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                        string message = "Could not find the following image file: \n" + ISE2_textBox.Text;
+                        System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         return false;
                     }
                 }
                 else
                 {
-                    string textBoxText = "An 'AISE' image is required!" + Environment.NewLine;
-                    textBoxText += "Please specify one and try again." + Environment.NewLine;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "An 'AISE' image is required!" + Environment.NewLine;
+                    message += "Please specify one and try again." + Environment.NewLine;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return false;
                 }
             }
@@ -349,16 +349,16 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (System.IO.File.Exists(shubFW_textBox.Text) == false)
                     {
-                        string textBoxText = "Could not find the following image file: \n" + shubFW_textBox.Text;
-                        System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                        string message = "Could not find the following image file: \n" + shubFW_textBox.Text;
+                        System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         return false;
                     }
                 }
                 else
                 {
-                    string textBoxText = "A 'SHUB FW' image is required!" + Environment.NewLine;
-                    textBoxText += "Please specify one and try again." + Environment.NewLine;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "A 'SHUB FW' image is required!" + Environment.NewLine;
+                    message += "Please specify one and try again." + Environment.NewLine;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return false;
                 }
             }
@@ -368,16 +368,16 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (System.IO.File.Exists(PukSbl_textBox.Text) == false)
                     {
-                        string textBoxText = "Could not find the following image file: \n" + PukSbl_textBox.Text;
-                        System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                        string message = "Could not find the following image file: \n" + PukSbl_textBox.Text;
+                        System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         return false;
                     }
                 }
                 else
                 {
-                    string textBoxText = "A 'SBL PUK' image is required!" + Environment.NewLine;
-                    textBoxText += "Please specify one and try again." + Environment.NewLine;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "A 'SBL PUK' image is required!" + Environment.NewLine;
+                    message += "Please specify one and try again." + Environment.NewLine;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return false;
                 }
             }
@@ -387,16 +387,16 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (System.IO.File.Exists(PukSoc_textBox.Text) == false)
                     {
-                        string textBoxText = "Could not find the following image file: \n" + PukSoc_textBox.Text;
-                        System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                        string message = "Could not find the following image file: \n" + PukSoc_textBox.Text;
+                        System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         return false;
                     }
                 }
                 else
                 {
-                    string textBoxText = "A 'SOC PUK' image is required!" + Environment.NewLine;
-                    textBoxText += "Please specify one and try again." + Environment.NewLine;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "A 'SOC PUK' image is required!" + Environment.NewLine;
+                    message += "Please specify one and try again." + Environment.NewLine;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return false;
                 }
             }
@@ -406,16 +406,16 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (System.IO.File.Exists(PukMcu_textBox.Text) == false)
                     {
-                        string textBoxText = "Could not find the following image file: \n" + PukMcu_textBox.Text;
-                        System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                        string message = "Could not find the following image file: \n" + PukMcu_textBox.Text;
+                        System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         return false;
                     }
                 }
                 else
                 {
-                    string textBoxText = "A 'MCU PUK' image is required!" + Environment.NewLine;
-                    textBoxText += "Please specify one and try again." + Environment.NewLine;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "A 'MCU PUK' image is required!" + Environment.NewLine;
+                    message += "Please specify one and try again." + Environment.NewLine;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return false;
                 }
             }
@@ -425,16 +425,16 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (System.IO.File.Exists(PukShub_textBox.Text) == false)
                     {
-                        string textBoxText = "Could not find the following image file: \n" + PukShub_textBox.Text;
-                        System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                        string message = "Could not find the following image file: \n" + PukShub_textBox.Text;
+                        System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         return false;
                     }
                 }
                 else
                 {
-                    string textBoxText = "A 'SHUB PUK' image is required!" + Environment.NewLine;
-                    textBoxText += "Please specify one and try again." + Environment.NewLine;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "A 'SHUB PUK' image is required!" + Environment.NewLine;
+                    message += "Please specify one and try again." + Environment.NewLine;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return false;
                 }
             }
@@ -444,16 +444,16 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (System.IO.File.Exists(SfpPuk_textBox.Text) == false)
                     {
-                        string textBoxText = "Could not find the following image file: \n" + SfpPuk_textBox.Text;
-                        System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                        string message = "Could not find the following image file: \n" + SfpPuk_textBox.Text;
+                        System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         return false;
                     }
                 }
                 else
                 {
-                    string textBoxText = "A 'SFP PUK' image is required!" + Environment.NewLine;
-                    textBoxText += "Please specify one and try again." + Environment.NewLine;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "A 'SFP PUK' image is required!" + Environment.NewLine;
+                    message += "Please specify one and try again." + Environment.NewLine;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return false;
                 }
             }
@@ -461,8 +461,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(ConfigurationFS_textBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + ConfigurationFS_textBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + ConfigurationFS_textBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -471,8 +471,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(FactoryFS_textBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + FactoryFS_textBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + FactoryFS_textBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -481,8 +481,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(PersistFS_textBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + PersistFS_textBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + PersistFS_textBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -491,8 +491,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(McuAvas_textBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + McuAvas_textBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + McuAvas_textBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -501,8 +501,8 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (System.IO.File.Exists(SrdPhyAvas_textBox.Text) == false)
                 {
-                    string textBoxText = "Could not find the following image file: \n" + SrdPhyAvas_textBox.Text;
-                    System.Windows.Forms.MessageBox.Show(textBoxText, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    string message = "Could not find the following image file: \n" + SrdPhyAvas_textBox.Text;
+                    System.Windows.Forms.MessageBox.Show(message, "Missing Image File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     
                     return false;
                 }
@@ -623,7 +623,7 @@ namespace ImageBurnTool.Forms.Layouts
 
         private bool VerifyBurningUsbFieldsMethod()
         {
-            string textBoxText = string.Empty;
+            string message = string.Empty;
             if (Serial_comboBox.Text != string.Empty)
             {
                 // Serial == Default
@@ -641,16 +641,16 @@ namespace ImageBurnTool.Forms.Layouts
                 }
 
                 // Serial != Valid
-                textBoxText = "The USB serial number: \"" + Serial_comboBox.Text + "\" is not a number between 0-256\n";
-                textBoxText += "Please enter a valid number or select the 'Default' option.";
-                MessageBox.Show(textBoxText, "Invalid Serial Number", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                message = "The USB serial number: \"" + Serial_comboBox.Text + "\" is not a number between 0-256\n";
+                message += "Please enter a valid number or select the 'Default' option.";
+                MessageBox.Show(message, "Invalid Serial Number", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
             // Serial == Empty
-            textBoxText = "The USB serial number is empty.\n";
-            textBoxText += "Please enter a valid number (0-255) or select the 'Default' option.";
-            MessageBox.Show(textBoxText, "Invalid Serial Number", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            message = "The USB serial number is empty.\n";
+            message += "Please enter a valid number (0-255) or select the 'Default' option.";
+            MessageBox.Show(message, "Invalid Serial Number", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             return false;
         }
@@ -730,9 +730,9 @@ namespace ImageBurnTool.Forms.Layouts
             }
             else
             {
-                string portString = RecoveryBaudRate_comboBox.Text;
-                if (portString != string.Empty)
-                    return int.Parse(portString);
+                string recoveryBaudrateString = RecoveryBaudRate_comboBox.Text;
+                if (recoveryBaudrateString != string.Empty)
+                    return int.Parse(recoveryBaudrateString);
                 return 0;
             }
         }
