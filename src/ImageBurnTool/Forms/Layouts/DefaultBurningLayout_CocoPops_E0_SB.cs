@@ -1442,8 +1442,8 @@ namespace ImageBurnTool.Forms.Layouts
 
                 for (int i = 0; i < temporaryList.Count; i++)
                 {
-                    string LineToReplace = "send " + newImagePath;
-                    ImageBurnToolController.ReplaceLineInFile(tempPath, temporaryList[i], LineToReplace);
+                    string newLine = "send " + newImagePath;
+                    ImageBurnToolController.ReplaceLineInFile(tempPath, temporaryList[i], newLine);
                 }
             }
             catch
@@ -1488,18 +1488,18 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (temporaryList[i].IndexOf(DefultSystemHeaderD0ImageName) != -1)
                     {
-                        string LineToReplace = "send " + SystemHeaderD0ImagePath;
-                        ImageBurnToolController.ReplaceLineInFile(tempPath, temporaryList[i], LineToReplace);
+                        string newLine = "send " + SystemHeaderD0ImagePath;
+                        ImageBurnToolController.ReplaceLineInFile(tempPath, temporaryList[i], newLine);
                     }
                     else if (temporaryList[i].IndexOf(DefultSystemHeaderBackupImageName) != -1)
                     {
-                        string LineToReplace = "send " + SystemHeaderBackupImagePath;
-                        ImageBurnToolController.ReplaceLineInFile(tempPath, temporaryList[i], LineToReplace);
+                        string newLine = "send " + SystemHeaderBackupImagePath;
+                        ImageBurnToolController.ReplaceLineInFile(tempPath, temporaryList[i], newLine);
                     }
                     else if (temporaryList[i].IndexOf(DefaultSystemHeaderImageName) != -1)
                     {
-                        string LineToReplace = "send " + SystemHeaderImagePath;
-                        ImageBurnToolController.ReplaceLineInFile(tempPath, temporaryList[i], LineToReplace);
+                        string newLine = "send " + SystemHeaderImagePath;
+                        ImageBurnToolController.ReplaceLineInFile(tempPath, temporaryList[i], newLine);
                     }
                 }
 
