@@ -525,10 +525,10 @@ namespace ImageBurnTool.Forms.Layouts
         {
             try
             {
-                string imagesLocation = Path.Combine(ApplicationSettings.ImagesDirectory, "u-boot.bin");
-                if (System.IO.File.Exists(imagesLocation))
+                string ubootPath = Path.Combine(ApplicationSettings.ImagesDirectory, "u-boot.bin");
+                if (System.IO.File.Exists(ubootPath))
                 {
-                    string fileData = System.IO.File.ReadAllText(imagesLocation);
+                    string fileData = System.IO.File.ReadAllText(ubootPath);
                     int index = fileData.IndexOf("mtdparts=alt12xx_sflash:");
                     if (index != -1)
                     {
@@ -1444,9 +1444,7 @@ namespace ImageBurnTool.Forms.Layouts
                                                 .Cast<object>()
                                                 .ToArray();
 
-            object[] i = flowControlNames;
-
-            UartFlowControl_comboBox.Items.AddRange(i.ToArray());
+            UartFlowControl_comboBox.Items.AddRange(flowControlNames.ToArray());
         }
 
         private void PopulateComPortsCombobox()
