@@ -1406,9 +1406,8 @@ namespace ImageBurnTool.Forms.Layouts
             SetUartTypeNames();
 
             //populate the flow control
-            var flowControlValues = ((string[])Enum.GetNames(typeof(CommunicationManager.FlowControl))).ToArray();
-            var temp = (object[])flowControlValues;
-            UartFlowControl_comboBox.Items.AddRange(((IEnumerable<object>)temp).ToArray());
+            var flowControlValues = Enum.GetNames(typeof(CommunicationManager.FlowControl)).ToArray();
+            UartFlowControl_comboBox.Items.AddRange(((IEnumerable<object>)flowControlValues).ToArray());
         }
 
         private void PopulateComPortsCombobox()
