@@ -417,8 +417,7 @@ namespace ImageBurnTool.Forms.Layouts
             if (this.InvokeRequired)
             {
                 VerifyImagesDelegate verifyImagesDelegate = new VerifyImagesDelegate(this.VerifyImagesMethod);
-                bool ret = (bool)this.Invoke(verifyImagesDelegate);
-                return ret;
+                return (bool)this.Invoke(verifyImagesDelegate);
             }
             else
                 return VerifyImagesMethod();
