@@ -231,9 +231,9 @@ namespace ImageBurnTool.Forms.Layouts
                             serialPort.ReadTimeout = 50;
                             serialPort.BaudRate = 115200;
 
-                            CancellationTokenSource cancellationToken = new CancellationTokenSource();
-                            CancellationToken token = cancellationToken.Token;
-                            cancellationToken.CancelAfter(200);
+                            CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
+                            CancellationToken token = cancellationTokenSource.Token;
+                            cancellationTokenSource.CancelAfter(200);
 
                             await Task.Run(() =>
                             {
@@ -600,10 +600,10 @@ namespace ImageBurnTool.Forms.Layouts
         {
             try
             {
-                string scriptPath = Path.Combine(ApplicationSettings.ImagesDirectory, "u-boot.bin");
-                if (File.Exists(scriptPath))
+                string ubootPath = Path.Combine(ApplicationSettings.ImagesDirectory, "u-boot.bin");
+                if (File.Exists(ubootPath))
                 {
-                    string toSearch = File.ReadAllText(scriptPath);
+                    string toSearch = File.ReadAllText(ubootPath);
 
                     int startIndex = toSearch.IndexOf("mtdparts=alt12xx_sflash:");
                     if (startIndex != -1)
@@ -1382,16 +1382,16 @@ namespace ImageBurnTool.Forms.Layouts
         protected override string GetSelectedDTBName(ComboBox comboBox)
         {
             string text = string.Empty;
-            string boardName = string.Empty;
+            string dtbName = string.Empty;
 
             this.Invoke(new MethodInvoker(delegate
             {
                 text = comboBox.Text;
             }));
 
-            boardName = text;
+            dtbName = text;
 
-            return boardName;
+            return dtbName;
         }
 
         /// <summary>
