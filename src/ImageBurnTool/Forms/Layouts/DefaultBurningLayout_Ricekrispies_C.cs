@@ -366,10 +366,10 @@ namespace ImageBurnTool.Forms.Layouts
 
         public void SetRecoveryBaudrates()
         {
-            var portIndices = from int p in Enum.GetValues(typeof(CommunicationManager.BaudRate))
-                              where p <= 460800 && p >= (Int32)CommunicationManager.BaudRate.BaudRate115200
+            var baudRateValues = from int p in Enum.GetValues(typeof(CommunicationManager.BaudRate))
+                              where p <= (Int32)CommunicationManager.BaudRate.BaudRate460800 && p >= (Int32)CommunicationManager.BaudRate.BaudRate115200
                               select p;
-            object[] baudrates = portIndices.Cast<object>().ToArray();
+            object[] baudrates = baudRateValues.Cast<object>().ToArray();
 
             if (this.InvokeRequired)
             {
@@ -706,15 +706,15 @@ namespace ImageBurnTool.Forms.Layouts
         {
             if (this.InvokeRequired)
             {
-                String portText = string.Empty;
+                String recoveryBaudrate = string.Empty;
 
-                portText = string.Empty;
+                recoveryBaudrate = string.Empty;
                 this.Invoke((MethodInvoker)delegate ()
                 {
-                    portText = RecoveryBaudRate_comboBox.Text;
+                    recoveryBaudrate = RecoveryBaudRate_comboBox.Text;
                 });
 
-                if (portText == string.Empty)
+                if (recoveryBaudrate == string.Empty)
                 {
                     String text = "Missing recovery's baudrate.\nPlease select one from the dropdown list.";
                     MessageBox.Show(text, "Missing Recovery's Baudrate", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1146,8 +1146,8 @@ namespace ImageBurnTool.Forms.Layouts
             SetUartTypeNames();
 
             var flowControls = Enum.GetNames(typeof(CommunicationManager.FlowControl)).ToArray();
-            object[] Colors = flowControls.Cast<object>().ToArray();
-            UartFlowControl_comboBox.Items.AddRange(Colors.ToArray());
+            object[] flowControlNames = flowControls.Cast<object>().ToArray();
+            UartFlowControl_comboBox.Items.AddRange(flowControlNames.ToArray());
         }
 
         private void PopulateComPortsCombobox()
