@@ -208,11 +208,11 @@ namespace ImageBurnTool.Forms.Layouts
 
     private void SetUsbFields()
     {
-      var comPorts = new List<string>();
+      var serialNumbers = new List<string>();
 
-      comPorts.Add("Default");
+      serialNumbers.Add("Default");
 
-      this.Serial_comboBox.Items.AddRange(comPorts.Cast<object>().ToArray());
+      this.Serial_comboBox.Items.AddRange(serialNumbers.Cast<object>().ToArray());
       this.Serial_comboBox.SelectedIndex = 0;
       this.SerialNumberWasSet = false;
       this.SetAndBurn = false;
@@ -1193,9 +1193,7 @@ namespace ImageBurnTool.Forms.Layouts
         .GetNames(typeof(CommunicationManager.FlowControl))
         .Cast<object>().ToArray();
 
-      object[] flowControlNamesArray = uartFlowControlArray;
-
-      this.UartFlowControl_comboBox.Items.AddRange(flowControlNamesArray.ToArray());
+      this.UartFlowControl_comboBox.Items.AddRange(uartFlowControlArray.ToArray());
     }
 
     private void PopulateComPortsCombobox()
