@@ -213,7 +213,7 @@ namespace ImageBurnTool.Forms.Layouts
 
         public void CloseSerialPort(SerialPort com)
         {
-            var transmittingThread
+            var closePortThread
                 = new Thread(() =>
                 {
                     try
@@ -225,7 +225,7 @@ namespace ImageBurnTool.Forms.Layouts
                         
                     }
                 });
-            transmittingThread.Start();
+            closePortThread.Start();
         }
 
         private bool IsDesignatedPort(SerialPort serialPort)
@@ -910,9 +910,9 @@ namespace ImageBurnTool.Forms.Layouts
                 }));
                 if (fieldValue == string.Empty)
                 {
-                    string RecoveryFieldPortInvalidMsg = "Missing recovery's baudrate." + "\n"
+                    string RecoveryFieldBaudrateInvalidMsg = "Missing recovery's baudrate." + "\n"
                                                                    + "Please select one from the dropdown list.";
-                    System.Windows.Forms.MessageBox.Show(RecoveryFieldPortInvalidMsg, "Missing Recovery's Baudrate",
+                    System.Windows.Forms.MessageBox.Show(RecoveryFieldBaudrateInvalidMsg, "Missing Recovery's Baudrate",
                                                          MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
@@ -921,9 +921,9 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (RecoveryBaudRate_comboBox.Text == string.Empty)
                 {
-                    string RecoveryFieldPortInvalidMsg = "Missing recovery's baudrate." + "\n"
+                    string RecoveryFieldBaudrateInvalidMsg = "Missing recovery's baudrate." + "\n"
                                                          + "Please select one from the dropdown list.";
-                    System.Windows.Forms.MessageBox.Show(RecoveryFieldPortInvalidMsg, "Missing Recovery's Baudrate",
+                    System.Windows.Forms.MessageBox.Show(RecoveryFieldBaudrateInvalidMsg, "Missing Recovery's Baudrate",
                                                          MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
