@@ -296,7 +296,7 @@ namespace ImageBurnTool.Forms.Layouts
         {
             System.Drawing.Point p = ctrl.Location;
 
-            for (Control parent = ctrl.Parent; !(parent is Form); parent = (Control)parent.Parent)
+            for (Control parent = ctrl.Parent; !(parent is Form); parent = parent.Parent)
             {
                 p.Offset(parent.Location.X, parent.Location.Y);
             }
@@ -1612,15 +1612,15 @@ namespace ImageBurnTool.Forms.Layouts
         protected override string GetSelectedDTBName(ComboBox comboBox)
         {
 
-            var path = string.Empty;
+            var dtbName = string.Empty;
             var text = string.Empty;
             this.Invoke((MethodInvoker)delegate
             {
                 text = comboBox.Text; //Thread issue
             });
 
-            path = text;
-            return path;
+            dtbName = text;
+            return dtbName;
         }
         private delegate void SetNecessaryFieldsForRecoveryModeDelegate(bool RecoveryMode);
         public override void SetNecessaryFieldsForRecoveryMode(bool RecoveryMode)
