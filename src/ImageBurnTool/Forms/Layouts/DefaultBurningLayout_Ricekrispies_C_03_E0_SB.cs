@@ -260,10 +260,10 @@ namespace ImageBurnTool.Forms.Layouts
 			DialogResult result = Advanced_openFileDialog.ShowDialog();
 			if (result == DialogResult.OK)
 			{
-				string fileHandle = Advanced_openFileDialog.FileName;
+				string filePath = Advanced_openFileDialog.FileName;
 				try
 				{
-					textBox.Text = fileHandle;
+					textBox.Text = filePath;
 				}
 				catch (Exception)
 				{
@@ -1123,27 +1123,27 @@ namespace ImageBurnTool.Forms.Layouts
 
 		private void GetImagesForFirstPhaseMethod(ref List<string> images)
 		{
-			string userCommand = string.Empty;
+			string scriptPath = string.Empty;
 			if (SystemHeader_checkBox.Checked)
 			{
-				userCommand = Classes.ApplicationSettings.scriptsForRicekrispiesC03[0].scriptPath;
+				scriptPath = Classes.ApplicationSettings.scriptsForRicekrispiesC03[0].scriptPath;
 				string systemHeaderFile = System.IO.Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderImageName);
 				string systemHeaderBackUpFile = System.IO.Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderBackupImageName);
 				string systemHeaderFileD0 = System.IO.Path.Combine(ApplicationSettings.ImagesDirectory, SystemHeaderD0ImageName);
-				userCommand = AddSystemHeaderUserImage(systemHeaderFile, systemHeaderBackUpFile, systemHeaderFileD0, userCommand);
-				images.Add(userCommand);
+				scriptPath = AddSystemHeaderUserImage(systemHeaderFile, systemHeaderBackUpFile, systemHeaderFileD0, scriptPath);
+				images.Add(scriptPath);
 				RecoveryManager.UseRecoveryBoardInfo = false;
 				RecoveryManager.UseOneBitEccSpl = 0;
 			}
 			if (Uboot_checkBox.Checked)
 			{
-				userCommand = Classes.ApplicationSettings.scriptsForRicekrispiesC03[1].scriptPath;
-				images.Add(userCommand);
+				scriptPath = Classes.ApplicationSettings.scriptsForRicekrispiesC03[1].scriptPath;
+				images.Add(scriptPath);
 			}
 
 			if (FlexiblePartitionMap_checkBox.Checked)
 			{
-				userCommand = Classes.ApplicationSettings.scriptsForRicekrispiesC03[2].scriptPath;
+				scriptPath = Classes.ApplicationSettings.scriptsForRicekrispiesC03[2].scriptPath;
 				string partitionMapFile = System.IO.Path.Combine(ApplicationSettings.ImagesDirectory, DefaultPartitionMapImageName);
 				// handle PartMap NBIOTNTN
 				if (NB2_radioButton.Visible == false)
@@ -1169,14 +1169,14 @@ namespace ImageBurnTool.Forms.Layouts
 				{
 					partitionMapFile = System.IO.Path.Combine(ApplicationSettings.ImagesDirectory, PartitionMapNb2gImageName);
 				}
-				userCommand = AddUserImage(partitionMapFile, userCommand);
-				images.Add(userCommand);
+				scriptPath = AddUserImage(partitionMapFile, scriptPath);
+				images.Add(scriptPath);
 			}
 			if (ConfigurationRecords_checkBox.Checked)
 			{
 				string configRecordsFile = System.IO.Path.Combine(ApplicationSettings.ImagesDirectory, ConfigurationRecordsImageName);
-				userCommand = AddUserImage(configRecordsFile, Classes.ApplicationSettings.scriptsForRicekrispiesC03[12].scriptPath);
-				images.Add(userCommand);
+				scriptPath = AddUserImage(configRecordsFile, Classes.ApplicationSettings.scriptsForRicekrispiesC03[12].scriptPath);
+				images.Add(scriptPath);
 			}
 		}
 
@@ -1198,20 +1198,20 @@ namespace ImageBurnTool.Forms.Layouts
 
 		protected override void GetBankImage(ApplicationSettings.FlashBanks bank, ref List<string> images)
 		{
-			string userCommand = string.Empty;
+			string scriptPath = string.Empty;
 			if (bank == ApplicationSettings.FlashBanks.Bank1)
 			{
 				if (PMP_checkBox.Checked)
 				{
 					if (PMP_textBox.Text.Equals("Using Default Image"))
 					{
-						userCommand = Classes.ApplicationSettings.scriptsForRicekrispiesC03[13].scriptPath;
-						images.Add(userCommand);
+						scriptPath = Classes.ApplicationSettings.scriptsForRicekrispiesC03[13].scriptPath;
+						images.Add(scriptPath);
 					}
 					else if (File.Exists(PMP_textBox.Text))
 					{
-						userCommand = AddUserImage(PMP_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[13].scriptPath);
-						images.Add(userCommand);
+						scriptPath = AddUserImage(PMP_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[13].scriptPath);
+						images.Add(scriptPath);
 					}
 				}
 
@@ -1219,20 +1219,20 @@ namespace ImageBurnTool.Forms.Layouts
 				{
 					if (ApplicationFW_textbox.Text.Equals("Using Default Image"))
 					{
-						userCommand = Classes.ApplicationSettings.scriptsForRicekrispiesC03[3].scriptPath;
+						scriptPath = Classes.ApplicationSettings.scriptsForRicekrispiesC03[3].scriptPath;
 
-						images.Add(userCommand);
+						images.Add(scriptPath);
 					}
 					else if (File.Exists(ApplicationFW_textbox.Text))
 					{
-						userCommand = AddUserImage(ApplicationFW_textbox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[3].scriptPath);
-						images.Add(userCommand);
+						scriptPath = AddUserImage(ApplicationFW_textbox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[3].scriptPath);
+						images.Add(scriptPath);
 					}
 				}
 
 				if (FWOnly_checkBox.Checked)
 				{
-					userCommand = Classes.ApplicationSettings.scriptsForRicekrispiesC03[4].scriptPath;
+					scriptPath = Classes.ApplicationSettings.scriptsForRicekrispiesC03[4].scriptPath;
 					string ue_lteFwFile = System.IO.Path.Combine(ApplicationSettings.ImagesDirectory, DefaultFWImageName);
 
 					if (NB_radioButton.Checked)
@@ -1247,13 +1247,13 @@ namespace ImageBurnTool.Forms.Layouts
 
 					if (FWOnly_textBox.Text.Equals("Using Default Image"))
 					{
-						userCommand = AddUserImage(ue_lteFwFile, userCommand);
-						images.Add(userCommand);
+						scriptPath = AddUserImage(ue_lteFwFile, scriptPath);
+						images.Add(scriptPath);
 					}
 					else if (File.Exists(FWOnly_textBox.Text))
 					{
-						userCommand = AddUserImage(FWOnly_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[4].scriptPath);
-						images.Add(userCommand);
+						scriptPath = AddUserImage(FWOnly_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[4].scriptPath);
+						images.Add(scriptPath);
 					}
 				}
 
@@ -1261,37 +1261,37 @@ namespace ImageBurnTool.Forms.Layouts
 				{
 					if (FW2Only_textBox.Text.Equals("Using Default Image"))
 					{
-						userCommand = Classes.ApplicationSettings.scriptsForRicekrispiesC03[5].scriptPath;
+						scriptPath = Classes.ApplicationSettings.scriptsForRicekrispiesC03[5].scriptPath;
 						// handle FW2 NBIOTNTN
 						if (NB2_radioButton.Visible && NB2_NTN_radioButton.Checked)
 						{
-							userCommand = AddUserImage(System.IO.Path.Combine(Classes.ApplicationSettings.ImagesDirectory, Fw2NbNtnImageName), Classes.ApplicationSettings.scriptsForRicekrispiesC03[5].scriptPath);
+							scriptPath = AddUserImage(System.IO.Path.Combine(Classes.ApplicationSettings.ImagesDirectory, Fw2NbNtnImageName), Classes.ApplicationSettings.scriptsForRicekrispiesC03[5].scriptPath);
 						}
-						images.Add(userCommand);
+						images.Add(scriptPath);
 					}
 					else if (File.Exists(FW2Only_textBox.Text))
 					{
-						userCommand = AddUserImage(FW2Only_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[5].scriptPath);
-						images.Add(userCommand);
+						scriptPath = AddUserImage(FW2Only_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[5].scriptPath);
+						images.Add(scriptPath);
 					}
 				}
 				if (IoPar_checkBox.Checked)
 				{
 					if (IoPar_textBox.Text.Equals("Using Default Image"))
 					{
-						userCommand = Classes.ApplicationSettings.scriptsForRicekrispiesC03[19].scriptPath;
-						images.Add(userCommand);
+						scriptPath = Classes.ApplicationSettings.scriptsForRicekrispiesC03[19].scriptPath;
+						images.Add(scriptPath);
 					}
 					else if (File.Exists(IoPar_textBox.Text))
 					{
-						userCommand = AddUserImage(IoPar_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[19].scriptPath);
-						images.Add(userCommand);
+						scriptPath = AddUserImage(IoPar_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[19].scriptPath);
+						images.Add(scriptPath);
 					}
 				}
 
 				if (ModemSystemHeader_checkBox.Checked)
 				{
-					userCommand = Classes.ApplicationSettings.scriptsForRicekrispiesC03[20].scriptPath;
+					scriptPath = Classes.ApplicationSettings.scriptsForRicekrispiesC03[20].scriptPath;
 					string modemSystemHeaderFile = System.IO.Path.Combine(ApplicationSettings.ImagesDirectory, DefaultModemSystemHeader);
 
 					// handle systemheader NBIOTNTN
@@ -1324,36 +1324,36 @@ namespace ImageBurnTool.Forms.Layouts
 
 					if (ModemSystemHeader_textBox.Text.Equals("Using Default Image"))
 					{
-						userCommand = AddUserImage(modemSystemHeaderFile, userCommand);
-						images.Add(userCommand);
+						scriptPath = AddUserImage(modemSystemHeaderFile, scriptPath);
+						images.Add(scriptPath);
 					}
 					else if (File.Exists(ModemSystemHeader_textBox.Text))
 					{
-						userCommand = AddUserImage(ModemSystemHeader_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[20].scriptPath);
-						images.Add(userCommand);
+						scriptPath = AddUserImage(ModemSystemHeader_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[20].scriptPath);
+						images.Add(scriptPath);
 					}
 				}
 				if (MCU_checkBox.Checked && !MCU_textBox.Text.Equals(string.Empty) && File.Exists(MCU_textBox.Text))
 				{
-					userCommand = AddUserImage(MCU_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[17].scriptPath);
-					images.Add(userCommand);
+					scriptPath = AddUserImage(MCU_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[17].scriptPath);
+					images.Add(scriptPath);
 				}
 				if (SfpPublicKey_checkBox.Checked && !SfpPublicKey_textBox.Text.Equals(string.Empty) && File.Exists(SfpPublicKey_textBox.Text))
 				{
-					userCommand = AddUserImage(SfpPublicKey_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[22].scriptPath);
-					images.Add(userCommand);
+					scriptPath = AddUserImage(SfpPublicKey_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[22].scriptPath);
+					images.Add(scriptPath);
 				}
 				if (ModemPublicKey_checkBox.Checked)
 				{
 					if (ModemPublicKey_textBox.Text.Equals(string.Empty))
 					{
-						userCommand = Classes.ApplicationSettings.scriptsForRicekrispiesC03[15].scriptPath;
-						images.Add(userCommand);
+						scriptPath = Classes.ApplicationSettings.scriptsForRicekrispiesC03[15].scriptPath;
+						images.Add(scriptPath);
 					}
 					else if (File.Exists(ModemPublicKey_textBox.Text))
 					{
-						userCommand = AddUserImage(ModemPublicKey_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[15].scriptPath);
-						images.Add(userCommand);
+						scriptPath = AddUserImage(ModemPublicKey_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[15].scriptPath);
+						images.Add(scriptPath);
 					}
 				}
 			}
@@ -1361,34 +1361,34 @@ namespace ImageBurnTool.Forms.Layouts
 			{
 				if (ConfigurationFS_textBox.Text.Equals("Using Default Image"))
 				{
-					userCommand = Classes.ApplicationSettings.scriptsForRicekrispiesC03[7].scriptPath;
-					images.Add(userCommand);
+					scriptPath = Classes.ApplicationSettings.scriptsForRicekrispiesC03[7].scriptPath;
+					images.Add(scriptPath);
 				}
 				else if (File.Exists(ConfigurationFS_textBox.Text))
 				{
-					userCommand = AddUserImage(ConfigurationFS_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[7].scriptPath);
-					images.Add(userCommand);
+					scriptPath = AddUserImage(ConfigurationFS_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[7].scriptPath);
+					images.Add(scriptPath);
 				}
 			}
 			if (ISE1_checkBox.Checked && !ISE1_textBox.Text.Equals(string.Empty) && File.Exists(ISE1_textBox.Text))
 			{
-				userCommand = AddUserImage(ISE1_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[23].scriptPath);
-				images.Add(userCommand);
+				scriptPath = AddUserImage(ISE1_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[23].scriptPath);
+				images.Add(scriptPath);
 			}
 			if (ISE2_checkBox.Checked && !ISE2_textBox.Text.Equals(string.Empty) && File.Exists(ISE2_textBox.Text))
 			{
-				userCommand = AddUserImage(ISE2_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[24].scriptPath);
-				images.Add(userCommand);
+				scriptPath = AddUserImage(ISE2_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[24].scriptPath);
+				images.Add(scriptPath);
 			}
 			if (MCUSystemHeader_checkBox.Checked && !MCUSystemHeader_textBox.Text.Equals(string.Empty) && File.Exists(MCUSystemHeader_textBox.Text))
 			{
-				userCommand = AddUserImage(MCUSystemHeader_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[16].scriptPath);
-				images.Add(userCommand);
+				scriptPath = AddUserImage(MCUSystemHeader_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[16].scriptPath);
+				images.Add(scriptPath);
 			}
 			if (MCUPublicKey_checkBox.Checked && !MCUPublicKey_textBox.Text.Equals(string.Empty) && File.Exists(MCUPublicKey_textBox.Text))
 			{
-				userCommand = AddUserImage(MCUPublicKey_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[18].scriptPath);
-				images.Add(userCommand);
+				scriptPath = AddUserImage(MCUPublicKey_textBox.Text, Classes.ApplicationSettings.scriptsForRicekrispiesC03[18].scriptPath);
+				images.Add(scriptPath);
 			}
 		}
 
