@@ -637,17 +637,17 @@ namespace ImageBurnTool.Forms.Layouts
 
         protected override int GetDTBMaximumFileNameLength(string[] DTBFilesNames, ComboBox combobox)
         {
-            var maxFileName = 0;
+            var maxWidth = 0;
             int width = 0;
             for (int i = 0; i < DTBFilesNames.Length; i++)
             {
                 width = TextRenderer.MeasureText(DTBFilesNames[i].ToString(), combobox.Font).Width;
-                if (width > maxFileName)
+                if (width > maxWidth)
                 {                    
-                    maxFileName = width;                    
+                    maxWidth = width;                    
                 }                
             }
-            return maxFileName;
+            return maxWidth;
         }
 
         public override void ResetFields()
@@ -981,13 +981,13 @@ namespace ImageBurnTool.Forms.Layouts
         {
             if(InvokeRequired)
             {
-                var portIsValid = string.Empty;
-                portIsValid = string.Empty;
+                var recoveryPortString = string.Empty;
+                recoveryPortString = string.Empty;
                 Invoke((MethodInvoker)delegate ()
                 {
-                    portIsValid = Ports_comboBox.Text;
+                    recoveryPortString = Ports_comboBox.Text;
                 });
-                if (portIsValid == string.Empty)
+                if (recoveryPortString == string.Empty)
                 {
                     var message = "Missing recovery port.\nPlease select one from the dropdown list.";
                     MessageBox.Show(message, "Missing Recovery Port", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1010,13 +1010,13 @@ namespace ImageBurnTool.Forms.Layouts
         {
             if(InvokeRequired)
             {
-                var portIsValid = string.Empty;
-                portIsValid = string.Empty;
+                var recoveryBaudrateString = string.Empty;
+                recoveryBaudrateString = string.Empty;
                 Invoke((MethodInvoker)delegate ()
                 {
-                    portIsValid = RecoveryBaudRate_comboBox.Text;
+                    recoveryBaudrateString = RecoveryBaudRate_comboBox.Text;
                 });
-                if (portIsValid == string.Empty)
+                if (recoveryBaudrateString == string.Empty)
                 {
                     var message = "Missing recovery's baudrate.\nPlease select one from the dropdown list.";
                     MessageBox.Show(message, "Missing Recovery's Baudrate", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1613,13 +1613,13 @@ namespace ImageBurnTool.Forms.Layouts
         protected override string GetSelectedDTBName(ComboBox comboBox)
         {
             var dtbName = string.Empty;
-            var speedBin = string.Empty;
+            var text = string.Empty;
 
             Invoke((MethodInvoker)delegate ()
             {
-                speedBin = comboBox.Text;
+                text = comboBox.Text;
             });
-            dtbName = speedBin;
+            dtbName = text;
             return dtbName;
         }
 
@@ -1652,11 +1652,8 @@ namespace ImageBurnTool.Forms.Layouts
 
             SetUartTypeNames();
 
-            object[] result;
-
             object[] flowControl = Enum.GetNames(typeof(CommunicationManager.FlowControl)).ToArray();
-            result = flowControl;
-            UartFlowControl_comboBox.Items.AddRange(result.ToArray());
+            UartFlowControl_comboBox.Items.AddRange(flowControl.ToArray());
         }
 
         private void PopulateComPortsCombobox()
@@ -2037,11 +2034,11 @@ namespace ImageBurnTool.Forms.Layouts
             if (ConfigurationFS_checkBox.Checked)
             {
                 // Backup BSP files
-                Thread dataTraffic = new Thread(delegate ()
+                Thread backupThread = new Thread(delegate ()
                 {
                     MainForm.BackupBSPFiles(false);
                 });
-                dataTraffic.Start();
+                backupThread.Start();
 
                 var error = "This will overwrite the BSP files!";
                 MessageBox.Show(error, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2502,8 +2499,8 @@ namespace ImageBurnTool.Forms.Layouts
 
         private void ApplicationFW_textBox_DragDrop(object sender, DragEventArgs e)
         {
-            var textboxCount = sender as TextBox;
-            SetDragDrop(e, textboxCount);
+            var textBox = sender as TextBox;
+            SetDragDrop(e, textBox);
         }
 
         private void ApplicationFW_textBox_DragEnter(object sender, DragEventArgs e)
@@ -2513,8 +2510,8 @@ namespace ImageBurnTool.Forms.Layouts
 
         private void FWOnly_textBox_DragDrop(object sender, DragEventArgs e)
         {
-            var textboxCount = sender as TextBox;
-            SetDragDrop(e, textboxCount);
+            var textBox = sender as TextBox;
+            SetDragDrop(e, textBox);
         }
 
         private void FWOnly_textBox_DragEnter(object sender, DragEventArgs e)
@@ -2524,8 +2521,8 @@ namespace ImageBurnTool.Forms.Layouts
 
         private void ConfigurationFS_textBox_DragDrop(object sender, DragEventArgs e)
         {
-            var textboxCount = sender as TextBox;
-            SetDragDrop(e, textboxCount);
+            var textBox = sender as TextBox;
+            SetDragDrop(e, textBox);
         }
 
         private void ConfigurationFS_textBox_DragEnter(object sender, DragEventArgs e)
