@@ -1469,7 +1469,7 @@ namespace ImageBurnTool.Forms.Layouts
                     string line = string.Empty;
                     while ((line = file.ReadLine()) != null)
                     {
-                        if (line.IndexOf(SystemHeaderD0ImagePath) != -1)
+                        if (line.IndexOf(DefultSystemHeaderD0ImageName) != -1)
                         {
                             temporaryList.Add(line);
                         }

@@ -1294,7 +1294,7 @@ namespace ImageBurnTool.Forms.Layouts
                     string readLine = string.Empty;
                     while ((readLine = file.ReadLine()) != null)
                     {
-                        if (readLine.IndexOf(SystemHeaderD0ImagePath) != -1)
+                        if (readLine.IndexOf(DefultSystemHeaderD0ImageName) != -1)
                         {
                             line.Add(readLine);
                         }

@@ -1276,7 +1276,7 @@ namespace ImageBurnTool.Forms.Layouts
                     string line = string.Empty;
                     while ((line = sr.ReadLine()) != null)
                     {
-                        if (line.IndexOf(SystemHeaderD0ImagePath) != -1)
+                        if (line.IndexOf(DefultSystemHeaderD0ImageName) != -1)
                         {
                             lines.Add(line);
                         }

@@ -1520,7 +1520,7 @@ namespace ImageBurnTool.Forms.Layouts
 
                     while ((line = sr.ReadLine()) != null)
                     {
-                        if (line.IndexOf(SystemHeaderD0ImagePath) != -1)
+                        if (line.IndexOf(DefultSystemHeaderD0ImageName) != -1)
                         {
                             lines.Add(line);
                         }

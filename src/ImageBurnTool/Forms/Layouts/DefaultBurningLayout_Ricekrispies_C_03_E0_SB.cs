@@ -1438,7 +1438,7 @@ namespace ImageBurnTool.Forms.Layouts
 					string line = string.Empty;
 					while ((line = reader.ReadLine()) != null)
 					{
-						if (line.IndexOf(SystemHeaderD0ImagePath) != -1)
+						if (line.IndexOf(DefultSystemHeaderD0ImageName) != -1)
 						{
 							fileLines.Add(line);
 						}

@@ -1493,7 +1493,7 @@ namespace ImageBurnTool.Forms.Layouts
                     string line = string.Empty;
                     while ((line = scriptReader.ReadLine()) != null)
                     {
-                        if (line.IndexOf(SystemHeaderD0ImagePath) != -1)
+                        if (line.IndexOf(DefultSystemHeaderD0ImageName) != -1)
                         {
                             detectedLines.Add(line);
                         }

@@ -1521,7 +1521,7 @@ namespace ImageBurnTool.Forms.Layouts
                     var line = string.Empty;
                     while ((line = sr.ReadLine()) != null)
                     {
-                        if (line.IndexOf(SystemHeaderD0ImagePath) != -1)
+                        if (line.IndexOf(DefultSystemHeaderD0ImageName) != -1)
                         {
                             originalPaths.Add(line);
                         }
