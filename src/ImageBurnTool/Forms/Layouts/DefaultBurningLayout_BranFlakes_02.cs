@@ -600,7 +600,7 @@ namespace ImageBurnTool.Forms.Layouts
 
         #endregion
 
-        #region lalala
+        #region Default values
         public override void SetDefaultValues(string[] DTBFilesNames)
         {
             if (this.InvokeRequired)
