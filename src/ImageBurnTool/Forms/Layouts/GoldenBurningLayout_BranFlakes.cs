@@ -143,22 +143,22 @@ namespace ImageBurnTool.Forms.Layouts
                     {
                         if (!portFound)
                         {
-                            SerialPort CB20 = new SerialPort(portName);
-                            CB20.ReadTimeout = 50;
-                            CB20.BaudRate = 115200;
+                            SerialPort serialPort = new SerialPort(portName);
+                            serialPort.ReadTimeout = 50;
+                            serialPort.BaudRate = 115200;
 
                             // open serial port on different thread
                             Thread thread = new Thread(OpenComOnDifferentThread);
-                            thread.Start(CB20);
+                            thread.Start(serialPort);
                             bool serialPortOpened = thread.Join(TimeSpan.FromMilliseconds(200));
 
                             // serial port opened
-                            if (serialPortOpened && CB20.IsOpen)
+                            if (serialPortOpened && serialPort.IsOpen)
                             {
                                 // verify if the port is the desired COM
                                 bool isDesiredCom = await Task.Run<bool>(() =>
                                 {
-                                    return IsDesignatedPort(CB20);
+                                    return IsDesignatedPort(serialPort);
                                 });
 
                                 if (isDesiredCom)
@@ -182,7 +182,7 @@ namespace ImageBurnTool.Forms.Layouts
                                 }
 
                                 // close the port
-                                CloseSerialPort(CB20);
+                                CloseSerialPort(serialPort);
                             }
                         }
                     }
