@@ -493,14 +493,14 @@ namespace ImageBurnTool.Forms.Layouts
 
         public void SetDefaultRecoveryBaudrate()
         {
-            var baudrate115000 = CommunicationManager.BaudRate.BaudRate115200.ToString("D");
+            var baudrate115200 = CommunicationManager.BaudRate.BaudRate115200.ToString("D");
             if (InvokeRequired)
             {
-                Invoke(new MethodInvoker(delegate { RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(baudrate115000); }));
+                Invoke(new MethodInvoker(delegate { RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(baudrate115200); }));
             }
             else
             {
-                RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(baudrate115000);
+                RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(baudrate115200);
             }
         }
 
