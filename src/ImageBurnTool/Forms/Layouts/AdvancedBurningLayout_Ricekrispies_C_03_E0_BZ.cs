@@ -412,7 +412,7 @@ namespace ImageBurnTool.Forms.Layouts
             var textboxField = (TextBox)sender;
             if (!string.Equals(textboxField.Text, "Using Default Image"))
             {
-                Point p = GetPositionInForm((TextBox)textboxField);
+                Point p = GetPositionInForm(textboxField);
                 Advanced_toolTip.Show(textboxField.Text, this, p.X, p.Y - (int)EPosition.Ricekrispies_CO3_E0BZ, 2000);
             }
         }
