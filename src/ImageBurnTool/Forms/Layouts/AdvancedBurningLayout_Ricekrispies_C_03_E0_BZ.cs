@@ -572,18 +572,18 @@ namespace ImageBurnTool.Forms.Layouts
             try
             {
                 //disable FWOnly ckeckbox if not supported
-                var bandwidthInfo = "";
+                var ubootContent = "";
                 var ubootPath = Path.Combine(ApplicationSettings.ImagesDirectory, "u-boot.bin");
                 if (File.Exists(ubootPath) == true)
                 {
-                    bandwidthInfo = File.ReadAllText(ubootPath);
+                    ubootContent = File.ReadAllText(ubootPath);
                     //find if the platform supports modem_fw or fw2only at least in the boot params
-                    var index = bandwidthInfo.IndexOf("mtdparts=alt12xx_sflash:");
+                    var index = ubootContent.IndexOf("mtdparts=alt12xx_sflash:");
                     if (index != -1)
                     {
-                        bandwidthInfo = bandwidthInfo.Substring(index);
-                        bandwidthInfo = bandwidthInfo.Substring(0, 256);
-                        index = bandwidthInfo.IndexOf("modem_fw");
+                        ubootContent = ubootContent.Substring(index);
+                        ubootContent = ubootContent.Substring(0, 256);
+                        index = ubootContent.IndexOf("modem_fw");
                         if (index == -1)
                         {
                             FWOnly_checkBox.Enabled = false;
