@@ -82,10 +82,10 @@ namespace ImageBurnTool.Forms.Layouts
             this.SetOpenFileDialogSettings();
 
             // Open dialog and get the file that the user chose.
-            DialogResult path = this.Advanced_openFileDialog.ShowDialog();
+            DialogResult result = this.Advanced_openFileDialog.ShowDialog();
 
             // Verify if a valid file has selected.
-            if (path == System.Windows.Forms.DialogResult.OK)
+            if (result == System.Windows.Forms.DialogResult.OK)
             {
                 // Get the file name.
                 string fileName = this.Advanced_openFileDialog.FileName;
