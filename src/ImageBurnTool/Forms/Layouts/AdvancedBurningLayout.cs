@@ -2365,10 +2365,10 @@ namespace ImageBurnTool.Forms.Layouts
             if (this.InvokeRequired)
             {
                 // Create the delegate instance.
-                SetFontColorsDelegate getFontColorsDelegate = new SetFontColorsDelegate(this.SetFontColorsMethod);
+                SetFontColorsDelegate setFontColorsDelegate = new SetFontColorsDelegate(this.SetFontColorsMethod);
 
                 // Invoke the method.
-                this.Invoke(getFontColorsDelegate, color);
+                this.Invoke(setFontColorsDelegate, color);
             }
             else
             {
