@@ -1630,10 +1630,10 @@ namespace ImageBurnTool.Forms.Layouts
                 for (int index = 0; index < myLines.Count; index++)
                 {
                     // Holds the new line.
-                    string lineToCompareScript = "send " + newImagePath;
+                    string newLine = "send " + newImagePath;
 
                     // Replace the line.
-                    ImageBurnToolController.ReplaceLineInFile(myTempFile, myLines[index], lineToCompareScript);
+                    ImageBurnToolController.ReplaceLineInFile(myTempFile, myLines[index], newLine);
                 }
             }
             catch
