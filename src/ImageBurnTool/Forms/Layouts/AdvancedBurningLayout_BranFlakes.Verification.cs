@@ -540,15 +540,15 @@ namespace ImageBurnTool.Forms.Layouts
         }
         private bool VerifyRecoveryPortField()
         {
-            string y;
+            string port;
             if (this.InvokeRequired)
             {
-                y = string.Empty;
+                port = string.Empty;
                 this.Invoke((MethodInvoker)delegate
                 {
-                    y = this.Ports_comboBox.Text;
+                    port = this.Ports_comboBox.Text;
                 });
-                if (y == string.Empty)
+                if (port == string.Empty)
                 {
                     string message = "Missing recovery port.\nPlease select one from the dropdown list.";
                     MessageBox.Show(message, "Missing Recovery Port", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
