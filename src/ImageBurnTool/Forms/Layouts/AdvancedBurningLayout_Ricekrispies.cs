@@ -233,9 +233,9 @@ namespace ImageBurnTool.Forms.Layouts
 
         private void SetUsbFields()
         {
-            List<string> radiolist = new List<string>();
-            radiolist.Add("Default");
-            Serial_comboBox.Items.AddRange(radiolist.Cast<Object>().ToArray());
+            List<string> serialNumberList = new List<string>();
+            serialNumberList.Add("Default");
+            Serial_comboBox.Items.AddRange(serialNumberList.Cast<Object>().ToArray());
 
             Serial_comboBox.SelectedIndex = 0;
 
