@@ -926,13 +926,13 @@ namespace ImageBurnTool.Forms.Layouts
         {
             if (this.InvokeRequired)
             {
-                string status = String.Empty;
+                string boardInfo = String.Empty;
                 this.Invoke(new MethodInvoker(delegate
                 {
-                    status = BoardInfo_comboBox.Text;
+                    boardInfo = BoardInfo_comboBox.Text;
                 }));
 
-                if (!(status != String.Empty))
+                if (!(boardInfo != String.Empty))
                 {
                     // send message
                     string message = "Board info is missing.\nPlease select one from the dropdown list.";
