@@ -481,19 +481,19 @@ namespace ImageBurnTool.Forms.Layouts
 
         protected override Int32 GetDTBMaximumFileNameLength(string[] DTBFilesNames, ComboBox combobox)
         {
-            Int32 maxFileName = 0;
-            Int32 currentFileName = 0;
+            Int32 maxFileNameLength = 0;
+            Int32 currentFileNameLength = 0;
 
             for (int i = 0; i < DTBFilesNames.Length; i++)
             {
-                currentFileName = TextRenderer.MeasureText(DTBFilesNames[i].ToString(), combobox.Font).Width;
-                if (currentFileName > maxFileName)
+                currentFileNameLength = TextRenderer.MeasureText(DTBFilesNames[i].ToString(), combobox.Font).Width;
+                if (currentFileNameLength > maxFileNameLength)
                 {
-                    maxFileName = currentFileName;
+                    maxFileNameLength = currentFileNameLength;
                 }
             }
 
-            return maxFileName;
+            return maxFileNameLength;
         }
 
         public override void ResetFields()
