@@ -332,7 +332,7 @@ namespace ImageBurnTool.Forms.Layouts
         /// <returns></returns>
         private string RefineBranflakesAvasScript(string scriptPath)
         {
-            string bininfoAunxPath = string.Empty;
+            string imageName = string.Empty;
             string finalPath = string.Empty;
 
             string tempPathToScript = Path.GetTempFileName();
@@ -350,8 +350,8 @@ namespace ImageBurnTool.Forms.Layouts
                         if (line.IndexOf("send") != -1)
                         {
 
-                            bininfoAunxPath = line.Substring(line.LastIndexOf("\\") + "\\".Length);
-                            finalPath = Path.Combine(ApplicationSettings.SelectedAvasVersionPath, "Images", bininfoAunxPath);
+                            imageName = line.Substring(line.LastIndexOf("\\") + "\\".Length);
+                            finalPath = Path.Combine(ApplicationSettings.SelectedAvasVersionPath, "Images", imageName);
                             lines.Add(line);
 
                         }
