@@ -514,9 +514,9 @@ namespace ImageBurnTool.Forms.Layouts
 
         private void SetCheckBoxTooltip(Object sender, String tooltip)
         {
-            CheckBox textBox = (CheckBox)sender;
+            CheckBox checkBox = (CheckBox)sender;
 
-            Point tempPoint = this.GetPositionInForm(textBox);
+            Point tempPoint = this.GetPositionInForm(checkBox);
 
             this.Advanced_toolTip.Show(tooltip, this, tempPoint.X, tempPoint.Y - 120, 2000);
         }
