@@ -821,9 +821,9 @@ namespace ImageBurnTool.Forms.Layouts
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
                 // The ComboBox is drawing the selected item.  Show a ToolTip for the drop-down.
-                string String = CommunicationManager.GetPortsDescription(this.Ports_comboBox.Items[e.Index].ToString());
+                string tooltipText = CommunicationManager.GetPortsDescription(this.Ports_comboBox.Items[e.Index].ToString());
 
-                Advanced_toolTip.Show(String, this.Ports_comboBox, e.Bounds.Right, e.Bounds.Bottom);
+                Advanced_toolTip.Show(tooltipText, this.Ports_comboBox, e.Bounds.Right, e.Bounds.Bottom);
             }
 
             e.DrawFocusRectangle();
