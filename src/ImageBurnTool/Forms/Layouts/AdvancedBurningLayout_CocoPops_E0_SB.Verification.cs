@@ -445,14 +445,14 @@ namespace ImageBurnTool.Forms.Layouts
                 var portString = string.Empty;
                 this.Invoke(new MethodInvoker(() => { portString = Ports_comboBox.Text; }));
 
-                // Get the length of "COM"
+                // Get the index of "COM"
                 if (!portString.Equals(string.Empty))
                 {
-                    int comLength = portString.IndexOf("COM");
+                    int comIndex = portString.IndexOf("COM");
 
-                    if (comLength != -1)
+                    if (comIndex != -1)
                     {
-                        portString = portString.Substring(comLength + "COM".Length);
+                        portString = portString.Substring(comIndex + "COM".Length);
                         return (int.Parse(portString));
                     }
                 }
@@ -461,14 +461,14 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 var portString = Ports_comboBox.Text;
 
-                // Get the length of "COM"
+                // Get the index of "COM"
                 if (!portString.Equals(string.Empty))
                 {
-                    int comLength = portString.IndexOf("COM");
+                    int comIndex = portString.IndexOf("COM");
 
-                    if (comLength != -1)
+                    if (comIndex != -1)
                     {
-                        portString = portString.Substring(comLength + "COM".Length);
+                        portString = portString.Substring(comIndex + "COM".Length);
                         return (int.Parse(portString));
                     }
                 }
