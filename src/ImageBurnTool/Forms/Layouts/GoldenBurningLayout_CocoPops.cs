@@ -1053,11 +1053,11 @@ namespace ImageBurnTool.Forms.Layouts
         {
             try
             {
-                bool singleGolden = false;
+                bool multipleImagesLayout = false;
                 int goldenImages = GetNumberOfGoldenImages();
                 if (goldenImages == 2)
                 {
-                    singleGolden = true;
+                    multipleImagesLayout = true;
                     GoldenImagePath_label.Text = MultipleGoldenImageLabel;
                     Explanation_label.Text = MultipleImagesExplanation;
                 }
