@@ -1076,7 +1076,7 @@ namespace ImageBurnTool.Forms.Layouts
         {
             string fullPath = Path.Combine(ApplicationSettings.ScriptsDirectory, "full-img.altscr");
 
-            int idWrites = 0;
+            int goldenImagesCount = 0;
             using (StreamReader reader = new StreamReader(fullPath))
             {
                 while (!reader.EndOfStream)
@@ -1086,10 +1086,10 @@ namespace ImageBurnTool.Forms.Layouts
                                 select new { Word = g.Key, Count = g.Count() };
 
                     var keywordCount = query.SingleOrDefault(c => c.Word == "send");
-                    idWrites += keywordCount == null ? 0 : keywordCount.Count;
+                    goldenImagesCount += keywordCount == null ? 0 : keywordCount.Count;
                 }
             }
-            return idWrites;
+            return goldenImagesCount;
         }
         #endregion
         #region Events
