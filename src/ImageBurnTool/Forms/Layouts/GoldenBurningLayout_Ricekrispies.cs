@@ -965,11 +965,11 @@ namespace ImageBurnTool.Forms.Layouts
         {
             try
             {
-                bool includeDdr = false;
+                bool multipleImagesLayout = false;
                 int numberOfPhases = GetNumberOfGoldenImages();
                 if(numberOfPhases == 2)
                 {
-                    includeDdr = true;
+                    multipleImagesLayout = true;
                     GoldenImagePath_label.Text = MultipleGoldenImageLabel;
                     Explanation_label.Text     = MultipleImagesExplanation;
              
