@@ -989,18 +989,18 @@ namespace ImageBurnTool.Forms.Layouts
         private int GetNumberOfGoldenImages()
         {
             int numberOfPhases = 0;
-            string startLogFilePath = Path.Combine(ApplicationSettings.ScriptsDirectory, "full-img.altscr");
+            string scriptPath = Path.Combine(ApplicationSettings.ScriptsDirectory, "full-img.altscr");
 
-            using (StreamReader sr = new StreamReader(startLogFilePath))
+            using (StreamReader sr = new StreamReader(scriptPath))
             {
                 while (!sr.EndOfStream)
                 {
-                    //Find the number of burning phases by finding the number of "send" commands in the start log file
+                    //Find the number of burning phases by finding the number of "send" commands in the golden script
                     var strArr = from s in sr.ReadLine().Split(' ') group s by s into g select new { Word = g.Key, Count = g.Count() };
 
-                    var rebootOperation = strArr.SingleOrDefault(c => c.Word == "send");
+                    var sendCommand = strArr.SingleOrDefault(c => c.Word == "send");
 
-                    numberOfPhases += (rebootOperation == null ? 0 : rebootOperation.Count);
+                    numberOfPhases += (sendCommand == null ? 0 : sendCommand.Count);
                 }
             }
             return numberOfPhases;
