@@ -250,25 +250,25 @@ namespace ImageBurnTool.Forms.Layouts
                 serialPort.WriteTimeout = 20;
                 serialPort.WriteLine("\r\n");
                 Thread.Sleep(20);
-                string IO = serialPort.ReadExisting();
+                string response = serialPort.ReadExisting();
 
-                if (IO.IndexOf("Boot>") != -1)
+                if (response.IndexOf("Boot>") != -1)
                 {
                     // Oreo Recovery shell
                     return true;
                 }
 
-                if (IO.IndexOf(":/>") != -1 || IO.IndexOf(">") != -1 || IO.IndexOf("#") != -1 ||
-                    IO.IndexOf("Unknown command") != -1)
+                if (response.IndexOf(":/>") != -1 || response.IndexOf(">") != -1 || response.IndexOf("#") != -1 ||
+                    response.IndexOf("Unknown command") != -1)
                 {
                     // Oreo shell 
-                    string IO2 = string.Empty;
+                    string chipInfo = string.Empty;
 
                     serialPort.WriteLine("chipinfo\r");
                     Thread.Sleep(20);
-                    IO2 = serialPort.ReadExisting();
+                    chipInfo = serialPort.ReadExisting();
 
-                    if (IO2.IndexOf("ALT") != -1)
+                    if (chipInfo.IndexOf("ALT") != -1)
                     {
                         return true;
                     }
