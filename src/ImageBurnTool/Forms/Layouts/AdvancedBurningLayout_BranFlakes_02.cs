@@ -180,7 +180,7 @@ namespace ImageBurnTool.Forms.Layouts
             this.UART_radioButton.Checked = true;
             this.ToggleBurningOptions();
 
-            //Task-4751. Default fields should be set on a background thread
+            //Default fields should be set on a background thread
             Task.Run(() => { this.SetDefaultValuesForBurning(); });
         }
 
