@@ -304,7 +304,7 @@ namespace ImageBurnTool.Forms.Layouts
             if (Program.BatchMode) return;
             this.SetDefaultComForBurning();
 
-            string baudrateStr = ((Enum)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
+            string baudrateStr = CommunicationManager.BaudRate.BaudRate921600.ToString("D");
             this.UartBaudRate_comboBox.SelectedIndex = this.UartBaudRate_comboBox.FindStringExact(baudrateStr); //921600
             this.UartFlowControl_comboBox.SelectedIndex = this.UartFlowControl_comboBox.FindStringExact(CommunicationManager.FlowControl.RTS_CTS.ToString());
 
@@ -576,7 +576,7 @@ namespace ImageBurnTool.Forms.Layouts
 
         public void SetDefaultRecoveryBaudrate()
         {
-            string baudrateStr = ((Enum)CommunicationManager.BaudRate.BaudRate115200).ToString("D");
+            string baudrateStr = CommunicationManager.BaudRate.BaudRate115200.ToString("D");
             if (this.InvokeRequired)
             {
                 this.Invoke((MethodInvoker)delegate { this.RecoveryBaudRate_comboBox.SelectedIndex = this.RecoveryBaudRate_comboBox.FindStringExact(baudrateStr); }); //115200
