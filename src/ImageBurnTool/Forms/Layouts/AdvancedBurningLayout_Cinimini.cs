@@ -1121,14 +1121,14 @@ namespace ImageBurnTool.Forms.Layouts
                   u => u
                  )
            .ToArray();
-            UartType_comboBox.Items.AddRange((object[])uartType);
+            UartType_comboBox.Items.AddRange(uartType);
 
             //fill in Flow control values
             object[] controlFlow = Enum.GetNames(typeof(FlowControl)).Select(
                  f => f
                 )
           .ToArray();
-            UartFlowControl_comboBox.Items.AddRange((object[])controlFlow);
+            UartFlowControl_comboBox.Items.AddRange(controlFlow);
         }
 
         private void PopulateComPortsCombobox()
