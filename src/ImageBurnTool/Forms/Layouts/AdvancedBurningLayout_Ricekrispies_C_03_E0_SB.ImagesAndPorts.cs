@@ -407,7 +407,7 @@ namespace ImageBurnTool.Forms.Layouts
 
             SetUartTypeNames();
 
-            var flowControl = ((string[])Enum.GetNames(typeof(CommunicationManager.FlowControl))).Cast<object>().ToArray();
+            var flowControl = Enum.GetNames(typeof(CommunicationManager.FlowControl)).Cast<object>().ToArray();
             UartFlowControl_comboBox.Items.AddRange(flowControl.ToArray());
         }
 
