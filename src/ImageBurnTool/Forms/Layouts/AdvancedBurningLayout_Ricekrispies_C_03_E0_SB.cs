@@ -424,7 +424,7 @@ namespace ImageBurnTool.Forms.Layouts
 
         public void SetRecoveryBaudrates()
         {
-            object[] baudrates = ((int[])Enum.GetValues(typeof(CommunicationManager.BaudRate))).Select(b => (int)b).Where(b => b <= 460800 && b >= 115200).Cast<object>().ToArray();
+            object[] baudrates = ((int[])Enum.GetValues(typeof(CommunicationManager.BaudRate))).Select(b => b).Where(b => b <= 460800 && b >= 115200).Cast<object>().ToArray();
             if (InvokeRequired)
             {
                 Invoke(new MethodInvoker(() => RecoveryBaudRate_comboBox.Items.Clear()));
