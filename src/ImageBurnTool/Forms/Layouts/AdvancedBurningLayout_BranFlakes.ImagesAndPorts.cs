@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -519,7 +518,7 @@ namespace ImageBurnTool.Forms.Layouts
 			PopulateComPortsCombobox();
 
 			UartBaudRate_comboBox.Items.Clear();
-			object[] bauderatesItems = ((IEnumerable) Enum.GetValues(typeof (CommunicationManager.BaudRate))).Cast<CommunicationManager.BaudRate>
+			object[] bauderatesItems = Enum.GetValues(typeof (CommunicationManager.BaudRate)).Cast<CommunicationManager.BaudRate>
 				().Select(b => (int) b).Cast<object>().ToArray();
 			UartBaudRate_comboBox.Items.AddRange(bauderatesItems.ToArray());
 
