@@ -316,11 +316,9 @@ namespace ImageBurnTool.Forms.Layouts
             UartBaudRate_comboBox.Items.AddRange(bauds.ToArray());
 
             // Uart's Flow control
-            object[] _controlFlow;
             object[] controlFlowNames = Enum.GetNames(typeof(CommunicationManager.FlowControl)).ToArray();
-            _controlFlow = controlFlowNames;
 
-            UartFlowControl_comboBox.Items.AddRange(_controlFlow.ToArray());
+            UartFlowControl_comboBox.Items.AddRange(controlFlowNames.ToArray());
         }
 
         private void PopulateComPortsCombobox()
