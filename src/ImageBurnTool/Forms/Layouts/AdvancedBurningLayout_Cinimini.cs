@@ -761,7 +761,7 @@ namespace ImageBurnTool.Forms.Layouts
             //SPL 
             if (this.SystemHeader_checkBox.Checked == true)
             {
-                scriptPath = ApplicationSettings.scriptsForCinimini[0].scriptPath;
+                scriptPath = ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.SYSTEMHEADER].scriptPath;
                 images.Add(scriptPath);
                 RecoveryManager.UseRecoveryBoardInfo = false;
                 RecoveryManager.UseOneBitEccSpl = 0;
@@ -770,7 +770,7 @@ namespace ImageBurnTool.Forms.Layouts
             //U-Boot
             if (this.Uboot_checkBox.Checked == true)
             {
-                scriptPath = ApplicationSettings.scriptsForCinimini[1].scriptPath; //should be the second image in the array
+                scriptPath = ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.UBOOT].scriptPath; //should be the second image in the array
                 images.Add(scriptPath);
             }
         }
@@ -804,12 +804,12 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (this.Linux_textBox.Text.Equals("Using Default Image"))
                     {
-                        scriptPath = ApplicationSettings.scriptsForCinimini[2].scriptPath; //should be third image in the array
+                        scriptPath = ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.LINUX].scriptPath; //should be third image in the array
                         images.Add(scriptPath);
                     }
                     else if (File.Exists(this.Linux_textBox.Text))
                     {
-                        scriptPath = this.AddUserImage(this.Linux_textBox.Text, ApplicationSettings.scriptsForCinimini[2].scriptPath);
+                        scriptPath = this.AddUserImage(this.Linux_textBox.Text, ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.LINUX].scriptPath);
                         images.Add(scriptPath);
                     }
                 }
@@ -818,24 +818,24 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (this.FileSystemFW_textBox.Text.Equals("Using Default Image"))
                     {
-                        scriptPath = ApplicationSettings.scriptsForCinimini[3].scriptPath;
+                        scriptPath = ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.FILESYSTEM].scriptPath;
                         images.Add(scriptPath);
                         if (this.FWOnly_checkBox.Enabled == false)
                         {
                             //Used in Cinimini boards to identify that FW only option isn't present in the u-boot image. PMP is used instead.
-                            scriptPath = ApplicationSettings.scriptsForCinimini[6].scriptPath;
+                            scriptPath = ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.ENABLE_FLASH_WRITE].scriptPath;
                             images.Add(scriptPath);
                         }
                     }
                     else if (File.Exists(this.FileSystemFW_textBox.Text))
                     {
-                        scriptPath = this.AddUserImage(this.FileSystemFW_textBox.Text, ApplicationSettings.scriptsForCinimini[3].scriptPath);
+                        scriptPath = this.AddUserImage(this.FileSystemFW_textBox.Text, ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.FILESYSTEM].scriptPath);
                         images.Add(scriptPath);
                         if (this.FWOnly_checkBox.Enabled == false)
                         {
                             string directory = Directory.GetParent(this.FileSystemFW_textBox.Text).FullName;
                             string file = Path.Combine(directory, "pmpBoot.bin.alt1160");
-                            scriptPath = this.AddUserImage(file, ApplicationSettings.scriptsForCinimini[6].scriptPath);
+                            scriptPath = this.AddUserImage(file, ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.ENABLE_FLASH_WRITE].scriptPath);
                             images.Add(scriptPath);
                         }
                     }
@@ -845,19 +845,19 @@ namespace ImageBurnTool.Forms.Layouts
                 {
                     if (this.FWOnly_textBox.Text.Equals("Using Default Image"))
                     {
-                        scriptPath = ApplicationSettings.scriptsForCinimini[4].scriptPath;
+                        scriptPath = ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.FIRMWARE].scriptPath;
                         images.Add(scriptPath);
-                        scriptPath = ApplicationSettings.scriptsForCinimini[6].scriptPath;
+                        scriptPath = ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.ENABLE_FLASH_WRITE].scriptPath;
                         images.Add(scriptPath);
                     }
                     else if (File.Exists(this.FWOnly_textBox.Text))
                     {
-                        scriptPath = this.AddUserImage(this.FWOnly_textBox.Text, ApplicationSettings.scriptsForCinimini[4].scriptPath);
+                        scriptPath = this.AddUserImage(this.FWOnly_textBox.Text, ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.FIRMWARE].scriptPath);
                         images.Add(scriptPath);
                         //Used to identify Cinimini boards with FW only
                         string directory = Directory.GetParent(this.FWOnly_textBox.Text).FullName;
                         string file = Path.Combine(directory, "pmpBoot.bin.alt1160");
-                        scriptPath = this.AddUserImage(file, ApplicationSettings.scriptsForCinimini[6].scriptPath);
+                        scriptPath = this.AddUserImage(file, ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.ENABLE_FLASH_WRITE].scriptPath);
                         images.Add(scriptPath);
                     }
                 }
@@ -868,7 +868,7 @@ namespace ImageBurnTool.Forms.Layouts
                     this.Invoke((MethodInvoker)(() => { selectedDTB = this.DTB_comboBox.Text; }));
                     if (!string.Equals(selectedDTB, ""))
                     {
-                        scriptPath = ApplicationSettings.scriptsForCinimini[5].scriptPath;
+                        scriptPath = ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.DEVICE_TREE_LINUX].scriptPath;
                         images.Add(scriptPath);
                     }
                 }
@@ -879,12 +879,12 @@ namespace ImageBurnTool.Forms.Layouts
             {
                 if (this.NVM_textBox.Text.Equals("Using Default Image"))
                 {
-                    scriptPath = ApplicationSettings.scriptsForCinimini[7].scriptPath;
+                    scriptPath = ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.NVM].scriptPath;
                     images.Add(scriptPath);
                 }
                 else if (File.Exists(this.NVM_textBox.Text))
                 {
-                    scriptPath = this.AddUserImage(this.NVM_textBox.Text, ApplicationSettings.scriptsForCinimini[7].scriptPath);
+                    scriptPath = this.AddUserImage(this.NVM_textBox.Text, ApplicationSettings.scriptsForCinimini[(int)CininiScriptParameters.NVM].scriptPath);
                     images.Add(scriptPath);
                 }
             }
