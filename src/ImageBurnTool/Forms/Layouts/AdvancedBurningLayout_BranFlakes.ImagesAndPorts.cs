@@ -250,9 +250,9 @@ namespace ImageBurnTool.Forms.Layouts
 			    CatmPhy_checkBox.Checked ||
 			    NbIotPhy_checkBox.Checked)
 			{
-				if (File.Exists(ApplicationSettings.scriptsForBranFlakes[28].scriptPath))
+				if (File.Exists(ApplicationSettings.scriptsForBranFlakes[(int)BranFlakesScripts.FLASH_4_UBOOT].scriptPath))
 				{
-					images.Add(ApplicationSettings.scriptsForBranFlakes[28].scriptPath);
+					images.Add(ApplicationSettings.scriptsForBranFlakes[(int)BranFlakesScripts.FLASH_4_UBOOT].scriptPath);
 				}
 			}
 		    if (McuAvas_checkBox.Checked || SrdPhyAvas_checkBox.Checked || WiFiAvas_checkBox.Checked)
