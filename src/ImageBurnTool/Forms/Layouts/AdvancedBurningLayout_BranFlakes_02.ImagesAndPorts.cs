@@ -212,9 +212,9 @@ namespace ImageBurnTool.Forms.Layouts
                 CatmPhy_checkBox.Checked ||
                 NbIotPhy_checkBox.Checked)
             {
-                if (System.IO.File.Exists(ApplicationSettings.scriptsForBranFlakes02[27].scriptPath))
+                if (System.IO.File.Exists(ApplicationSettings.scriptsForBranFlakes02[(int)CoreTwoCoreScripts.FLASH_4_UBOOT].scriptPath))
                 {
-                    images.Add(ApplicationSettings.scriptsForBranFlakes02[27].scriptPath);
+                    images.Add(ApplicationSettings.scriptsForBranFlakes02[(int)CoreTwoCoreScripts.FLASH_4_UBOOT].scriptPath);
                 }
             }
 
