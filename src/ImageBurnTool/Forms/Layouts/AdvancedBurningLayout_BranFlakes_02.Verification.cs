@@ -532,8 +532,8 @@ namespace ImageBurnTool.Forms.Layouts
 
                 if (layoutManager.mainForm.IsAvasMcuColdWarmBootNeeded())
                 {
-                    string mcuColdImage = Path.Combine(Path.GetDirectoryName(McuAvas_textBox.Text), Path.GetFileNameWithoutExtension(ApplicationSettings.scriptsForBranFlakes02Avas[9].scriptPath) + ".bin");
-                    string mcuWarmImage = Path.Combine(Path.GetDirectoryName(McuAvas_textBox.Text), Path.GetFileNameWithoutExtension(ApplicationSettings.scriptsForBranFlakes02Avas[10].scriptPath) + ".bin");
+                    string mcuColdImage = Path.Combine(Path.GetDirectoryName(McuAvas_textBox.Text), Path.GetFileNameWithoutExtension(ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.McuRomColdBootLoader].scriptPath) + ".bin");
+                    string mcuWarmImage = Path.Combine(Path.GetDirectoryName(McuAvas_textBox.Text), Path.GetFileNameWithoutExtension(ApplicationSettings.scriptsForBranFlakes02Avas[(int)AvasScriptsIndexes.McuRomWarmBootLoader].scriptPath) + ".bin");
 
                     if (!File.Exists(mcuColdImage) || !File.Exists(mcuWarmImage))
                     {
