@@ -775,7 +775,7 @@ namespace ImageBurnTool.Forms.Layouts
         }
         if (EraseBurnMCU_checkBox.Checked)
         {
-          tmpImgString = ApplicationSettings.scriptsForRicekrispiesC03[21].scriptPath;
+          tmpImgString = ApplicationSettings.scriptsForRicekrispiesC03[(int)ERicekrispie_03_E0BZ_ImagePath.EraseMCU_E0].scriptPath;
           images.Add(tmpImgString);
 
           if (!MCU_textBox.Text.Equals(string.Empty) && File.Exists(MCU_textBox.Text))
@@ -786,7 +786,7 @@ namespace ImageBurnTool.Forms.Layouts
         }
         if (EraseMCU_checkBox.Checked)
         {
-          tmpImgString = ApplicationSettings.scriptsForRicekrispiesC03[21].scriptPath;
+          tmpImgString = ApplicationSettings.scriptsForRicekrispiesC03[(int)ERicekrispie_03_E0BZ_ImagePath.EraseMCU_E0].scriptPath;
           images.Add(tmpImgString);
         }
         if (MCUPublicKey_checkBox.Checked && !MCUPublicKey_textBox.Text.Equals(string.Empty) &&
