@@ -145,7 +145,7 @@ namespace ImageBurnTool.Forms.Layouts
                         {
                             SerialPort serialPort = new SerialPort(portName);
                             serialPort.ReadTimeout = 50;
-                            serialPort.BaudRate = 115200;
+                            serialPort.BaudRate = (int)CommunicationManager.BaudRate.BaudRate115200;
 
                             // open serial port on different thread
                             Thread thread = new Thread(OpenComOnDifferentThread);
