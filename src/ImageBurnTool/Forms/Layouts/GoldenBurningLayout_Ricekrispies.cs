@@ -148,7 +148,7 @@ namespace ImageBurnTool.Forms.Layouts
                         {
                             SerialPort serialPort = new SerialPort(portName);
                             serialPort.ReadTimeout = 50;
-                            serialPort.BaudRate = 115200;
+                            serialPort.BaudRate = (int)CommunicationManager.BaudRate.BaudRate115200;
 
                             Thread t = new Thread(OpenComOnDifferentThread);
                             t.Start(serialPort);
