@@ -144,7 +144,7 @@ namespace ImageBurnTool.Forms.Layouts
                         {
                             SerialPort com = new SerialPort(portName);
                             com.ReadTimeout = 50;
-                            com.BaudRate = 115200;
+                            com.BaudRate = (int)BaudRate.BaudRate115200;
                             Thread thread = new Thread(new ParameterizedThreadStart(OpenComOnDifferentThread));
                             thread.Start(com);
                             if (thread.Join(TimeSpan.FromMilliseconds(200)))
