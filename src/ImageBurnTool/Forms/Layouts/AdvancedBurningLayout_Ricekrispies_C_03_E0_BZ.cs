@@ -252,7 +252,7 @@ namespace ImageBurnTool.Forms.Layouts
                                 {
                                     var port = new SerialPort(portName);
                                     port.ReadTimeout = 50;
-                                    port.BaudRate = 115200;
+                                    port.BaudRate = (int)CommunicationManager.BaudRate.BaudRate115200;
                                     var tokenSource = new CancellationTokenSource();
                                     var ct = tokenSource.Token;
                                     tokenSource.CancelAfter(200); // Timeout of 200ms.
