@@ -135,7 +135,7 @@ namespace ImageBurnTool.Forms.Layouts
                         {
                             SerialPort serialPort = new SerialPort(portName);
                             serialPort.ReadTimeout = 50;
-                            serialPort.BaudRate = 115200;
+                            serialPort.BaudRate = (int)BaudRate.BaudRate115200;
 
                             // don't let a port that won't open hang the search
                             var cancellationTokenSource = new System.Threading.CancellationTokenSource();
@@ -371,7 +371,7 @@ namespace ImageBurnTool.Forms.Layouts
                 .GetValues(typeof(BaudRate))
                 .Cast<BaudRate>()
                 .Select(b => (int)b)
-                .Where(b => b <= 460800 && b >= 115200)
+                .Where(b => b <= (int)BaudRate.BaudRate460800 && b >= (int)BaudRate.BaudRate115200)
                 .Cast<Object>()
                 .ToArray();
 
