@@ -337,7 +337,7 @@ namespace ImageBurnTool.Forms.Layouts
 
                             SerialPort serialPort = new SerialPort(portName);
                             serialPort.ReadTimeout = 50;
-                            serialPort.BaudRate = 115200;
+                            serialPort.BaudRate = (int)CommunicationManager.BaudRate.BaudRate115200;
 
                             var tokenSource = new CancellationTokenSource();
 
@@ -561,7 +561,7 @@ namespace ImageBurnTool.Forms.Layouts
         public void SetRecoveryBaudrates()
         {
             var baudrates = Enum.GetValues(typeof(CommunicationManager.BaudRate))
-                .Cast<int>().Where(b => b <= 460800 && b >= 115200).Cast<object>().ToArray();
+                .Cast<int>().Where(b => b <= (int)CommunicationManager.BaudRate.BaudRate460800 && b >= (int)CommunicationManager.BaudRate.BaudRate115200).Cast<object>().ToArray();
 
             if (this.InvokeRequired)
             {
