@@ -166,7 +166,7 @@ namespace ImageBurnTool.Forms.Layouts
                     CommunicationManager.GetCommunicationPortsNames(ref portsNames);
                     foreach (string portName in portsNames)
                     {
-                        using (var serialPort = new SerialPort(portName, 115200) { ReadTimeout = 50, WriteTimeout = 20 })
+                        using (var serialPort = new SerialPort(portName, (int)CommunicationManager.BaudRate.BaudRate115200) { ReadTimeout = 50, WriteTimeout = 20 })
                         {
                             try
                             {
@@ -262,7 +262,7 @@ namespace ImageBurnTool.Forms.Layouts
         public void SetRecoveryBaudrates()
         {
             object[] baudrates = Enum.GetValues(typeof(CommunicationManager.BaudRate)).Cast<CommunicationManager.BaudRate>()
-                .Select(b => (int)b).Where(b => b <= 460800 && b >= 115200).Cast<object>().ToArray();
+                .Select(b => (int)b).Where(b => b <= (int)CommunicationManager.BaudRate.BaudRate460800 && b >= (int)CommunicationManager.BaudRate.BaudRate115200).Cast<object>().ToArray();
             if (InvokeRequired)
             {
                 Invoke(new MethodInvoker(() => SetRecoveryBaudrates()));
