@@ -224,7 +224,7 @@ namespace ImageBurnTool.Forms.Layouts
                             {
                                 SerialPort com = new SerialPort(portName);
                                 com.ReadTimeout = 50;
-                                com.BaudRate = 115200;
+                                com.BaudRate = (int)CommunicationManager.BaudRate.BaudRate115200;
                                     CancellationTokenSource cts = new CancellationTokenSource();
                                     CancellationToken token = cts.Token;
                                     cts.CancelAfter(200);
@@ -424,7 +424,7 @@ namespace ImageBurnTool.Forms.Layouts
 
         public void SetRecoveryBaudrates()
         {
-            object[] baudrates = ((int[])Enum.GetValues(typeof(CommunicationManager.BaudRate))).Select(b => b).Where(b => b <= 460800 && b >= 115200).Cast<object>().ToArray();
+            object[] baudrates = ((int[])Enum.GetValues(typeof(CommunicationManager.BaudRate))).Select(b => b).Where(b => b <= (int)CommunicationManager.BaudRate.BaudRate460800 && b >= (int)CommunicationManager.BaudRate.BaudRate115200).Cast<object>().ToArray();
             if (InvokeRequired)
             {
                 Invoke(new MethodInvoker(() => RecoveryBaudRate_comboBox.Items.Clear()));
