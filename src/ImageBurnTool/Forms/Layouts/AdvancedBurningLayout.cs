@@ -82,10 +82,10 @@ namespace ImageBurnTool.Forms.Layouts
             this.SetOpenFileDialogSettings();
 
             // Open dialog and get the file that the user chose.
-            DialogResult path = this.Advanced_openFileDialog.ShowDialog();
+            DialogResult result = this.Advanced_openFileDialog.ShowDialog();
 
             // Verify if a valid file has selected.
-            if (path == System.Windows.Forms.DialogResult.OK)
+            if (result == System.Windows.Forms.DialogResult.OK)
             {
                 // Get the file name.
                 string fileName = this.Advanced_openFileDialog.FileName;
@@ -1630,10 +1630,10 @@ namespace ImageBurnTool.Forms.Layouts
                 for (int index = 0; index < myLines.Count; index++)
                 {
                     // Holds the new line.
-                    string lineToCompareScript = "send " + newImagePath;
+                    string newLine = "send " + newImagePath;
 
                     // Replace the line.
-                    ImageBurnToolController.ReplaceLineInFile(myTempFile, myLines[index], lineToCompareScript);
+                    ImageBurnToolController.ReplaceLineInFile(myTempFile, myLines[index], newLine);
                 }
             }
             catch
@@ -2365,10 +2365,10 @@ namespace ImageBurnTool.Forms.Layouts
             if (this.InvokeRequired)
             {
                 // Create the delegate instance.
-                SetFontColorsDelegate getFontColorsDelegate = new SetFontColorsDelegate(this.SetFontColorsMethod);
+                SetFontColorsDelegate setFontColorsDelegate = new SetFontColorsDelegate(this.SetFontColorsMethod);
 
                 // Invoke the method.
-                this.Invoke(getFontColorsDelegate, color);
+                this.Invoke(setFontColorsDelegate, color);
             }
             else
             {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -251,9 +250,9 @@ namespace ImageBurnTool.Forms.Layouts
 			    CatmPhy_checkBox.Checked ||
 			    NbIotPhy_checkBox.Checked)
 			{
-				if (File.Exists(ApplicationSettings.scriptsForBranFlakes[28].scriptPath))
+				if (File.Exists(ApplicationSettings.scriptsForBranFlakes[(int)BranFlakesScripts.FLASH_4_UBOOT].scriptPath))
 				{
-					images.Add(ApplicationSettings.scriptsForBranFlakes[28].scriptPath);
+					images.Add(ApplicationSettings.scriptsForBranFlakes[(int)BranFlakesScripts.FLASH_4_UBOOT].scriptPath);
 				}
 			}
 		    if (McuAvas_checkBox.Checked || SrdPhyAvas_checkBox.Checked || WiFiAvas_checkBox.Checked)
@@ -519,7 +518,7 @@ namespace ImageBurnTool.Forms.Layouts
 			PopulateComPortsCombobox();
 
 			UartBaudRate_comboBox.Items.Clear();
-			object[] bauderatesItems = ((IEnumerable) Enum.GetValues(typeof (CommunicationManager.BaudRate))).Cast<CommunicationManager.BaudRate>
+			object[] bauderatesItems = Enum.GetValues(typeof (CommunicationManager.BaudRate)).Cast<CommunicationManager.BaudRate>
 				().Select(b => (int) b).Cast<object>().ToArray();
 			UartBaudRate_comboBox.Items.AddRange(bauderatesItems.ToArray());
 

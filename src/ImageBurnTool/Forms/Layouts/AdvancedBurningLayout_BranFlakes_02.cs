@@ -180,7 +180,7 @@ namespace ImageBurnTool.Forms.Layouts
             this.UART_radioButton.Checked = true;
             this.ToggleBurningOptions();
 
-            //Task-4751. Default fields should be set on a background thread
+            //Default fields should be set on a background thread
             Task.Run(() => { this.SetDefaultValuesForBurning(); });
         }
 
@@ -304,7 +304,7 @@ namespace ImageBurnTool.Forms.Layouts
             if (Program.BatchMode) return;
             this.SetDefaultComForBurning();
 
-            string baudrateStr = ((Enum)CommunicationManager.BaudRate.BaudRate921600).ToString("D");
+            string baudrateStr = CommunicationManager.BaudRate.BaudRate921600.ToString("D");
             this.UartBaudRate_comboBox.SelectedIndex = this.UartBaudRate_comboBox.FindStringExact(baudrateStr); //921600
             this.UartFlowControl_comboBox.SelectedIndex = this.UartFlowControl_comboBox.FindStringExact(CommunicationManager.FlowControl.RTS_CTS.ToString());
 
@@ -337,7 +337,7 @@ namespace ImageBurnTool.Forms.Layouts
 
                             SerialPort serialPort = new SerialPort(portName);
                             serialPort.ReadTimeout = 50;
-                            serialPort.BaudRate = 115200;
+                            serialPort.BaudRate = (int)CommunicationManager.BaudRate.BaudRate115200;
 
                             var tokenSource = new CancellationTokenSource();
 
@@ -514,9 +514,9 @@ namespace ImageBurnTool.Forms.Layouts
 
         private void SetCheckBoxTooltip(Object sender, String tooltip)
         {
-            CheckBox textBox = (CheckBox)sender;
+            CheckBox checkBox = (CheckBox)sender;
 
-            Point tempPoint = this.GetPositionInForm(textBox);
+            Point tempPoint = this.GetPositionInForm(checkBox);
 
             this.Advanced_toolTip.Show(tooltip, this, tempPoint.X, tempPoint.Y - 120, 2000);
         }
@@ -561,7 +561,7 @@ namespace ImageBurnTool.Forms.Layouts
         public void SetRecoveryBaudrates()
         {
             var baudrates = Enum.GetValues(typeof(CommunicationManager.BaudRate))
-                .Cast<int>().Where(b => b <= 460800 && b >= 115200).Cast<object>().ToArray();
+                .Cast<int>().Where(b => b <= (int)CommunicationManager.BaudRate.BaudRate460800 && b >= (int)CommunicationManager.BaudRate.BaudRate115200).Cast<object>().ToArray();
 
             if (this.InvokeRequired)
             {
@@ -576,7 +576,7 @@ namespace ImageBurnTool.Forms.Layouts
 
         public void SetDefaultRecoveryBaudrate()
         {
-            string baudrateStr = ((Enum)CommunicationManager.BaudRate.BaudRate115200).ToString("D");
+            string baudrateStr = CommunicationManager.BaudRate.BaudRate115200.ToString("D");
             if (this.InvokeRequired)
             {
                 this.Invoke((MethodInvoker)delegate { this.RecoveryBaudRate_comboBox.SelectedIndex = this.RecoveryBaudRate_comboBox.FindStringExact(baudrateStr); }); //115200

@@ -135,7 +135,7 @@ namespace ImageBurnTool.Forms.Layouts
                         {
                             SerialPort serialPort = new SerialPort(portName);
                             serialPort.ReadTimeout = 50;
-                            serialPort.BaudRate = 115200;
+                            serialPort.BaudRate = (int)BaudRate.BaudRate115200;
 
                             // don't let a port that won't open hang the search
                             var cancellationTokenSource = new System.Threading.CancellationTokenSource();
@@ -233,9 +233,9 @@ namespace ImageBurnTool.Forms.Layouts
 
         private void SetUsbFields()
         {
-            List<string> radiolist = new List<string>();
-            radiolist.Add("Default");
-            Serial_comboBox.Items.AddRange(radiolist.Cast<Object>().ToArray());
+            List<string> serialNumberList = new List<string>();
+            serialNumberList.Add("Default");
+            Serial_comboBox.Items.AddRange(serialNumberList.Cast<Object>().ToArray());
 
             Serial_comboBox.SelectedIndex = 0;
 
@@ -371,7 +371,7 @@ namespace ImageBurnTool.Forms.Layouts
                 .GetValues(typeof(BaudRate))
                 .Cast<BaudRate>()
                 .Select(b => (int)b)
-                .Where(b => b <= 460800 && b >= 115200)
+                .Where(b => b <= (int)BaudRate.BaudRate460800 && b >= (int)BaudRate.BaudRate115200)
                 .Cast<Object>()
                 .ToArray();
 
@@ -481,19 +481,19 @@ namespace ImageBurnTool.Forms.Layouts
 
         protected override Int32 GetDTBMaximumFileNameLength(string[] DTBFilesNames, ComboBox combobox)
         {
-            Int32 maxFileName = 0;
-            Int32 currentFileName = 0;
+            Int32 maxFileNameLength = 0;
+            Int32 currentFileNameLength = 0;
 
             for (int i = 0; i < DTBFilesNames.Length; i++)
             {
-                currentFileName = TextRenderer.MeasureText(DTBFilesNames[i].ToString(), combobox.Font).Width;
-                if (currentFileName > maxFileName)
+                currentFileNameLength = TextRenderer.MeasureText(DTBFilesNames[i].ToString(), combobox.Font).Width;
+                if (currentFileNameLength > maxFileNameLength)
                 {
-                    maxFileName = currentFileName;
+                    maxFileNameLength = currentFileNameLength;
                 }
             }
 
-            return maxFileName;
+            return maxFileNameLength;
         }
 
         public override void ResetFields()

@@ -252,7 +252,7 @@ namespace ImageBurnTool.Forms.Layouts
                                 {
                                     var port = new SerialPort(portName);
                                     port.ReadTimeout = 50;
-                                    port.BaudRate = 115200;
+                                    port.BaudRate = (int)CommunicationManager.BaudRate.BaudRate115200;
                                     var tokenSource = new CancellationTokenSource();
                                     var ct = tokenSource.Token;
                                     tokenSource.CancelAfter(200); // Timeout of 200ms.
@@ -412,7 +412,7 @@ namespace ImageBurnTool.Forms.Layouts
             var textboxField = (TextBox)sender;
             if (!string.Equals(textboxField.Text, "Using Default Image"))
             {
-                Point p = GetPositionInForm((TextBox)textboxField);
+                Point p = GetPositionInForm(textboxField);
                 Advanced_toolTip.Show(textboxField.Text, this, p.X, p.Y - (int)EPosition.Ricekrispies_CO3_E0BZ, 2000);
             }
         }
@@ -493,14 +493,14 @@ namespace ImageBurnTool.Forms.Layouts
 
         public void SetDefaultRecoveryBaudrate()
         {
-            var baudrate115000 = CommunicationManager.BaudRate.BaudRate115200.ToString("D");
+            var baudrate115200 = CommunicationManager.BaudRate.BaudRate115200.ToString("D");
             if (InvokeRequired)
             {
-                Invoke(new MethodInvoker(delegate { RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(baudrate115000); }));
+                Invoke(new MethodInvoker(delegate { RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(baudrate115200); }));
             }
             else
             {
-                RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(baudrate115000);
+                RecoveryBaudRate_comboBox.SelectedIndex = RecoveryBaudRate_comboBox.FindStringExact(baudrate115200);
             }
         }
 
@@ -572,18 +572,18 @@ namespace ImageBurnTool.Forms.Layouts
             try
             {
                 //disable FWOnly ckeckbox if not supported
-                var bandwidthInfo = "";
+                var ubootContent = "";
                 var ubootPath = Path.Combine(ApplicationSettings.ImagesDirectory, "u-boot.bin");
                 if (File.Exists(ubootPath) == true)
                 {
-                    bandwidthInfo = File.ReadAllText(ubootPath);
+                    ubootContent = File.ReadAllText(ubootPath);
                     //find if the platform supports modem_fw or fw2only at least in the boot params
-                    var index = bandwidthInfo.IndexOf("mtdparts=alt12xx_sflash:");
+                    var index = ubootContent.IndexOf("mtdparts=alt12xx_sflash:");
                     if (index != -1)
                     {
-                        bandwidthInfo = bandwidthInfo.Substring(index);
-                        bandwidthInfo = bandwidthInfo.Substring(0, 256);
-                        index = bandwidthInfo.IndexOf("modem_fw");
+                        ubootContent = ubootContent.Substring(index);
+                        ubootContent = ubootContent.Substring(0, 256);
+                        index = ubootContent.IndexOf("modem_fw");
                         if (index == -1)
                         {
                             FWOnly_checkBox.Enabled = false;

@@ -144,7 +144,7 @@ namespace ImageBurnTool.Forms.Layouts
                         {
                             SerialPort com = new SerialPort(portName);
                             com.ReadTimeout = 50;
-                            com.BaudRate = 115200;
+                            com.BaudRate = (int)BaudRate.BaudRate115200;
                             Thread thread = new Thread(new ParameterizedThreadStart(OpenComOnDifferentThread));
                             thread.Start(com);
                             if (thread.Join(TimeSpan.FromMilliseconds(200)))
@@ -1053,11 +1053,11 @@ namespace ImageBurnTool.Forms.Layouts
         {
             try
             {
-                bool singleGolden = false;
+                bool multipleImagesLayout = false;
                 int goldenImages = GetNumberOfGoldenImages();
                 if (goldenImages == 2)
                 {
-                    singleGolden = true;
+                    multipleImagesLayout = true;
                     GoldenImagePath_label.Text = MultipleGoldenImageLabel;
                     Explanation_label.Text = MultipleImagesExplanation;
                 }
@@ -1076,7 +1076,7 @@ namespace ImageBurnTool.Forms.Layouts
         {
             string fullPath = Path.Combine(ApplicationSettings.ScriptsDirectory, "full-img.altscr");
 
-            int idWrites = 0;
+            int goldenImagesCount = 0;
             using (StreamReader reader = new StreamReader(fullPath))
             {
                 while (!reader.EndOfStream)
@@ -1086,10 +1086,10 @@ namespace ImageBurnTool.Forms.Layouts
                                 select new { Word = g.Key, Count = g.Count() };
 
                     var keywordCount = query.SingleOrDefault(c => c.Word == "send");
-                    idWrites += keywordCount == null ? 0 : keywordCount.Count;
+                    goldenImagesCount += keywordCount == null ? 0 : keywordCount.Count;
                 }
             }
-            return idWrites;
+            return goldenImagesCount;
         }
         #endregion
         #region Events
