@@ -336,11 +336,11 @@ namespace ImageBurnTool.Classes
         public bool AdditionalSettingsForUartBurning()
         {
             int baudrate = 0;
-            string inputBaudrate = string.Empty;
-            string channel = string.Empty;
+            string portName = string.Empty;
+            string flowControl = string.Empty;
             string activeUart = string.Empty;
 
-            this.mainForm.controller.GetFieldsForUartBurning(ref inputBaudrate, ref baudrate, ref channel, ref activeUart);
+            this.mainForm.controller.GetFieldsForUartBurning(ref portName, ref baudrate, ref flowControl, ref activeUart);
             this.mainForm.UpdatePrecentageProgressBar(100000);
             this.mainForm.UpdatePrecentageProgressBar(6500);
             this.mainForm.UpdatePrecentageProgressBar(100000);
@@ -382,7 +382,7 @@ namespace ImageBurnTool.Classes
             this.mainForm.UpdatePrecentageProgressBar(15000);
 
             // Set flow control
-            if (!SetflowControl(channel, false))
+            if (!SetflowControl(flowControl, false))
             {
                 return false;
             }
@@ -486,21 +486,21 @@ namespace ImageBurnTool.Classes
         private void ReopenDeviceInDefaultBaudrate()
         {
             int baudrate = 0;
-            string inputBaudrate = string.Empty;
-            string channel = string.Empty;
+            string portName = string.Empty;
+            string flowControl = string.Empty;
             string activeUart = string.Empty;
 
-            this.GetFieldsForUartBurning(ref inputBaudrate, ref baudrate, ref channel, ref activeUart);
+            this.GetFieldsForUartBurning(ref portName, ref baudrate, ref flowControl, ref activeUart);
             if (mainForm.IsBurningUartEnabled())
             {
-                if (this.ComManger.OpenDevice_Uart(inputBaudrate, 115200, channel))
+                if (this.ComManger.OpenDevice_Uart(portName, 115200, flowControl))
                 {
                     this.CatchDevice(10);
                 }
             }
             else
             {
-                if (this.ComManger.OpenDevice(inputBaudrate, CommunicationManager.BaudRate.BaudRate115200, false, true))
+                if (this.ComManger.OpenDevice(portName, CommunicationManager.BaudRate.BaudRate115200, false, true))
                 {
                     this.CatchDevice(10);
                 }
