@@ -918,8 +918,8 @@ namespace ImageBurnTool.Classes
             int uartBaudrate = 0;
             string uartPortName = string.Empty;
             string uartFlowControl = string.Empty;
-            string uartStopBits = string.Empty;
-            GetFieldsForUartBurning(ref uartPortName, ref uartBaudrate, ref uartFlowControl, ref uartStopBits);
+            string activeUart = string.Empty;
+            GetFieldsForUartBurning(ref uartPortName, ref uartBaudrate, ref uartFlowControl, ref activeUart);
 
             VerifyRequiredBaudrateAndFlowControl(ref uartBaudrate, ref uartFlowControl);
 
@@ -946,8 +946,8 @@ namespace ImageBurnTool.Classes
             int uartBaudrate = 0;
             string uartPortName = string.Empty;
             string uartFlowControl = string.Empty;
-            string uartStopBits = string.Empty;
-            GetFieldsForUartBurning(ref uartPortName, ref uartBaudrate, ref uartFlowControl, ref uartStopBits);
+            string activeUart = string.Empty;
+            GetFieldsForUartBurning(ref uartPortName, ref uartBaudrate, ref uartFlowControl, ref activeUart);
 
             try
             {
