@@ -198,8 +198,8 @@ namespace ImageBurnTool.Classes
                     string pathToAltManagerExe = Path.Combine(pathToAltManager, "AltManager.exe");
                     ProcessStartInfo StartInfo1 = new ProcessStartInfo(pathToAltManagerExe);
                     StartInfo1.Arguments = "/terminate";
-                    Process Q1 = Process.Start(StartInfo1);
-                    Q1.WaitForExit(10000);
+                    Process process = Process.Start(StartInfo1);
+                    process.WaitForExit(10000);
                 }
             }
             return true;
