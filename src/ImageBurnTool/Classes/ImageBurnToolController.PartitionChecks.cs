@@ -38,13 +38,13 @@ namespace ImageBurnTool.Classes
                         existPos = part.IndexOf('(');
                         if (existPos != -1)
                         {
-                            string partitionName = part.Substring(0, existPos);
-                            string partitionSize = part.Substring(existPos);
-                            bool partsizeIsOk = ExaminePartitionSize_BranFlakes(partitionSize, partitionName);
+                            string partitionSize = part.Substring(0, existPos);
+                            string partitionName = part.Substring(existPos);
+                            bool partsizeIsOk = ExaminePartitionSize_BranFlakes(partitionName, partitionSize);
 
                             if (!partsizeIsOk)
                             {
-                                return PromptMismatchPartitionSizeNotification(partitionSize);
+                                return PromptMismatchPartitionSizeNotification(partitionName);
                             }
                         }
                     }
@@ -113,13 +113,13 @@ namespace ImageBurnTool.Classes
                     existPos = part.IndexOf('(');
                     if (existPos != -1)
                     {
-                        string partitionName = part.Substring(0, existPos);
-                        string partitionSize = part.Substring(existPos);
-                        bool partsizeIsOk = ExaminePartitionSize_Honeynut(partitionSize, partitionName);
+                        string partitionSize = part.Substring(0, existPos);
+                        string partitionName = part.Substring(existPos);
+                        bool partsizeIsOk = ExaminePartitionSize_Honeynut(partitionName, partitionSize);
 
                         if (!partsizeIsOk)
                         {
-                            return PromptMismatchPartitionSizeNotification(partitionSize);
+                            return PromptMismatchPartitionSizeNotification(partitionName);
                         }
                     }
                 }
@@ -162,13 +162,13 @@ namespace ImageBurnTool.Classes
                     existPos = part.IndexOf('(');
                     if (existPos != -1)
                     {
-                        string partitionName = part.Substring(0, existPos);
-                        string partitionSize = part.Substring(existPos);
-                        bool partsizeIsOk = ExaminePartitionSize_HoneynutSflash(partitionSize, partitionName);
+                        string partitionSize = part.Substring(0, existPos);
+                        string partitionName = part.Substring(existPos);
+                        bool partsizeIsOk = ExaminePartitionSize_HoneynutSflash(partitionName, partitionSize);
 
                         if (!partsizeIsOk)
                         {
-                            return PromptMismatchPartitionSizeNotification(partitionSize);
+                            return PromptMismatchPartitionSizeNotification(partitionName);
                         }
                     }
                 }
@@ -198,13 +198,13 @@ namespace ImageBurnTool.Classes
                     existPos = part.IndexOf('(');
                     if (existPos != -1)
                     {
-                        string partitionName = part.Substring(0, existPos);
-                        string partitionSize = part.Substring(existPos);
-                        bool partsizeIsOk = ExaminePartitionSize_Fruitloop(partitionSize, partitionName);
+                        string partitionSize = part.Substring(0, existPos);
+                        string partitionName = part.Substring(existPos);
+                        bool partsizeIsOk = ExaminePartitionSize_Fruitloop(partitionName, partitionSize);
 
                         if (!partsizeIsOk)
                         {
-                            return PromptMismatchPartitionSizeNotification(partitionSize);
+                            return PromptMismatchPartitionSizeNotification(partitionName);
                         }
                     }
                 }
