@@ -213,16 +213,16 @@ namespace ImageBurnTool.Classes
 
         private bool VerifyImagesExistence(string JoinedScript, bool toSum)
         {
-            int sendCommand = -1;
+            int sendIndex = -1;
             string line = string.Empty;
             string[] scripts = File.ReadAllLines(JoinedScript);
             string cliCommand = "send";
             foreach (string currentLine in scripts)
             {
-                sendCommand = currentLine.IndexOf(cliCommand);
-                if (sendCommand != -1)
+                sendIndex = currentLine.IndexOf(cliCommand);
+                if (sendIndex != -1)
                 {
-                    line = currentLine.Substring(sendCommand + cliCommand.Length);
+                    line = currentLine.Substring(sendIndex + cliCommand.Length);
                     line = line.Trim();
                     if (!File.Exists(line))
                     {
