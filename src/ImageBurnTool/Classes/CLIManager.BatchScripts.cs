@@ -570,7 +570,7 @@ namespace ImageBurnTool.Classes
                 File.WriteAllText(temp, script);
 
                 //Identify send lines
-                List<string> lineNumbers = new List<string>();
+                List<string> sendLines = new List<string>();
                 using (StreamReader reader = new StreamReader(temp))
                 {
                     string currentLine = string.Empty;
@@ -579,13 +579,13 @@ namespace ImageBurnTool.Classes
                     {
                         if (currentLine.IndexOf("send") != -1)
                         {
-                            lineNumbers.Add(currentLine);
+                            sendLines.Add(currentLine);
                         }
                     }
                 }
 
-                for (int i = 0; i < lineNumbers.Count; i++)
-                    ImageBurnToolController.ReplaceLineInFile(temp, lineNumbers[i], "send " + newImagePath);
+                for (int i = 0; i < sendLines.Count; i++)
+                    ImageBurnToolController.ReplaceLineInFile(temp, sendLines[i], "send " + newImagePath);
             }
             catch (Exception ex)
             {
