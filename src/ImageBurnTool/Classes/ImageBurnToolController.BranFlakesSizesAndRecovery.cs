@@ -694,35 +694,35 @@ namespace ImageBurnTool.Classes
             {
                 if (mainForm.UartBurningEnabled || !string.IsNullOrEmpty(CliManager.BatchRicekrispiesRecoveryBaudrate) || !string.IsNullOrEmpty(CliManager.BatchHubbaBubbaRecoveryBaudrate) || !string.IsNullOrEmpty(CliManager.BatchCocoPopsRecoveryBaudrate) || !string.IsNullOrEmpty(CliManager.BatchBranFlakesRecoveryBaudrate))
                 {
-                    string portNumber = "COM";
+                    string portName = "COM";
                     int baudrate = 0;
 
                     if (!string.IsNullOrEmpty(CliManager.BatchRicekrispiesRecoveryBaudrate))
                     {
-                        portNumber += CliManager.BatchRecoveryPortNumber;
+                        portName += CliManager.BatchRecoveryPortNumber;
                         baudrate = Int32.Parse(CliManager.BatchRicekrispiesRecoveryBaudrate);
                     }
                     else if (!string.IsNullOrEmpty(CliManager.BatchHubbaBubbaRecoveryBaudrate))
                     {
-                        portNumber += CliManager.BatchRecoveryPortNumber;
+                        portName += CliManager.BatchRecoveryPortNumber;
                         baudrate = Int32.Parse(CliManager.BatchHubbaBubbaRecoveryBaudrate);
                     }
                     else if (!string.IsNullOrEmpty(CliManager.BatchCocoPopsRecoveryBaudrate))
                     {
-                        portNumber += CliManager.BatchRecoveryPortNumber;
+                        portName += CliManager.BatchRecoveryPortNumber;
                         baudrate = Int32.Parse(CliManager.BatchCocoPopsRecoveryBaudrate);
                     }
                     else if (!string.IsNullOrEmpty(CliManager.BatchBranFlakesRecoveryBaudrate))
                     {
-                        portNumber += CliManager.BatchRecoveryPortNumber;
+                        portName += CliManager.BatchRecoveryPortNumber;
                         baudrate = Int32.Parse(CliManager.BatchBranFlakesRecoveryBaudrate);
                     }
                     else
                     {
-                        portNumber += ApplicationSettings.SelectedLayout.GetRecoveryPortNumber();
+                        portName += ApplicationSettings.SelectedLayout.GetRecoveryPortNumber();
                         baudrate = ApplicationSettings.SelectedLayout.GetRecoveryBaudrate();
                     }
-                    if (!OpenDeviceInDefaultBaudrate(portNumber))
+                    if (!OpenDeviceInDefaultBaudrate(portName))
                     {
                         return false;
                     }
