@@ -309,7 +309,7 @@ namespace ImageBurnTool.Classes
 
             if (!string.IsNullOrEmpty(BatchFlashGoldenImagePath))
             {
-                //IV-21854 - Raw flash image flashed on EMMC
+                //Raw flash image flashed on EMMC
                 int index = imageFileName.IndexOf("full-img.img");
                 if (index != -1)
                 {
@@ -320,7 +320,7 @@ namespace ImageBurnTool.Classes
 
             if (!string.IsNullOrEmpty(BatchMramGoldenImagePath))
             {
-                //IV-21854 - Raw MRAM image flashed on MRAM
+                //Raw MRAM image flashed on MRAM
                 int index = imageFileName.IndexOf("full_img_1350_mram");
                 if (index != -1)
                 {
