@@ -493,7 +493,7 @@ namespace ImageBurnTool.Classes
             this.GetFieldsForUartBurning(ref portName, ref baudrate, ref flowControl, ref activeUart);
             if (mainForm.IsBurningUartEnabled())
             {
-                if (this.ComManger.OpenDevice_Uart(portName, 115200, flowControl))
+                if (this.ComManger.OpenDevice_Uart(portName, (int)CommunicationManager.BaudRate.BaudRate115200, flowControl))
                 {
                     this.CatchDevice(10);
                 }
