@@ -588,8 +588,7 @@ namespace ImageBurnTool.Classes
         private string GetBatchSystemHeaderImageFilePathForHB(string imageFileName)
         {
             string sysHeaderImageName = string.Empty;
-            var currentProduct = CurrentChipTypeProductType;
-            switch (currentProduct)
+            switch (CurrentChipTypeProductType)
             {
                 case "E0_SB":
 
