@@ -310,8 +310,7 @@ namespace ImageBurnTool.Classes
 
             if (parent != null)
             {
-                var result = parent.FirstOrDefault().Value;
-                return result;
+                return parent.FirstOrDefault().Value;
             }
 
             return null;
