@@ -410,7 +410,7 @@ namespace ImageBurnTool.Classes
                 string errMsg2 = "Could not find the following image file: \n" + imagePath;
 
                 mainForm.progressOutput.UpdateProgressStatus(errMsg2, Color.Red);
-                mainForm.controller.AppSettings.Logger.Error(errMsg2.ToString());
+                mainForm.controller.AppSettings.Logger.Error(errMsg2);
                 return false;
             }
 
@@ -480,7 +480,7 @@ namespace ImageBurnTool.Classes
             }
 
             mainForm.progressOutput.UpdateProgressStatus(message, Color.Red);
-            mainForm.controller.AppSettings.Logger.Error(message.ToString());
+            mainForm.controller.AppSettings.Logger.Error(message);
             return returnCode;
         }
 

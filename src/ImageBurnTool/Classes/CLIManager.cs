@@ -229,7 +229,7 @@ namespace ImageBurnTool.Classes
 
                         if (commPortsNamesList.Count == 1) // Only if one COM port found
                         {
-                            SerialPort currentInstanceSerialPort = new SerialPort(commPortsNamesList[0].ToString(), 115200);
+                            SerialPort currentInstanceSerialPort = new SerialPort(commPortsNamesList[0], 115200);
                             currentInstanceSerialPort.Open();
                             if (currentInstanceSerialPort.IsOpen)
                             {

@@ -35,7 +35,7 @@ namespace ImageBurnTool.Classes
             {
                 suffixSizeEndIndex = partitionSize.IndexOf('-');
                 suffixMutiplyResult = 26214400; //25 Mb transfer restriction
-                AppSettings.Logger.Informaiton(partitionName.ToString() + " partition size is undefined, setting the restriction size to 25Mb.");
+                AppSettings.Logger.Informaiton(partitionName + " partition size is undefined, setting the restriction size to 25Mb.");
 
             }
             // retrieve correspond image size

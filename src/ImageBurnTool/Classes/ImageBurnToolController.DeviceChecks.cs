@@ -287,7 +287,7 @@ namespace ImageBurnTool.Classes
                 if (Program.BatchMode)
                 {
                     logMessage = logMessage + "Aborting burning process!" + Environment.NewLine;
-                    this.mainForm.DisplayProgressData(errorMsg.ToString(), Color.Red);
+                    this.mainForm.DisplayProgressData(errorMsg, Color.Red);
                     ErrorWhileBurning = true;
                     return false;
                 }

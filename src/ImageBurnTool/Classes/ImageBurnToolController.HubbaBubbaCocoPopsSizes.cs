@@ -34,7 +34,7 @@ namespace ImageBurnTool.Classes
                 // The patition size was not defined, so let's just use 25Mb as default (which is the default from the system header generator),
                 // so assume that there are no system headers that are bigger than 25Mb, since it wasn't defined.
                 nPartitionSizeInBytes = 26214400;
-                AppSettings.Logger.Informaiton(partitionName.ToString() + " partition size is undefined, setting the restriction size to 25Mb.");
+                AppSettings.Logger.Informaiton(partitionName + " partition size is undefined, setting the restriction size to 25Mb.");
             }
 
             if (partitionName.IndexOf("systemHeader_backup") != -1)
@@ -337,7 +337,7 @@ namespace ImageBurnTool.Classes
                 // The patition size was not defined, so let's just use 25Mb as default (which is the default from the system header generator),
                 // so assume that there are no system headers that are bigger than 25Mb, since it wasn't defined.
                 nPartitionSizeInBytes = 26214400;
-                AppSettings.Logger.Informaiton(partitionName.ToString() + " partition size is undefined, setting the restriction size to 25Mb.");
+                AppSettings.Logger.Informaiton(partitionName + " partition size is undefined, setting the restriction size to 25Mb.");
             }
 
             if (partitionName.IndexOf("systemHeader_backup") != -1)

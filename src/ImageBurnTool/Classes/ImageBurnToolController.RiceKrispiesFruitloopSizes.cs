@@ -39,7 +39,7 @@ namespace ImageBurnTool.Classes
                 charIndex = partitionSize.IndexOf('-');
                 //Just artificially set the partitionSizeInBytes variable to 25Mb since some partitions are undefined.
                 partitionSizeInBytes = (long)(25 * 1024 * 1024);        //MB.
-                AppSettings.Logger.Informaiton(partitionName.ToString() + " partition size is undefined, setting the restriction size to 25Mb.");
+                AppSettings.Logger.Informaiton(partitionName + " partition size is undefined, setting the restriction size to 25Mb.");
             }
 
             //Set the image file name based on the partition name.

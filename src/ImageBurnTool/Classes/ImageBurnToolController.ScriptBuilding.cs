@@ -231,7 +231,7 @@ namespace ImageBurnTool.Classes
                             this.mainForm.progressOutput.UpdateProgressStatus(message, Color.Red);
                         else
                             MessageBox.Show(message, "Missing Image File", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        AppSettings.Logger.Error(message.ToString());
+                        AppSettings.Logger.Error(message);
                         ErrorWhileBurning = true;
                         return false;
                     }
@@ -665,7 +665,7 @@ namespace ImageBurnTool.Classes
 				List<string> DTBs = new List<string>();
 				if (VerifyDTBSelection())
 				{
-					SetDTBFileFullPath(imageFileName.ToString(), ref DTBs);
+					SetDTBFileFullPath(imageFileName, ref DTBs);
 					if (firstDTB)
 					{
 						if (DTBs.Count > 0)

@@ -41,7 +41,7 @@ namespace ImageBurnTool.Classes
                 if (!File.Exists(ApplicationSettings.scriptsForHoneynutSflash[i].scriptPath))
                 {
                     string msg = "Could not find the following script: " + ApplicationSettings.scriptsForHoneynutSflash[i].scriptPath + Environment.NewLine;
-                    AppSettings.Logger.Error(msg.ToString());
+                    AppSettings.Logger.Error(msg);
                     return false;
                 }
             }
@@ -61,7 +61,7 @@ namespace ImageBurnTool.Classes
                         break;
 
                     string msg = "Could not find the following script: " + ApplicationSettings.scripts[i].scriptPath + Environment.NewLine;
-                    AppSettings.Logger.Error(msg.ToString());
+                    AppSettings.Logger.Error(msg);
                     return false;
                 }
             }
@@ -77,7 +77,7 @@ namespace ImageBurnTool.Classes
                 if (!File.Exists(CliManager.HoneynutBatchImagesForFirstPhase[i]))
                 {
                     string msg = "Cannot find the following script: " + CliManager.HoneynutBatchImagesForFirstPhase[i] + Environment.NewLine;
-                    AppSettings.Logger.Error(msg.ToString());
+                    AppSettings.Logger.Error(msg);
                     return false;
                 }
             }
@@ -102,7 +102,7 @@ namespace ImageBurnTool.Classes
                 if (!File.Exists(CliManager.CiniminiBatchImagesForFirstPhase[i]))
                 {
                     string msg = "Cannot find the following script: " + CliManager.CiniminiBatchImagesForFirstPhase[i] + Environment.NewLine;
-                    AppSettings.Logger.Error(msg.ToString());
+                    AppSettings.Logger.Error(msg);
                     return false;
                 }
             }
@@ -128,7 +128,7 @@ namespace ImageBurnTool.Classes
                         continue;
 
                     string msg = "Cannot find the following script: " + scripts[i].scriptPath + Environment.NewLine;
-                    AppSettings.Logger.Error(msg.ToString());
+                    AppSettings.Logger.Error(msg);
                     return false;
                 }
 
@@ -168,7 +168,7 @@ namespace ImageBurnTool.Classes
                 if (!File.Exists(scriptsToVerify[i].scriptPath))
                 {
                     string msg = "Cannot find the following script: " + scriptsToVerify[i].scriptPath + Environment.NewLine;
-                    AppSettings.Logger.Warning(msg.ToString());
+                    AppSettings.Logger.Warning(msg);
                 }
 
             }
@@ -197,7 +197,7 @@ namespace ImageBurnTool.Classes
                 if (!File.Exists(scriptsList[i]))
                 {
                     string msg = "Cannot find the following script: " + scriptsList[i] + Environment.NewLine;
-                    AppSettings.Logger.Error(msg.ToString());
+                    AppSettings.Logger.Error(msg);
                     return false;
                 }
             }
@@ -223,7 +223,7 @@ namespace ImageBurnTool.Classes
                 if (!File.Exists(scriptsList[i]))
                 {
                     string msg = "Cannot find the following script: " + CliManager.HubbaBubbaBatchImagesForFirstPhase[i] + Environment.NewLine;
-                    AppSettings.Logger.Error(msg.ToString());
+                    AppSettings.Logger.Error(msg);
                     return false;
                 }
             }
@@ -241,7 +241,7 @@ namespace ImageBurnTool.Classes
                 if (!File.Exists(scriptsToVerify[i].scriptPath))
                 {
                     string msg = "Cannot find the following script: " + scriptsToVerify[i].scriptPath + Environment.NewLine;
-                    AppSettings.Logger.Warning(msg.ToString());
+                    AppSettings.Logger.Warning(msg);
                 }
             }
 
@@ -269,7 +269,7 @@ namespace ImageBurnTool.Classes
                         break;
 
                     string msg = "Could not find the following script: " + ApplicationSettings.scriptsForFruitloop[i].scriptPath + Environment.NewLine;
-                    AppSettings.Logger.Error(msg.ToString());
+                    AppSettings.Logger.Error(msg);
                     return false;
                 }
             }
@@ -285,7 +285,7 @@ namespace ImageBurnTool.Classes
                 if (!File.Exists(CliManager.FruitloopBatchImagesForFirstPhase[i]))
                 {
                     string msg = "Cannot find the following script: " + CliManager.FruitloopBatchImagesForFirstPhase[i] + Environment.NewLine;
-                    AppSettings.Logger.Error(msg.ToString());
+                    AppSettings.Logger.Error(msg);
                     return false;
                 }
             }
@@ -310,7 +310,7 @@ namespace ImageBurnTool.Classes
                 if (!File.Exists(scriptsList[i]))
                 {
                     string msg = "Cannot find the following script: " + CliManager.CocoPopsBatchImagesForFirstPhase[i] + Environment.NewLine;
-                    AppSettings.Logger.Error(msg.ToString());
+                    AppSettings.Logger.Error(msg);
                     return false;
                 }
             }
@@ -321,7 +321,7 @@ namespace ImageBurnTool.Classes
                 if (!File.Exists(scriptsList[i]))
                 {
                     string msg = "Cannot find the following script: " + CliManager.CocoPopsBatchImagesForSecondPhase[i] + Environment.NewLine;
-                    AppSettings.Logger.Error(msg.ToString());
+                    AppSettings.Logger.Error(msg);
                     return false;
                 }
             }
@@ -339,7 +339,7 @@ namespace ImageBurnTool.Classes
                 if (!File.Exists(scriptsToVerify[i].scriptPath))
                 {
                     string msg = "Cannot find the following script: " + scriptsToVerify[i].scriptPath + Environment.NewLine;
-                    AppSettings.Logger.Warning(msg.ToString());
+                    AppSettings.Logger.Warning(msg);
                 }
             }
 
@@ -383,7 +383,7 @@ namespace ImageBurnTool.Classes
                     && !File.Exists(scriptsToVerify[i].scriptPath))
                 {
                     string msg = "Cannot find the following script: " + scriptsToVerify[i].scriptPath + Environment.NewLine;
-                    AppSettings.Logger.Warning(msg.ToString());
+                    AppSettings.Logger.Warning(msg);
                 }
             }
 
@@ -434,7 +434,7 @@ namespace ImageBurnTool.Classes
                     && !File.Exists(scriptsToVerify[i].scriptPath))
                 {
                     string msg = "Cannot find the following script: " + scriptsToVerify[i].scriptPath + Environment.NewLine;
-                    AppSettings.Logger.Warning(msg.ToString());
+                    AppSettings.Logger.Warning(msg);
                 }
             }
 

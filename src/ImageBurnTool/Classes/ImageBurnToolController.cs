@@ -224,7 +224,7 @@ namespace ImageBurnTool.Classes
                     else
                     {
                         string msg = "User is using IUICC mode (\"-c\" flag) without specifying state (NEUTRAL, ENABLE, DISABLE)";
-                        mainForm.DisplayProgressData(msg.ToString(), Color.Red);
+                        mainForm.DisplayProgressData(msg, Color.Red);
                         AppSettings.Logger.Error(msg);
                         return false;
                     }
