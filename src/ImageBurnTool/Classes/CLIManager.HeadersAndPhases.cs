@@ -318,13 +318,13 @@ namespace ImageBurnTool.Classes
                 {
                     if (String.IsNullOrEmpty(folder))
                     {
-                        this.BranFlakesBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForBranFlakes02[30].scriptPath);
-                        this.BranFlakesBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForBranFlakes02[31].scriptPath);
+                        this.BranFlakesBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForBranFlakes02[(int)Forms.Layouts.BranFlakes_02_scriptsIndexes.McuRomColdBootLoader].scriptPath);
+                        this.BranFlakesBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForBranFlakes02[(int)Forms.Layouts.BranFlakes_02_scriptsIndexes.McuRomWarmBootLoader].scriptPath);
                     }
                     else
                     {
-                        this.BranFlakesBatchImagesForSecondPhase.Add(AddUserImage(Path.Combine(folder, Forms.Layouts.AdvancedBurningLayout_BranFlakes_02.McuLoaderColdBootImageName), ApplicationSettings.scriptsForBranFlakes02[30].scriptPath));
-                        this.BranFlakesBatchImagesForSecondPhase.Add(AddUserImage(Path.Combine(folder, Forms.Layouts.AdvancedBurningLayout_BranFlakes_02.McuLoaderWarmBootImageName), ApplicationSettings.scriptsForBranFlakes02[31].scriptPath));
+                        this.BranFlakesBatchImagesForSecondPhase.Add(AddUserImage(Path.Combine(folder, Forms.Layouts.AdvancedBurningLayout_BranFlakes_02.McuLoaderColdBootImageName), ApplicationSettings.scriptsForBranFlakes02[(int)Forms.Layouts.BranFlakes_02_scriptsIndexes.McuRomColdBootLoader].scriptPath));
+                        this.BranFlakesBatchImagesForSecondPhase.Add(AddUserImage(Path.Combine(folder, Forms.Layouts.AdvancedBurningLayout_BranFlakes_02.McuLoaderWarmBootImageName), ApplicationSettings.scriptsForBranFlakes02[(int)Forms.Layouts.BranFlakes_02_scriptsIndexes.McuRomWarmBootLoader].scriptPath));
                     }
                 }
             }
@@ -336,13 +336,13 @@ namespace ImageBurnTool.Classes
             {
                 if (String.IsNullOrEmpty(folder))
                 {
-                    this.BranFlakesBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForBranFlakes02Avas[9].scriptPath);
-                    this.BranFlakesBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForBranFlakes02Avas[10].scriptPath);
+                    this.BranFlakesBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForBranFlakes02Avas[(int)Forms.Layouts.AvasScriptsIndexes.McuRomColdBootLoader].scriptPath);
+                    this.BranFlakesBatchImagesForSecondPhase.Add(ApplicationSettings.scriptsForBranFlakes02Avas[(int)Forms.Layouts.AvasScriptsIndexes.McuRomWarmBootLoader].scriptPath);
                 }
                 else
                 {
-                    this.BranFlakesBatchImagesForSecondPhase.Add(AddUserImage(Path.Combine(folder, Path.GetFileNameWithoutExtension(ApplicationSettings.scriptsForBranFlakes02Avas[9].scriptPath) + ".bin"), ApplicationSettings.scriptsForBranFlakes02Avas[9].scriptPath));
-                    this.BranFlakesBatchImagesForSecondPhase.Add(AddUserImage(Path.Combine(folder, Path.GetFileNameWithoutExtension(ApplicationSettings.scriptsForBranFlakes02Avas[10].scriptPath) + ".bin"), ApplicationSettings.scriptsForBranFlakes02Avas[10].scriptPath));
+                    this.BranFlakesBatchImagesForSecondPhase.Add(AddUserImage(Path.Combine(folder, Path.GetFileNameWithoutExtension(ApplicationSettings.scriptsForBranFlakes02Avas[(int)Forms.Layouts.AvasScriptsIndexes.McuRomColdBootLoader].scriptPath) + ".bin"), ApplicationSettings.scriptsForBranFlakes02Avas[(int)Forms.Layouts.AvasScriptsIndexes.McuRomColdBootLoader].scriptPath));
+                    this.BranFlakesBatchImagesForSecondPhase.Add(AddUserImage(Path.Combine(folder, Path.GetFileNameWithoutExtension(ApplicationSettings.scriptsForBranFlakes02Avas[(int)Forms.Layouts.AvasScriptsIndexes.McuRomWarmBootLoader].scriptPath) + ".bin"), ApplicationSettings.scriptsForBranFlakes02Avas[(int)Forms.Layouts.AvasScriptsIndexes.McuRomWarmBootLoader].scriptPath));
                 }
             }
         }
