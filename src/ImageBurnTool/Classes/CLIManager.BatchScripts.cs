@@ -410,7 +410,7 @@ namespace ImageBurnTool.Classes
                 string errMsg2 = "Could not find the following image file: \n" + imagePath;
 
                 mainForm.progressOutput.UpdateProgressStatus(errMsg2, Color.Red);
-                mainForm.controller.AppSettings.Logger.Error(errMsg2.ToString());
+                mainForm.controller.AppSettings.Logger.Error(errMsg2);
                 return false;
             }
 
@@ -480,7 +480,7 @@ namespace ImageBurnTool.Classes
             }
 
             mainForm.progressOutput.UpdateProgressStatus(message, Color.Red);
-            mainForm.controller.AppSettings.Logger.Error(message.ToString());
+            mainForm.controller.AppSettings.Logger.Error(message);
             return returnCode;
         }
 
@@ -570,7 +570,7 @@ namespace ImageBurnTool.Classes
                 File.WriteAllText(temp, script);
 
                 //Identify send lines
-                List<string> lineNumbers = new List<string>();
+                List<string> sendLines = new List<string>();
                 using (StreamReader reader = new StreamReader(temp))
                 {
                     string currentLine = string.Empty;
@@ -579,13 +579,13 @@ namespace ImageBurnTool.Classes
                     {
                         if (currentLine.IndexOf("send") != -1)
                         {
-                            lineNumbers.Add(currentLine);
+                            sendLines.Add(currentLine);
                         }
                     }
                 }
 
-                for (int i = 0; i < lineNumbers.Count; i++)
-                    ImageBurnToolController.ReplaceLineInFile(temp, lineNumbers[i], "send " + newImagePath);
+                for (int i = 0; i < sendLines.Count; i++)
+                    ImageBurnToolController.ReplaceLineInFile(temp, sendLines[i], "send " + newImagePath);
             }
             catch (Exception ex)
             {

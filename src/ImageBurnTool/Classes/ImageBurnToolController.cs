@@ -198,8 +198,8 @@ namespace ImageBurnTool.Classes
                     string pathToAltManagerExe = Path.Combine(pathToAltManager, "AltManager.exe");
                     ProcessStartInfo StartInfo1 = new ProcessStartInfo(pathToAltManagerExe);
                     StartInfo1.Arguments = "/terminate";
-                    Process Q1 = Process.Start(StartInfo1);
-                    Q1.WaitForExit(10000);
+                    Process process = Process.Start(StartInfo1);
+                    process.WaitForExit(10000);
                 }
             }
             return true;
@@ -224,7 +224,7 @@ namespace ImageBurnTool.Classes
                     else
                     {
                         string msg = "User is using IUICC mode (\"-c\" flag) without specifying state (NEUTRAL, ENABLE, DISABLE)";
-                        mainForm.DisplayProgressData(msg.ToString(), Color.Red);
+                        mainForm.DisplayProgressData(msg, Color.Red);
                         AppSettings.Logger.Error(msg);
                         return false;
                     }
@@ -918,8 +918,8 @@ namespace ImageBurnTool.Classes
             int uartBaudrate = 0;
             string uartPortName = string.Empty;
             string uartFlowControl = string.Empty;
-            string uartStopBits = string.Empty;
-            GetFieldsForUartBurning(ref uartPortName, ref uartBaudrate, ref uartFlowControl, ref uartStopBits);
+            string activeUart = string.Empty;
+            GetFieldsForUartBurning(ref uartPortName, ref uartBaudrate, ref uartFlowControl, ref activeUart);
 
             VerifyRequiredBaudrateAndFlowControl(ref uartBaudrate, ref uartFlowControl);
 
@@ -946,8 +946,8 @@ namespace ImageBurnTool.Classes
             int uartBaudrate = 0;
             string uartPortName = string.Empty;
             string uartFlowControl = string.Empty;
-            string uartStopBits = string.Empty;
-            GetFieldsForUartBurning(ref uartPortName, ref uartBaudrate, ref uartFlowControl, ref uartStopBits);
+            string activeUart = string.Empty;
+            GetFieldsForUartBurning(ref uartPortName, ref uartBaudrate, ref uartFlowControl, ref activeUart);
 
             try
             {
