@@ -523,15 +523,15 @@ namespace ImageBurnTool.Classes
 						{
 							if (line.IndexOf("send") != -1)
 							{
-								imageFileName = line.Substring(line.LastIndexOf("\\") + "\\".Length);
-								imageFilePath = Path.Combine(ApplicationSettings.SelectedAvasVersionPath, "Images", imageFileName);
 								sendCommandsList.Add(line);
 							}
 						}
 					}
 					for (int ind = 0; ind < sendCommandsList.Count; ind++)
 					{
-						string newLine = "send " + Path.Combine(ApplicationSettings.SelectedAvasVersionPath, "Images", sendCommandsList[ind].Substring(sendCommandsList[ind].LastIndexOf("\\") + "\\".Length));
+						imageFileName = sendCommandsList[ind].Substring(sendCommandsList[ind].LastIndexOf("\\") + "\\".Length);
+						imageFilePath = Path.Combine(ApplicationSettings.SelectedAvasVersionPath, "Images", imageFileName);
+						string newLine = "send " + imageFilePath;
 						CliManager.GetRequiredImagePathForBatchMode_BF_AVAS(ref newLine);
 						ReplaceLineInFile(tempFilePath, sendCommandsList[ind], newLine);
 					}
