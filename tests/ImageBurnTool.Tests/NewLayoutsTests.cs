@@ -97,6 +97,19 @@ namespace ImageBurnTool.Tests
         }
 
         [Fact]
+        public void ChoosingTGOnCocoPopsAdvancedLayoutOutsideAdvancedModeShowsDefaultTGLayout()
+        {
+            using (var form = OpenMainForm("CocoPops/CP_01_00_00_00_10732_001"))
+            {
+                form.layoutManager.updateVersionDelegate(form.layoutManager.GetAdvancedCocoPopsE0SBLayout());
+
+                Field<RadioButton>(ApplicationSettings.SelectedLayout, "TG_radioButton").Checked = true;
+
+                Assert.IsType<DefaultBurningLayout_CocoPops_E0_TG>(ApplicationSettings.SelectedLayout);
+            }
+        }
+
+        [Fact]
         public void DefaultBranFlakes02CheckBoxesAndBrowseButtonsWorkThroughTheirHandlers()
         {
             using (var form = OpenMainForm("BranFlakes/BF_CORE_02_01_00_00_00_001"))

@@ -678,7 +678,7 @@ namespace ImageBurnTool.Forms.Layouts
                 }
                 else
                 {
-                    layoutManager.updateVersionDelegate(layoutManager.GetDefaultCocoPopsE0SBLayout());
+                    layoutManager.updateVersionDelegate(layoutManager.GetDefaultCocoPopsE0TGLayout());
                 }
 
                 SB_radioButton.Checked = true;
