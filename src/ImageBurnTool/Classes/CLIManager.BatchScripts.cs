@@ -700,6 +700,7 @@ namespace ImageBurnTool.Classes
         /// <param name="images"></param>
         public void AggregateScriptsForSecondPhase(ref List<string> images)
         {
+            linuxBank1Sent = fileSystemBank1Sent = firmwareBank1Sent = dtbFileSent = dtbBank1Sent = false;
             switch (ApplicationSettings.SelectedFilter)
             {
                 case "HN":
@@ -930,8 +931,9 @@ namespace ImageBurnTool.Classes
             if (!string.IsNullOrEmpty(this.BatchModeLinuxBank1Path))
             {
                 int imageIdx = imageFileName.IndexOf("uImage");
-                if (imageIdx != -1)
+                if (imageIdx != -1 && (!linuxBank1Sent || string.IsNullOrEmpty(this.BatchModeLinuxBank2Path)))
                 {
+                    linuxBank1Sent = true;
                     imagePath.Append(this.BatchModeLinuxBank1Path);
                     return imagePath.ToString();
                 }
@@ -950,8 +952,9 @@ namespace ImageBurnTool.Classes
             if (!string.IsNullOrEmpty(this.BatchModeFileSystemBank1Path))
             {
                 int imageIdx = imageFileName.IndexOf("rootfs");
-                if (imageIdx != -1)
+                if (imageIdx != -1 && (!fileSystemBank1Sent || string.IsNullOrEmpty(this.BatchModeFileSystemBank2Path)))
                 {
+                    fileSystemBank1Sent = true;
                     imagePath.Append(this.BatchModeFileSystemBank1Path);
                     return imagePath.ToString();
                 }
@@ -970,8 +973,9 @@ namespace ImageBurnTool.Classes
             if (!string.IsNullOrEmpty(this.BatchModeFirmwareBank1Path))
             {
                 int imageIdx = imageFileName.IndexOf("fw.lzo");
-                if (imageIdx != -1)
+                if (imageIdx != -1 && (!firmwareBank1Sent || string.IsNullOrEmpty(this.BatchModeFirmwareBank2Path)))
                 {
+                    firmwareBank1Sent = true;
                     imagePath.Append(this.BatchModeFirmwareBank1Path);
                     return imagePath.ToString();
                 }
@@ -990,8 +994,9 @@ namespace ImageBurnTool.Classes
             if (!string.IsNullOrEmpty(this.BatchModeDTBFilePath))
             {
                 int imageIdx = imageFileName.IndexOf(".dtb");
-                if (imageIdx != -1)
+                if (imageIdx != -1 && (!dtbFileSent || string.IsNullOrEmpty(this.BatchModeDTBBank1Path) && string.IsNullOrEmpty(this.BatchModeDTBBank2Path)))
                 {
+                    dtbFileSent = true;
                     imagePath.Append(this.BatchModeDTBFilePath);
                     return imagePath.ToString();
                 }
@@ -1000,8 +1005,9 @@ namespace ImageBurnTool.Classes
             if (!string.IsNullOrEmpty(this.BatchModeDTBBank1Path))
             {
                 int imageIdx = imageFileName.IndexOf(".dtb");
-                if (imageIdx != -1)
+                if (imageIdx != -1 && (!dtbBank1Sent || string.IsNullOrEmpty(this.BatchModeDTBBank2Path)))
                 {
+                    dtbBank1Sent = true;
                     imagePath.Append(this.BatchModeDTBBank1Path);
                     return imagePath.ToString();
                 }

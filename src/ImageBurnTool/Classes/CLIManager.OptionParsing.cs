@@ -1155,6 +1155,7 @@ namespace ImageBurnTool.Classes
                 }
                 case 1:
                 {
+                  BatchModeLinuxBank2Path = args[i + 1];
                   BatchIse1ImagePath = args[i + 1];
                   break;
                 }

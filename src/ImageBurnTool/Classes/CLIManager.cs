@@ -93,6 +93,8 @@ namespace ImageBurnTool.Classes
         public string BatchModeDTBBank1Path { get; set; }
         public string BatchModeDTBBank2Path { get; set; }
         public string BatchModeDTBFilePath { get; set; }
+        // While a second phase's script is built, a bank 1 (or both banks') image goes to the first send line of its kind only when a later bank's image is given too
+        private bool linuxBank1Sent, fileSystemBank1Sent, firmwareBank1Sent, dtbFileSent, dtbBank1Sent;
         public string BatchModePMPPath { get; set; }
 
         public string BatchModeMCUSystemHeaderPath { get; set; }
